@@ -1,0 +1,209 @@
+namespace ClothingSales
+{
+    using Core;
+    using DevComponents.DotNetBar;
+    using DevComponents.DotNetBar.Controls;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class frmStockProductItem : Office2007Form
+    {
+        private Bar bar1;
+        private ButtonItem btnExit;
+        private ButtonItem btnOK;
+        private IContainer components;
+        private DataGridViewTextBoxColumn ColorID;
+        private ControlContainerItem controlContainerItem1;
+        private DataGridViewX gridView;
+        private DataGridViewTextBoxColumn Index;
+        private int ProductID;
+        private int StockRoomID;
+
+        public frmStockProductItem()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// StockRoomID stays 0 here, so Load builds the colour and size grid but fills in no
+        /// quantities.
+        /// </summary>
+        public frmStockProductItem(int ProID)
+        {
+            this.InitializeComponent();
+            this.ProductID = ProID;
+        }
+
+        public frmStockProductItem(int ProID, int RoomID)
+        {
+            this.InitializeComponent();
+            this.ProductID = ProID;
+            this.StockRoomID = RoomID;
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            // Setting DialogResult closes the form when it was opened with ShowDialog.
+            base.DialogResult = DialogResult.Cancel;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.OK;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void frmStockProductItem_Load(object sender, EventArgs e)
+        {
+            int num;
+            this.gridView.Rows.Clear();
+            仓库信息.GetIDList(0, 1, BaseForm.conn);
+            int colorGroupID = 商品信息.GetColorGroupID(this.ProductID, BaseForm.conn);
+            DataTable list = 颜色.GetList(colorGroupID, BaseForm.conn);
+            DataTable table2 = 尺码.GetList(1, BaseForm.conn);
+            foreach (DataRow row in table2.Rows)
+            {
+                // Each size becomes a column named by its size ID, placed after ColorID and Index.
+                // The quantity loop below depends on both.
+                num = this.gridView.Columns.Add(row["ID"].ToString(), row["尺码名称"].ToString());
+                this.gridView.Columns[num].Width = 50;
+                this.gridView.Columns[num].ValueType = typeof(int);
+                this.gridView.Columns[num].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            foreach (DataRow row2 in list.Rows)
+            {
+                // The row text is the colour name followed by its code in brackets, e.g. a colour
+                // Red with code 01 shows "Red(01)".
+                this.gridView.Rows.Add(new object[] { row2["ID"], row2["颜色名称"] + "(" + row2["颜色编号"] + ")" });
+            }
+            if (this.StockRoomID != 0)
+            {
+                int num4;
+                int num5;
+                int num6;
+                int num7;
+                for (num4 = 0; num4 < this.gridView.Rows.Count; num4++)
+                {
+                    // The loop starts at 2 to skip ColorID and Index. It makes one GetBeginNumber
+                    // call per cell, so 5 colours by 8 sizes means 40 calls.
+                    for (num5 = 2; num5 < this.gridView.Columns.Count; num5++)
+                    {
+                        num6 = Convert.ToInt32(this.gridView.Rows[num4].Cells["ColorID"].Value);
+                        num7 = Convert.ToInt32(this.gridView.Columns[num5].Name);
+                        this.gridView.Rows[num4].Cells[num5].Value = 库存.GetBeginNumber(this.ProductID, this.StockRoomID, num7, num6, BaseForm.conn);
+                        // A zero quantity is shown as an empty cell rather than 0.
+                        if (this.gridView.Rows[num4].Cells[num5].Value.ToString() == "0")
+                        {
+                            this.gridView.Rows[num4].Cells[num5].Value = "";
+                        }
+                    }
+                }
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(frmStockProductItem));
+            this.gridView = new DataGridViewX();
+            this.bar1 = new Bar();
+            this.btnOK = new ButtonItem();
+            this.btnExit = new ButtonItem();
+            this.controlContainerItem1 = new ControlContainerItem();
+            this.ColorID = new DataGridViewTextBoxColumn();
+            this.Index = new DataGridViewTextBoxColumn();
+            ((ISupportInitialize) this.gridView).BeginInit();
+            ((ISupportInitialize) this.bar1).BeginInit();
+            base.SuspendLayout();
+            this.gridView.AllowUserToAddRows = false;
+            this.gridView.AllowUserToDeleteRows = false;
+            this.gridView.AllowUserToResizeColumns = false;
+            this.gridView.AllowUserToResizeRows = false;
+            this.gridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            DataGridViewColumnCollection columns = this.gridView.Columns;
+            DataGridViewColumn[] dataGridViewColumns = new DataGridViewColumn[] { this.ColorID, this.Index };
+            columns.AddRange(dataGridViewColumns);
+            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style2.BackColor = SystemColors.Window;
+            style2.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            style2.ForeColor = SystemColors.ControlText;
+            style2.SelectionBackColor = SystemColors.Highlight;
+            style2.SelectionForeColor = SystemColors.ControlText;
+            style2.WrapMode = DataGridViewTriState.False;
+            this.gridView.DefaultCellStyle = style2;
+            this.gridView.Dock = DockStyle.Fill;
+            this.gridView.GridColor = Color.FromArgb(0xd0, 0xd7, 0xe5);
+            this.gridView.Location = new Point(0, 0x1b);
+            this.gridView.Name = "gridView";
+            this.gridView.ReadOnly = true;
+            this.gridView.RowHeadersVisible = false;
+            this.gridView.RowTemplate.Height = 0x17;
+            this.gridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            this.gridView.Size = new Size(0x20b, 0x10b);
+            this.gridView.TabIndex = 15;
+            this.bar1.Dock = DockStyle.Top;
+            this.bar1.Items.AddRange(new BaseItem[] { this.btnOK, this.btnExit });
+            this.bar1.Location = new Point(0, 0);
+            this.bar1.Name = "bar1";
+            this.bar1.Size = new Size(0x20b, 0x1b);
+            this.bar1.Stretch = true;
+            this.bar1.Style = eDotNetBarStyle.StyleManagerControlled;
+            this.bar1.TabIndex = 14;
+            this.bar1.TabStop = false;
+            this.bar1.Text = "bar1";
+            this.btnOK.BeginGroup = true;
+            this.btnOK.ButtonStyle = eButtonStyle.ImageAndText;
+            this.btnOK.Image = (Image) manager.GetObject("btnOK.Image");
+            this.btnOK.ImagePaddingHorizontal = 8;
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Text = "确定";
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
+            this.btnExit.BeginGroup = true;
+            this.btnExit.ButtonStyle = eButtonStyle.ImageAndText;
+            this.btnExit.Image = (Image) manager.GetObject("btnExit.Image");
+            this.btnExit.ImagePaddingHorizontal = 8;
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Text = "取消";
+            this.btnExit.Click += new EventHandler(this.btnExit_Click);
+            this.controlContainerItem1.AllowItemResize = false;
+            this.controlContainerItem1.MenuVisibility = eMenuVisibility.VisibleAlways;
+            this.controlContainerItem1.Name = "controlContainerItem1";
+            this.ColorID.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            this.ColorID.HeaderText = "颜色ID";
+            this.ColorID.Name = "ColorID";
+            this.ColorID.ReadOnly = true;
+            this.ColorID.Visible = false;
+            this.Index.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.Index.HeaderText = "颜色/尺码";
+            this.Index.Name = "Index";
+            this.Index.ReadOnly = true;
+            this.Index.SortMode = DataGridViewColumnSortMode.NotSortable;
+            base.ClientSize = new Size(0x20b, 0x126);
+            base.Controls.Add(this.gridView);
+            base.Controls.Add(this.bar1);
+            base.DoubleBuffered = true;
+            base.FormBorderStyle = FormBorderStyle.FixedSingle;
+            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "frmStockProductItem";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "商品库存明细";
+            this.Load += new EventHandler(this.frmStockProductItem_Load);
+            ((ISupportInitialize) this.gridView).EndInit();
+            ((ISupportInitialize) this.bar1).EndInit();
+            base.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,358 @@
+using System;
+using System.Data;
+using System.Text;
+
+using ValriZo.Data;
+
+namespace Core
+{
+	public class 应收应付
+	{
+		public static readonly string TABLENAME = "服装销售_应收应付";
+		public 应收应付()
+		{ }
+
+		#region 数据成员
+		public int ID;
+		public int 单位ID;
+        public int 品牌ID;
+        /// <summary>
+        /// 经销商/供货商
+        /// </summary>
+		public string 单位类型;
+		public decimal 期初应收;
+		public decimal 期初应付;
+		public decimal 应收金额;
+		public decimal 应付金额;
+		public decimal 应收上限;
+		public decimal 应付上限;
+		#endregion
+
+		#region 添加/修改/删除
+		public int Add(IConnection conn)
+		{
+			conn.AddParameter("单位ID", @单位ID);
+			conn.AddParameter("单位类型", @单位类型);
+			conn.AddParameter("期初应付", @期初应付);
+			conn.AddParameter("期初应收", @期初应收);
+			conn.AddParameter("应付金额", @应付金额);
+			conn.AddParameter("应收金额", @应收金额);
+            conn.AddParameter("品牌ID", @品牌ID);
+			return conn.Insert(TABLENAME);
+		}
+		public int Update(IConnection conn)
+		{
+			conn.AddParameter("单位ID", @单位ID);
+			conn.AddParameter("单位类型", @单位类型);
+			conn.AddParameter("期初应付", @期初应付);
+			conn.AddParameter("期初应收", @期初应收);
+			conn.AddParameter("应付金额", @应付金额);
+			conn.AddParameter("应收金额", @应收金额);
+            conn.AddParameter("品牌ID", @品牌ID);
+			return conn.Update(TABLENAME,"ID =" + ID);
+		}
+		public static int Delete(int ID, IConnection conn)
+		{
+			return conn.Delete(TABLENAME, "ID = " + ID);
+		}
+
+        public static int Delete(int did, int brandid, IConnection conn)
+        { 
+            return conn.Delete(TABLENAME,"单位ID = "+did+" and 品牌ID="+brandid);
+        }
+		#endregion
+
+        /// <summary>
+        /// 转义SQL字符串中的单引号
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        private static string Quote(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+		/// <summary>
+		/// 获取全部
+		/// </summary>
+		/// <param name="conn"></param>
+		/// <returns></returns>
+		public static DataTable GetList (IConnection conn)
+		{
+			string sql = string.Format("SELECT * FROM {0}",TABLENAME);
+			return conn.ExecuteTable(sql);
+		}
+
+        /// <summary>
+        /// 根据ID和类型查找详细信息
+        /// </summary>
+        /// <param name="did"></param>
+        /// <param name="stype"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static 应收应付 GetInfo(int did, string stype, IConnection conn)
+        {
+            string sql = string.Format("SELECT * FROM {0} WHERE 单位ID = {1} AND 单位类型 = '{2}'", TABLENAME, did, Quote(stype));
+            IDataReader sdr = conn.ExecuteReader(sql);
+            应收应付 info = null;
+            if (sdr.Read())
+            {
+                info = new 应收应付();
+                info.ID = sdr.GetInt32(0);
+                info.单位ID = sdr.GetInt32(1);
+                info.单位类型 = sdr.GetString(2);
+                info.期初应收 = sdr.GetDecimal(3);
+                info.期初应付 = sdr.GetDecimal(4);
+                info.应收金额 = sdr.GetDecimal(5);
+                info.应付金额 = sdr.GetDecimal(6);
+                info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+            }
+            sdr.Close();
+            return info;
+        }
+        public static 应收应付 GetInfo(int did, IConnection conn)
+        {
+            string sql = string.Format("SELECT * FROM {0} WHERE 单位ID = {1}", TABLENAME, did);
+            IDataReader sdr = conn.ExecuteReader(sql);
+            应收应付 info = null;
+            if (sdr.Read())
+            {
+                info = new 应收应付();
+                info.ID = sdr.GetInt32(0);
+                info.单位ID = sdr.GetInt32(1);
+                info.单位类型 = sdr.GetString(2);
+                info.期初应收 = sdr.GetDecimal(3);
+                info.期初应付 = sdr.GetDecimal(4);
+                info.应收金额 = sdr.GetDecimal(5);
+                info.应付金额 = sdr.GetDecimal(6);
+                info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+            }
+            sdr.Close();
+            return info;
+        }
+
+
+        
+        public static 应收应付 GetInfoByDidAndBrandID(int did, int brandId,IConnection conn)
+        {
+            string sql = string.Format("SELECT * FROM {0} WHERE 单位ID = {1} AND 品牌ID={2}", TABLENAME, did,brandId);
+            IDataReader sdr = conn.ExecuteReader(sql);
+            应收应付 info = null;
+            if (sdr.Read())
+            {
+                info = new 应收应付();
+                info.ID = sdr.GetInt32(0);
+                info.单位ID = sdr.GetInt32(1);
+                info.单位类型 = sdr.GetString(2);
+                info.期初应收 = sdr.GetDecimal(3);
+                info.期初应付 = sdr.GetDecimal(4);
+                info.应收金额 = sdr.GetDecimal(5);
+                info.应付金额 = sdr.GetDecimal(6);
+                info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+            }
+            sdr.Close();
+            return info;
+        }
+
+
+
+
+        /// <summary>
+        /// 已单位ID查询相关所有
+        /// </summary>
+        /// <param name="did"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static DataTable GetAllListByDid(int did, IConnection conn)
+        {
+            string sql = string.Format("select * from {0} where 单位ID={1}", TABLENAME, did);
+            return conn.ExecuteTable(sql);
+        }
+
+        /// <summary>
+        /// 判断指定的单位是否存在应收应付
+        /// </summary>
+        /// <param name="uid"></param>
+        /// <param name="utype"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static int IsExitsUnits(int uid, string utype, IConnection conn)
+        {
+            string sql = string.Format("SELECT COUNT(*) FROM {0} WHERE 单位ID = {1} AND 单位类型 = '{2}'", TABLENAME, uid, Quote(utype));
+            object fcount = conn.ExecuteScalar(sql);
+            if (fcount != null && fcount != DBNull.Value)
+            {
+                return int.Parse(fcount.ToString());
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 更新应收应付
+        /// </summary>
+        /// <param name="type"></param>
+        /// <param name="money"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static int UpdateMoney(int unitid,int type,decimal money, IConnection conn)
+        {
+            string sql = string.Empty;
+            if (type == 1)
+            {
+                sql = string.Format("UPDATE {0} SET 应付金额 = 应付金额 + {1} WHERE 单位ID = {2} AND 单位类型 = '供货商'", TABLENAME, money,unitid);
+            }
+            else
+            {
+                sql = string.Format("UPDATE {0} SET 应收金额 = 应收金额 + {1} WHERE 单位ID = {2} AND 单位类型 = '经销商'", TABLENAME, money, unitid);
+            }
+            return conn.ExecuteNoneQuery(sql);
+        }
+        /// <summary>
+        /// 根据单位ID重新设置应收与应付金额
+        /// </summary>
+        /// <param name="unitid"></param>
+        /// <param name="yingshou"></param>
+        /// <param name="yingfu"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static int UpdateMoney(int unitid, decimal yingshou, decimal yingfu, IConnection conn)
+        {
+            string sql = string.Format("UPDATE {0} SET 应收金额={1},应付金额={2} WHERE 单位ID = {3}", TABLENAME,yingshou,yingfu,unitid);
+            return conn.ExecuteNoneQuery(sql);
+        }
+
+        public static int UpdateMoney(int unitid, int brandId, decimal yingshou, decimal yingfu, IConnection conn)
+        {
+            string sql = string.Format("UPDATE {0} SET 应收金额={1},应付金额={2} WHERE 单位ID = {3} AND 品牌ID={4}", TABLENAME, yingshou, yingfu, unitid,brandId);
+            return conn.ExecuteNoneQuery(sql);
+        }
+
+        /// <summary>
+        /// 获取供应商列表
+        /// </summary>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static DataTable GetSupplierList(IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.* ,{1}.名称 AS 供货商名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE {0}.单位类型 = '{2}'", TABLENAME, 商家信息.TABLENAME, "供货商");
+            return conn.ExecuteTable(sql);
+        }
+
+        public static DataTable GetSupplierList(string SupplierID, IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.* ,{1}.名称 AS 供货商名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE {0}.单位类型 = '{2}' AND {0}.单位ID IN ({3})", TABLENAME, 商家信息.TABLENAME, "供货商",SupplierID);
+            return conn.ExecuteTable(sql);
+        }
+
+        public static DataTable GetNullSupplierList(string SupplierID, IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.* ,{1}.名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE {0}.单位类型 = '{2}' AND {0}.单位ID NOT IN ({3})", TABLENAME, 商家信息.TABLENAME, "供货商", SupplierID);
+            return conn.ExecuteTable(sql);
+        }
+
+
+        /// <summary>
+        /// 获取客户列表
+        /// </summary>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static DataTable GetCustomerList(IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.* ,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE {0}.单位类型 = '{2}'", TABLENAME, 商家信息.TABLENAME, "经销商");
+            return conn.ExecuteTable(sql);
+        }
+
+        public static DataTable GetCustomerList(string CustomerID, IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.* ,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE {0}.单位类型 = '{2}' AND {0}.单位ID IN ({3})", TABLENAME, 商家信息.TABLENAME, "经销商", CustomerID);
+            return conn.ExecuteTable(sql);
+        }
+
+        public static DataTable GetNullCustomerList(string CustomerID, IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.* ,{1}.名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE {0}.单位类型 = '{2}' AND {0}.单位ID NOT IN ({3})", TABLENAME, 商家信息.TABLENAME, "经销商", CustomerID);
+            return conn.ExecuteTable(sql);
+        }
+
+
+        /// <summary>
+        /// 查找特定供应商的应收应付上限
+        /// </summary>
+        /// <param name="SupplierID"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static decimal GetYingShouYingFu(int SupplierID, int type, string UnitType, IConnection conn)
+        { 
+            string sql = string.Empty;
+            if (type == 1)
+            {
+                sql = string.Format("SELECT 应收上限 FROM {0} WHERE 单位ID = {1} AND 单位类型 = '{2}'", TABLENAME, SupplierID, Quote(UnitType));
+            }
+            else
+            {
+                sql = string.Format("SELECT 应付上限 FROM {0} WHERE 单位ID = {1} AND 单位类型 = '{2}'", TABLENAME, SupplierID, Quote(UnitType));
+            }
+            object fcount = conn.ExecuteScalar(sql);
+            if (fcount != null && fcount != DBNull.Value)
+            {
+                return decimal.Parse(fcount.ToString());
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 更新应收应付上限
+        /// </summary>
+        /// <param name="YingShou"></param>
+        /// <param name="YingFu"></param>
+        /// <param name="SupperID"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static int UpdateYingShouYingFu(decimal YingShou, decimal YingFu, int SupperID,string UnitType, IConnection conn)
+        {
+            try
+            {
+                string SQL;
+                if (YingShou != 0)
+                {
+                    SQL = string.Format("UPDATE {0} SET 应收上限 = {1} WHERE 单位ID = {2} AND 单位类型 ='{3}'", TABLENAME, YingShou, SupperID, Quote(UnitType));
+                    conn.ExecuteNoneQuery(SQL);
+                }
+                if (YingFu != 0)
+                {
+                    SQL = string.Format("UPDATE {0} SET 应付上限 = {1} WHERE 单位ID = {2} AND 单位类型 ='{3}'", TABLENAME, YingFu, SupperID, Quote(UnitType));
+                    conn.ExecuteNoneQuery(SQL);
+                }
+                return 1;
+            }
+            catch
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// 获取符合条件的应收应付记录
+        /// </summary>
+        /// <param name="beginyingfu"></param>
+        /// <param name="endyingfu"></param>
+        /// <param name="beginyingshou"></param>
+        /// <param name="endyingshou"></param>
+        /// <param name="type"></param>
+        /// <param name="conn"></param>
+        /// <returns></returns>
+        public static DataTable GetListByMoney(decimal beginyingfu, decimal endyingfu,decimal beginyingshou,decimal endyingshou,string type, IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.*,{1}.名称 FROM ({0} INNER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE ({0}.应收金额 >= {2} and {0}.应收金额 <= {3}) OR ({0}.应付金额 >= {4} AND {0}.应付金额 <= {5}) AND 单位类型 = '{6}'", TABLENAME,商家信息.TABLENAME,beginyingshou,endyingshou,beginyingfu,endyingfu,Quote(type));
+            return conn.ExecuteTable(sql);
+        }
+
+
+        public static DataTable GetListByBrandID(int brandId,IConnection conn)
+        {
+            string sql = string.Format("select * from {0} where 品牌ID={1}", TABLENAME, brandId);
+            return conn.ExecuteTable(sql);
+        }
+
+	}
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Text;
+using ValriZo.Data;
+
+namespace Core
+{
+    public class 收入支出明细
+    {
+        public static readonly string TABLENAME = "服装销售_收入支出明细";
+
+        public int ID;
+        public int 主表ID;
+        public int 收入支出类型ID;
+        public string 备注;
+
+        public decimal 金额;
+
+        public int Add(IConnection conn)
+        {
+            conn.AddParameter("主表ID",this.主表ID);
+            conn.AddParameter("收入支出类型ID", this.收入支出类型ID);
+            conn.AddParameter("金额", this.金额);
+            conn.AddParameter("备注", this.备注);
+
+            if (conn.Insert(TABLENAME) > 0)
+            {
+                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+            }
+
+            return 0;
+        }
+        public int Update(IConnection conn)
+        {
+            conn.AddParameter("主表ID", this.主表ID);
+            conn.AddParameter("收入支出类型ID", this.收入支出类型ID);
+            conn.AddParameter("金额", this.金额);
+            conn.AddParameter("备注", this.备注);
+            
+            return conn.Update(TABLENAME, "ID = " + this.ID);
+        }
+        /// <summary>
+        /// 根据编号删除
+        /// </summary>
+        /// <param name="ID"></param>
+        public static int Delete(int ID,IConnection conn)
+        {
+            return conn.Delete(TABLENAME, "ID = " + ID);
+        }
+
+
+        /// <summary>
+        /// 根据主表编号获取收支明细列表
+        /// </summary>
+        /// <param name="MainID"></param>
+        /// <returns></returns>
+        public static DataTable GetList(int MainID, IConnection conn)
+        {
+            string sql = string.Format("SELECT * FROM {0} WHERE 主表ID={1}", TABLENAME, MainID);
+            return conn.ExecuteTable(sql);
+        }
+        /// <summary>
+        /// 根据编号获取收支明细
+        /// </summary>
+        /// <param name="_id"></param>
+        /// <returns></returns>
+        public static 收入支出明细 GetInfo(int _id, IConnection conn)
+        {
+            string sql = String.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME, _id);
+            收入支出明细 _info = null;
+            IDataReader reader = conn.ExecuteReader(sql);
+            if (reader.Read())
+            {
+                _info = new 收入支出明细();
+                _info.ID = reader.GetInt32(0);
+                _info.主表ID = reader.GetInt32(1);
+                _info.收入支出类型ID = reader.GetInt32(2);
+                _info.金额 = reader.GetDecimal(3);
+                _info.备注 = reader.GetString(4);
+            }
+            reader.Close();
+            return _info;
+        }
+
+
+
+
+    }
+}

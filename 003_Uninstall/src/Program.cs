@@ -1,0 +1,14 @@
+using System;
+
+namespace Uninstall
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string winDir = Environment.SystemDirectory;
+            // /x uninstalls by product code; /qr shows reduced UI. Launch is not awaited.
+            System.Diagnostics.Process.Start(winDir + @"\msiexec.exe", "/x {3D589803-C0F9-4625-94C4-52EBA00768AE} /qr");
+        }
+    }
+}
