@@ -92,7 +92,7 @@ namespace Core
             conn.AddParameter("收款日期", 收款日期);
             conn.AddParameter("经办人ID", 经办人ID);
             conn.AddParameter("操作员ID", 操作员ID);
-            conn.AddParameter("收款金额", 收款金额);
+            conn.AddParameter("收款总金额", 收款金额);
             conn.AddParameter("付款单位ID", 付款单位ID);
             conn.AddParameter("品牌ID", 品牌ID);
             conn.AddParameter("附加说明", 附加说明);

@@ -97,7 +97,7 @@ namespace Core
         /// <returns></returns>
         public static DataTable GetAllList(int CustomerID, IConnection conn)
         {
-            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.客户名称 FROM (((({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.颜色ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码ID = {3}.ID) LEFT OUTER JOIN {4} ON {0}.客户ID = {4}.ID) GROUP BY {0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.客户名称", TABLENAME, 商品信息.TABLENAME,颜色.TABLENAME,尺码.TABLENAME,商家信息.TABLENAME);
+            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.名称 AS 客户名称 FROM (((({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.颜色ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码ID = {3}.ID) LEFT OUTER JOIN {4} ON {0}.客户ID = {4}.ID) GROUP BY {0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.名称", TABLENAME, 商品信息.TABLENAME,颜色.TABLENAME,尺码.TABLENAME,商家信息.TABLENAME);
             return conn.ExecuteTable(sql);
         }
 
@@ -109,21 +109,21 @@ namespace Core
         /// <returns></returns>
         public static DataTable GetSaleItemByProductID(int ProID,string begin,string end, IConnection conn)
         {
-            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) GROUP BY {0}.商品ID,{0}.客户ID,{1}.客户名称", TABLENAME, 商家信息.TABLENAME);
+            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
             if (begin != "")
             {
                 if (end != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE 开始日期 >= {2} AND 结束日期 <= {3} GROUP BY {0}.商品ID,{0}.客户ID,{1}.客户名称", TABLENAME, 商家信息.TABLENAME,begin,end);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE 开始日期 >= {2} AND 结束日期 <= {3} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME,begin,end);
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE 开始日期 >= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.客户名称", TABLENAME, 商家信息.TABLENAME, begin);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE 开始日期 >= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, begin);
                 }
             }
             else if (end != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE 结束日期 <= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.客户名称", TABLENAME, 商家信息.TABLENAME, end);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE 结束日期 <= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, end);
             }
             return conn.ExecuteTable(sql);
         }
