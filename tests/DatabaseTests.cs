@@ -6,6 +6,7 @@ using System.Reflection;
 using Core;
 using ValriZo.Data;
 using Xunit;
+using FieldInfo = System.Reflection.FieldInfo;
 
 namespace Tests
 {
@@ -125,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Every_core_lookup_runs_on_a_fresh_database()
+        public void Every_core_lookup_runs_on_a_database_from_the_schema()
         {
             var values = new Dictionary<Type, Func<string, object>>
             {
@@ -133,13 +134,32 @@ namespace Tests
                 { typeof(decimal), n => 1m },
                 { typeof(bool), n => true },
                 { typeof(DateTime), n => new DateTime(2024, 1, 1) },
-                // Date texts for date parameters, ID lists for the others.
-                { typeof(string), n => n.ToLower().Contains("date") || n == "begin" || n == "end" ? "2024-01-01" : "1" },
+                // Date texts for date parameters, names and ID lists for the others.
+                { typeof(string), n => n == "单据编号" ? "D-240101-001" : n.ToLower().Contains("date") || n == "begin" || n == "end" ? "2024-01-01" : "1" },
             };
+            Type[] types = typeof(商品单据).Assembly.GetTypes();
             var failures = new List<string>();
             using (IConnection conn = TestDb.Create())
             {
-                var lookups = typeof(商品单据).Assembly.GetTypes()
+                // One row in each table, through the class's own Add where it has one, so that the
+                // lookups below read real rows.
+                foreach (Type t in types.Where(t => t.GetField("TABLENAME") != null))
+                {
+                    object row = Activator.CreateInstance(t);
+                    FieldInfo[] fields = t.GetFields().Where(f => !f.IsStatic && f.Name != "ID").ToArray();
+                    foreach (FieldInfo f in fields)
+                        f.SetValue(row, values[f.FieldType](f.Name));
+                    MethodInfo add = t.GetMethod("Add") ?? t.GetMethod("Insert", new[] { typeof(IConnection) });
+                    if (add != null)
+                        add.Invoke(row, new object[] { conn });
+                    else if (fields.Length > 0)
+                    {
+                        foreach (FieldInfo f in fields)
+                            conn.AddParameter(f.Name, f.GetValue(row));
+                        conn.Insert((string)t.GetField("TABLENAME").GetValue(null));
+                    }
+                }
+                var lookups = types
                     .SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
                     .Where(m => (m.Name.StartsWith("Get") || m.Name.StartsWith("Is"))
                         && m.GetParameters().Last().ParameterType == typeof(IConnection)

@@ -29,6 +29,10 @@ namespace Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "ClothingSalesTests");
             Directory.CreateDirectory(dir);
+            // Files of earlier runs go once they are a day old.
+            foreach (string old in Directory.GetFiles(dir, "*.mdb"))
+                if (File.GetCreationTimeUtc(old) < DateTime.UtcNow.AddDays(-1))
+                    File.Delete(old);
             string path = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".mdb");
             using (var conn = new SqliteConnection("Data Source=" + path + ";Version=3"))
             {
