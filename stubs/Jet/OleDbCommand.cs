@@ -24,7 +24,7 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader()
         {
-            return new OleDbDataReader(Prepare().ExecuteReader(), connection);
+            return new OleDbDataReader(Prepare(), connection);
         }
 
         public object ExecuteScalar()

@@ -11,13 +11,15 @@ namespace System.Data.OleDb
     internal class OleDbDataReader : IDataReader
     {
         private static readonly Regex Aggregate = new Regex(@"^(\w+)\s*\(\s*(?:\w+\.)?\[?([^\s\[\]()]+?)\]?\s*\)$");
+        private readonly SqliteCommand command;
         private readonly SqliteDataReader inner;
         private readonly OleDbConnection connection;
         private Type[] types;
 
-        internal OleDbDataReader(SqliteDataReader inner, OleDbConnection connection)
+        internal OleDbDataReader(SqliteCommand command, OleDbConnection connection)
         {
-            this.inner = inner;
+            this.command = command;
+            inner = command.ExecuteReader();
             this.connection = connection;
             TypeColumns();
         }
@@ -123,8 +125,13 @@ namespace System.Data.OleDb
         }
 
         public bool Read() { return inner.Read(); }
-        public void Close() { inner.Close(); }
-        public void Dispose() { inner.Dispose(); }
+        public void Close()
+        {
+            inner.Close();
+            command.Dispose();
+        }
+
+        public void Dispose() { Close(); }
         public bool IsClosed { get { return inner.IsClosed; } }
         public int Depth { get { return 0; } }
         public int RecordsAffected { get { return inner.RecordsAffected; } }
