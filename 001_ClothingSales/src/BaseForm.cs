@@ -21,5 +21,41 @@ namespace ClothingSales
                 return _conn;
             }
         }
+
+        private static string dataFile;
+
+        /// <summary>
+        /// The database file conStr names (Data Source; a relative one is in the program's folder).
+        /// </summary>
+        public static string DataFile
+        {
+            get
+            {
+                if (dataFile == null)
+                {
+                    foreach (string part in (ValriZo.AppSettings.Get("conStr") ?? "").Split(';'))
+                    {
+                        int eq = part.IndexOf('=');
+                        if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", System.StringComparison.OrdinalIgnoreCase))
+                            dataFile = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, part.Substring(eq + 1).Trim().Trim('"'));
+                    }
+                }
+                return dataFile;
+            }
+            set { dataFile = value; }
+        }
+
+        /// <summary>
+        /// Closes the shared connection before its file is copied or replaced; the next use of
+        /// conn opens a new one.
+        /// </summary>
+        public static void CloseConn()
+        {
+            if (_conn != null)
+            {
+                _conn.Close();
+                _conn = null;
+            }
+        }
     }
 }

@@ -348,6 +348,19 @@ namespace Core
         }
 
 
+        /// <summary>
+        /// 设置期初应收/期初应付: the running amounts move by the same change.
+        /// </summary>
+        public static int UpdateBeginMoney(int ID, decimal yingshou, decimal yingfu, IConnection conn)
+        {
+            string sql = string.Format("UPDATE {0} SET 应收金额 = 应收金额 + @应收金额 - 期初应收, 应付金额 = 应付金额 + @应付金额 - 期初应付, 期初应收 = @期初应收, 期初应付 = @期初应付 WHERE ID = {1}", TABLENAME, ID);
+            conn.AddParameter("应收金额", yingshou);
+            conn.AddParameter("应付金额", yingfu);
+            conn.AddParameter("期初应收", yingshou);
+            conn.AddParameter("期初应付", yingfu);
+            return conn.ExecuteNoneQuery(sql);
+        }
+
         public static DataTable GetListByBrandID(int brandId,IConnection conn)
         {
             string sql = string.Format("select * from {0} where 品牌ID={1}", TABLENAME, brandId);

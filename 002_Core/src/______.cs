@@ -133,5 +133,16 @@ namespace Core {
 
             return conn.ExecuteNoneQuery( sql );
         }
+
+        /// <summary>
+        /// Sets the opening balance; the balance moves by the same change (opening 100 set to 150
+        /// moves a balance of 70 to 120).
+        /// </summary>
+        public static int UpdateBeginMoney( int bankid, decimal money, IConnection conn ) {
+            string sql = string.Format( "UPDATE {0} SET 余额 = 余额 + @余额 - 初期余额, 初期余额 = @初期余额 WHERE ID = {1}", TABLENAME, bankid );
+            conn.AddParameter( "余额", money );
+            conn.AddParameter( "初期余额", money );
+            return conn.ExecuteNoneQuery( sql );
+        }
     }
 }
