@@ -1,0 +1,23 @@
+namespace ClothingSales.Properties
+{
+    /// <summary>Strongly typed access to Properties/Resources.resx.</summary>
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                    resourceMan = new global::System.Resources.ResourceManager("ClothingSales.Properties.Resources", typeof(Resources).Assembly);
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap btnPrint_Image
+        {
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("btnPrint_Image"); }
+        }
+    }
+}
