@@ -92,6 +92,7 @@ namespace ClothingSales
             this.netBar.Items.AddRange(new BaseItem[] { this.btnSave, this.btnExit });
             this.netBar.Dock = DockStyle.Top;
             this.netBar.Name = "netBar";
+            this.netBar.Height = 25;
             this.gridView.AllowUserToAddRows = false;
             this.gridView.AllowUserToDeleteRows = false;
             this.gridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;

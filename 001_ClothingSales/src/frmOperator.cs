@@ -179,6 +179,7 @@ namespace ClothingSales
             this.netBar.Items.AddRange(new BaseItem[] { this.btnAdd, this.btnSave, this.btnDelete, this.btnExit });
             this.netBar.Dock = DockStyle.Top;
             this.netBar.Name = "netBar";
+            this.netBar.Height = 25;
             this.gridView.AllowUserToAddRows = false;
             this.gridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.gridView.BackgroundColor = SystemColors.Window;

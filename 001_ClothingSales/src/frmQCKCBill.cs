@@ -138,6 +138,7 @@ namespace ClothingSales
             this.netBar.Items.AddRange(new BaseItem[] { this.btnSave, this.btnExit });
             this.netBar.Dock = DockStyle.Top;
             this.netBar.Name = "netBar";
+            this.netBar.Height = 25;
             this.panelEdit.Dock = DockStyle.Top;
             this.panelEdit.Height = 70;
             this.cboStockRoom = this.AddField("仓库:", new ComboBoxEx { Name = "cboStockRoom", DropDownStyle = ComboBoxStyle.DropDownList }, 8, 8, 130);
