@@ -14,7 +14,7 @@ namespace ValriZo
 		public static string GetRemotMacAddress(string vRemoteIP)
 		{
 			int remoteIP = inet_addr(vRemoteIP);
-			int hostIP = inet_addr("203.0.113.10");
+			int hostIP = inet_addr(AppSettings.Get("hostIP", "127.0.0.1"));
 			string MacAddress = null;
 			string RemoteMac = null;
 			long lt=0;
@@ -24,7 +24,7 @@ namespace ValriZo
 				//调取api函数SendARP获得远程主机的mac
 				int ree=SendARP(remoteIP,hostIP,ref lt,ref len);
 				//将10进制MAC地址转化为16进制MAC地址
-				MacAddress = lt.ToString("X");
+				MacAddress = lt.ToString("X" + len * 2);
 			}
 			catch(Exception ee)
 			{

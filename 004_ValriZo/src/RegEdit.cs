@@ -165,7 +165,7 @@ namespace ValriZo
 
 		public string GetValue(string key)
 		{
-			return this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path + @"\").GetValue(key, "").ToString();
+			return this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path).GetValue(key, "").ToString();
 		}
 
 		private bool ValidationValue()
