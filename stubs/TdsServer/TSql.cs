@@ -1,6 +1,8 @@
 // Part of the SQL Server stand-in: splits a T-SQL batch into statements and rewrites only what
 // SQLite lacks: @@IDENTITY / SCOPE_IDENTITY() -> last_insert_rowid(), SELECT TOP n -> LIMIT n,
 // INT IDENTITY(..) PRIMARY KEY -> INTEGER PRIMARY KEY AUTOINCREMENT. String literals stay as written.
+// (stubs/Jet's JetSql is for Access SQL: it renumbers @name markers by position and reads #..# as
+// dates, which T-SQL's named parameters and #temp names must not get.)
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
