@@ -396,5 +396,14 @@ namespace Core
             return conn.ExecuteTable(sql);
         }
 
+        /// <summary>
+        /// Value of the stock in the own stock rooms (仓库类型 0): the sum of quantity times cost.
+        /// </summary>
+        public static decimal GetStockMoney(IConnection conn)
+        {
+            string sql = string.Format("SELECT SUM({0}.库存数量*{0}.库存成本) FROM ({0} INNER JOIN {1} ON {0}.仓库ID = {1}.ID) WHERE {1}.仓库类型 = 0", TABLENAME, 仓库信息.TABLENAME);
+            object _obj = conn.ExecuteScalar(sql);
+            return (_obj == null || _obj == DBNull.Value) ? 0 : Convert.ToDecimal(_obj);
+        }
     }
 }

@@ -92,7 +92,7 @@ namespace Core
             conn.AddParameter("收款日期", 收款日期);
             conn.AddParameter("经办人ID", 经办人ID);
             conn.AddParameter("操作员ID", 操作员ID);
-            conn.AddParameter("收款金额", 收款金额);
+            conn.AddParameter("收款总金额", 收款金额);
             conn.AddParameter("付款单位ID", 付款单位ID);
             conn.AddParameter("品牌ID", 品牌ID);
             conn.AddParameter("附加说明", 附加说明);
@@ -304,5 +304,35 @@ namespace Core
             return CodeStr;
         }
 
+        /// <summary>
+        /// 保存收款单及明细(不过账): the total is the sum of the lines. Returns the bill ID, or 0 when
+        /// refused: no lines, a line without amount, or the stored bill is already posted.
+        /// </summary>
+        public int Save(System.Collections.Generic.List<收款单明细> lines, IConnection conn)
+        {
+            收款金额 = lines.Sum(l => l.收款金额);
+            if (lines.Count == 0 || lines.Any(l => l.收款金额 <= 0))
+                return 0;
+            int id = Trans.SaveBill(conn, ID, () => GetInfoByID(ID, conn).过账, () => Add(conn),
+                () => { Update(conn); 收款单明细.Delete(ID, conn); },
+                mainId => lines.ForEach(l => { l.主表ID = mainId; l.Add(conn); }));
+            if (id > 0)
+                ID = id;
+            return id;
+        }
+
+        /// <summary>
+        /// 过账 once, in one transaction: the lines' amounts go into their accounts, the payer's
+        /// receivable for the bill's brand goes down by the total, the bill is marked posted.
+        /// </summary>
+        public static bool PostBill(int Id, IConnection conn)
+        {
+            return Trans.Run(conn, () =>
+            {
+                收款单 info = GetInfoByID(Id, conn);
+                return info != null && !info.过账 && Trans.PostMoney(conn, true, info.付款单位ID, info.品牌ID, info.收款金额,
+                    收款单明细.GetListByMainID(Id, conn), "收款账户类型ID", "收款金额", () => Posting(Id, conn));
+            });
+        }
     }
 }

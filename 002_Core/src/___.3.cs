@@ -291,5 +291,36 @@ namespace Core
 
             return CodeStr;
         }
+
+        /// <summary>
+        /// 保存付款单及明细(不过账): the total is the sum of the lines. Returns the bill ID, or 0 when
+        /// refused: no lines, a line without amount, or the stored bill is already posted.
+        /// </summary>
+        public int Save(System.Collections.Generic.List<付款单明细> lines, IConnection conn)
+        {
+            付款金额 = lines.Sum(l => l.付款金额);
+            if (lines.Count == 0 || lines.Any(l => l.付款金额 <= 0))
+                return 0;
+            int id = Trans.SaveBill(conn, ID, () => GetInfoByID(ID, conn).过账, () => Add(conn),
+                () => { Update(conn); 付款单明细.Delete(ID, conn); },
+                mainId => lines.ForEach(l => { l.主表ID = mainId; l.Add(conn); }));
+            if (id > 0)
+                ID = id;
+            return id;
+        }
+
+        /// <summary>
+        /// 过账 once, in one transaction: the lines' amounts come out of their accounts, the
+        /// payable to the supplier for the bill's brand goes down by the total, the bill is marked posted.
+        /// </summary>
+        public static bool PostBill(int Id, IConnection conn)
+        {
+            return Trans.Run(conn, () =>
+            {
+                付款单 info = GetInfoByID(Id, conn);
+                return info != null && !info.过账 && Trans.PostMoney(conn, false, info.收款单位ID, info.品牌ID, info.付款金额,
+                    付款单明细.GetListByMainID(Id, conn), "付款账户类型ID", "付款金额", () => Posting(Id, conn));
+            });
+        }
     }
 }

@@ -354,5 +354,14 @@ namespace Core
             return conn.ExecuteTable(sql);
         }
 
+        /// <summary>
+        /// Every receivable/payable row with the unit's name (名称) and the brand's name (品牌),
+        /// ordered by unit type and name.
+        /// </summary>
+        public static DataTable GetAllList(IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.*,{1}.名称,{2}.名称 AS 品牌 FROM (({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.品牌ID = {2}.ID) ORDER BY {0}.单位类型,{1}.名称", TABLENAME, 商家信息.TABLENAME, 商品属性.TABLENAME);
+            return conn.ExecuteTable(sql);
+        }
 	}
 }

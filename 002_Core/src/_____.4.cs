@@ -200,5 +200,28 @@ namespace Core
 
             return CodeStr;
         }
+
+        /// <summary>
+        /// 保存收入单(收入支出类型ID false)或支出单(true) with its lines in one transaction: the total is
+        /// the sum of the lines and goes into (income) or out of (cost) the bill's account. Returns the
+        /// bill ID, or 0 when refused: no lines, a line without amount, or an unknown account.
+        /// </summary>
+        public int Save(System.Collections.Generic.List<收入支出明细> lines, IConnection conn)
+        {
+            付款金额 = lines.Sum(l => l.金额);
+            if (lines.Count == 0 || lines.Any(l => l.金额 <= 0))
+                return 0;
+            int id = 0;
+            bool ok = Trans.Run(conn, () =>
+            {
+                id = Add(conn);
+                lines.ForEach(l => { l.主表ID = id; l.Add(conn); });
+                return 银行账户类型.UpdateMoney(付款账户类型ID, 收入支出类型ID ? -付款金额 : 付款金额, conn) == 1;
+            });
+            if (!ok)
+                return 0;
+            ID = id;
+            return id;
+        }
     }
 }

@@ -133,5 +133,20 @@ namespace Core {
 
             return conn.ExecuteNoneQuery( sql );
         }
+
+        /// <summary>
+        /// Every account with its opening balance, the sums of posted receipts (收款) and payments (付款)
+        /// and of income (收入) and cost (支出) bills through it, and its balance (余额). A sum with no
+        /// rows is null.
+        /// </summary>
+        public static DataTable GetMoneyList( IConnection conn ) {
+            string sql = string.Format( "SELECT a.ID,a.银行账户名称,a.初期余额,"
+                + "(SELECT SUM(d.收款金额) FROM {1} d INNER JOIN {2} m ON d.主表ID = m.ID WHERE m.过账=CBool(1) AND d.收款账户类型ID = a.ID) AS 收款,"
+                + "(SELECT SUM(d.付款金额) FROM {3} d INNER JOIN {4} m ON d.主表ID = m.ID WHERE m.过账=CBool(1) AND d.付款账户类型ID = a.ID) AS 付款,"
+                + "(SELECT SUM(付款金额) FROM {5} WHERE 收入支出类型ID=CBool(0) AND 付款账户类型ID = a.ID) AS 收入,"
+                + "(SELECT SUM(付款金额) FROM {5} WHERE 收入支出类型ID=CBool(1) AND 付款账户类型ID = a.ID) AS 支出,"
+                + "a.余额 FROM {0} a ORDER BY a.ID", TABLENAME, 收款单明细.TABLENAME, 收款单.TABLENAME, 付款单明细.TABLENAME, 付款单.TABLENAME, 收入支出单.TABLENAME );
+            return conn.ExecuteTable( sql );
+        }
     }
 }
