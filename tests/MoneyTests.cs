@@ -155,7 +155,7 @@ namespace Tests
         public void ZiChanFuZhai_adds_stock_accounts_and_receivables_less_payables()
         {
             int room = new 仓库信息 { 仓库名称 = "总仓", 仓库类型 = 0 }.Add(BaseForm.conn);
-            new 库存 { 仓库ID = room, 商品ID = 1, 库存数量 = 10, 库存成本 = 20 }.Add(BaseForm.conn);
+            new 库存 { 仓库ID = room, 商品ID = 1, 库存数量 = 10, 库存成本 = 20, 库存金额 = 200 }.Add(BaseForm.conn);
             frmZiChanFuZhaiBiao f = new frmZiChanFuZhaiBiao();
             f.Show();
             var values = Ui.Find<DataGridView>(f, "gridView").Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells[0].Value, r => (decimal)r.Cells[1].Value);

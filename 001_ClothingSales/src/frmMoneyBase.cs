@@ -68,8 +68,14 @@ namespace ClothingSales
             lbl.AutoSize = true;
             lbl.Margin = new Padding(8, 7, 0, 3);
             input.Width = width;
-            this.panelTop.Controls.Add(lbl);
-            this.panelTop.Controls.Add(input);
+            // A label stays on the line of its input.
+            FlowLayoutPanel pair = new FlowLayoutPanel();
+            pair.AutoSize = true;
+            pair.WrapContents = false;
+            pair.Margin = new Padding(0);
+            pair.Controls.Add(lbl);
+            pair.Controls.Add(input);
+            this.panelTop.Controls.Add(pair);
             return input;
         }
 
@@ -143,7 +149,7 @@ namespace ClothingSales
         }
 
         /// <summary>
-        /// Shows the given columns of the table under the given headers, amounts with two decimals.
+        /// Shows the given columns of the table under the given headers, amounts with two decimals, dates as days.
         /// </summary>
         protected void ShowTable(DataTable dt, string[] cols, string[] headers)
         {
@@ -154,6 +160,8 @@ namespace ClothingSales
                 col.HeaderText = headers[i];
                 if (col.ValueType == typeof(decimal) || col.ValueType == typeof(double))
                     col.DefaultCellStyle.Format = "0.00";
+                else if (col.ValueType == typeof(DateTime))
+                    col.DefaultCellStyle.Format = "yyyy-MM-dd";
             }
         }
 

@@ -397,11 +397,11 @@ namespace Core
         }
 
         /// <summary>
-        /// Value of the stock in the own stock rooms (仓库类型 0): the sum of quantity times cost.
+        /// Value of the stock in the own stock rooms (仓库类型 0): the sum of 库存金额.
         /// </summary>
         public static decimal GetStockMoney(IConnection conn)
         {
-            string sql = string.Format("SELECT SUM({0}.库存数量*{0}.库存成本) FROM ({0} INNER JOIN {1} ON {0}.仓库ID = {1}.ID) WHERE {1}.仓库类型 = 0", TABLENAME, 仓库信息.TABLENAME);
+            string sql = string.Format("SELECT SUM({0}.库存金额) FROM ({0} INNER JOIN {1} ON {0}.仓库ID = {1}.ID) WHERE {1}.仓库类型 = 0", TABLENAME, 仓库信息.TABLENAME);
             object _obj = conn.ExecuteScalar(sql);
             return (_obj == null || _obj == DBNull.Value) ? 0 : Convert.ToDecimal(_obj);
         }
