@@ -115,6 +115,7 @@ namespace DevComponents.DotNetBar
     {
         public eBarType BarType { get; set; }
         public eGrabHandleStyle GrabHandleStyle { get; set; }
+        protected override Size DefaultSize { get { return new Size(200, 25); } }
     }
 
     /// <summary>A ribbon group: large buttons, its title below when TitleVisible. A rebuild sizes it to its
