@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 using ValriZo.Data;
 
@@ -198,5 +200,47 @@ namespace Core
             return conn.ExecuteTable(sql);
         }
 
+        /// <summary>
+        /// 保存客户销售记录 in one transaction: each record is added (录入日期 now, 仓库ID the customer's
+        /// stock room for the product's brand), and each customer and period gets a posted
+        /// customer-sales bill (商品单据 kind 4, dated the period's end) holding the records as lines
+        /// priced by 商品单据.GetDefaultPrice; the customer-sales reports read those bills. Returns the
+        /// number of records saved, 0 when refused: none, a record without customer or product, a
+        /// quantity below 1, or a period ending before it starts.
+        /// </summary>
+        public static int Save(List<客户销售记录录入> records, IConnection conn)
+        {
+            if (records.Count == 0 || records.Any(r => r.客户ID <= 0 || r.商品ID <= 0 || r.销售数量 <= 0 || r.结束日期 < r.开始日期))
+                return 0;
+            bool ok = Trans.Run(conn, () =>
+            {
+                foreach (var group in records.GroupBy(r => new { r.客户ID, r.开始日期, r.结束日期 }))
+                {
+                    商品单据 bill = new 商品单据 { 单据编号 = 商品单据.GetNewBillNo(4, conn), 单据类型 = 4, 商家ID = group.Key.客户ID, 销售日期 = group.Key.结束日期, 过账 = true };
+                    bill.附加说明 = group.Key.开始日期.ToString("yyyy-MM-dd") + " ~ " + group.Key.结束日期.ToString("yyyy-MM-dd");
+                    var lines = group.Select(r => new 商品单据明细 { 商品ID = r.商品ID, 颜色ID = r.颜色ID, 尺码ID = r.尺码ID, 数量 = r.销售数量, 单价 = 商品单据.GetDefaultPrice(0, r.客户ID, r.商品ID, conn) }).ToList();
+                    bill.应收金额 = lines.Sum(l => l.金额 = l.数量 * l.单价);
+                    int id = bill.Add(conn);
+                    lines.ForEach(l => { l.主表ID = id; l.Add(conn); });
+                    foreach (客户销售记录录入 r in group)
+                    {
+                        商品信息 product = 商品信息.GetInfoByID(r.商品ID, conn);
+                        r.仓库ID = 仓库信息.GetStockIdByTypeID(r.客户ID, product == null ? 0 : product.商品品牌ID, conn);
+                        r.录入日期 = DateTime.Now;
+                        r.Add(conn);
+                    }
+                }
+                return true;
+            });
+            return ok ? records.Count : 0;
+        }
+        /// <summary>
+        /// 客户销售记录 with names: 客户名称, 商品编号, 商品名称, 颜色名称, 尺码名称; in the order entered.
+        /// </summary>
+        public static DataTable GetDetailList(IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.*,{1}.名称 AS 客户名称,{2}.商品编号,{2}.商品名称,{3}.颜色名称,{4}.尺码名称 FROM (((({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.商品ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.颜色ID = {3}.ID) LEFT OUTER JOIN {4} ON {0}.尺码ID = {4}.ID) ORDER BY {0}.ID", TABLENAME, 商家信息.TABLENAME, 商品信息.TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME);
+            return conn.ExecuteTable(sql);
+        }
 	}
 }
