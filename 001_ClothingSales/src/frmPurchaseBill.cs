@@ -62,6 +62,7 @@ namespace ClothingSales
             gridView = Grid(104, 330, "cboProduct:商品编号:110", "ProductName:商品名称:150", "cboColor:颜色", "cboSize:尺码",
                 "Number:数量:80", "Price:单价:80", "Money:金额:100");
             gridView.Columns["Money"].ReadOnly = true;
+            gridView.Columns["Price"].DefaultCellStyle.Format = gridView.Columns["Money"].DefaultCellStyle.Format = "0.00";
             lblTotal = Field("lblTotal", "合计：", new LabelX(), 0, 442, 330);
             lblState = Field("lblState", "状态：", new LabelX(), 420, 442, 150);
             btnNew = Button("btnNew", "新单", 370, 480, btnNew_Click);
