@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Data;
 using ValriZo.Data;
@@ -306,6 +307,15 @@ namespace Core
                 return Convert.ToInt32(obj);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The IDs of a list of stock rooms, comma separated ("" when none), for the 库存 lookups that
+        /// take a room list.
+        /// </summary>
+        public static string GetIDList(DataTable rooms)
+        {
+            return string.Join(",", rooms.Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text.RegularExpressions;
 using ValriZo.Data;
 
@@ -404,6 +406,51 @@ namespace Core
             string sql = string.Format("SELECT SUM({0}.库存数量*{0}.库存成本) FROM ({0} INNER JOIN {1} ON {0}.仓库ID = {1}.ID) WHERE {1}.仓库类型 = 0", TABLENAME, 仓库信息.TABLENAME);
             object _obj = conn.ExecuteScalar(sql);
             return (_obj == null || _obj == DBNull.Value) ? 0 : Convert.ToDecimal(_obj);
+        }
+
+        /// <summary>
+        /// Stock rows of a room with their product, colour and size names: ID, 商品ID, 商品编号, 商品名称,
+        /// 颜色ID, 颜色名称, 尺码ID, 尺码名称, 库存数量, 库存成本.
+        /// </summary>
+        public static DataTable GetItemList(int roomID, IConnection conn)
+        {
+            string sql = string.Format("SELECT a.ID,a.商品ID,b.商品编号,b.商品名称,a.颜色ID,c.颜色名称,a.尺码ID,d.尺码名称,a.库存数量,a.库存成本 FROM ((({0} a INNER JOIN {1} b ON a.商品ID = b.ID) LEFT OUTER JOIN {2} c ON a.颜色ID = c.ID) LEFT OUTER JOIN {3} d ON a.尺码ID = d.ID) WHERE a.仓库ID = {4} ORDER BY b.商品编号,c.颜色名称,d.尺码名称", TABLENAME, 商品信息.TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME, roomID);
+            return conn.ExecuteTable(sql);
+        }
+
+        /// <summary>
+        /// Adds number (negative takes away) to the stock row of a room, product, colour and size, making
+        /// the row at the given cost when missing; the value moves at the row's cost. Returns the row.
+        /// </summary>
+        internal static 库存 AddNumber(int roomID, int productID, int colorID, int sizeID, int number, decimal cost, IConnection conn)
+        {
+            库存 s = GetInfo(productID, roomID, sizeID, colorID, conn)
+                ?? new 库存 { 仓库ID = roomID, 商品ID = productID, 颜色ID = colorID, 尺码ID = sizeID, 库存成本 = cost };
+            s.库存数量 += number;
+            s.库存金额 += number * s.库存成本;
+            if (s.ID == 0)
+                s.Add(conn);
+            else
+                s.UpdateStockNumber(conn);
+            return s;
+        }
+
+        /// <summary>
+        /// 移仓调拨 in one transaction: each item's 库存数量 moves from one room to the other (same
+        /// product, colour and size; a new row takes the source's cost). False, and nothing moved, when
+        /// the rooms are the same, there are no items, a quantity is below 1, or an item would take more
+        /// than the source room holds.
+        /// </summary>
+        public static bool Transfer(int fromRoomID, int toRoomID, List<库存> items, IConnection conn)
+        {
+            if (fromRoomID <= 0 || toRoomID <= 0 || fromRoomID == toRoomID || items.Count == 0 || items.Any(i => i.库存数量 <= 0))
+                return false;
+            return Trans.Run(conn, () => items.All(i =>
+            {
+                库存 from = AddNumber(fromRoomID, i.商品ID, i.颜色ID, i.尺码ID, -i.库存数量, 0, conn);
+                AddNumber(toRoomID, i.商品ID, i.颜色ID, i.尺码ID, i.库存数量, from.库存成本, conn);
+                return from.库存数量 >= 0;
+            }));
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Data;
 using ValriZo.Data;
@@ -158,6 +160,33 @@ namespace Core
             // those name columns NULL.
             string strsql = string.Format("SELECT {0}.*,{1}.仓库名称 AS 盘点仓库,{2}.姓名 FROM (({0} LEFT OUTER JOIN {1} ON {0}.盘点仓库ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.经办人ID = {2}.ID) ",TABLENAME,仓库信息.TABLENAME,员工信息.TABLENAME);
             return conn.ExecuteTable(strsql);
+        }
+
+        /// <summary>
+        /// 保存并过账 in one transaction: adds the sheet and its lines, and each line sets the stock of
+        /// its product, colour and size in the sheet's room to the counted quantity (the line keeps the
+        /// book quantity it replaced). Returns the sheet's ID, or 0 when refused: no room, no lines, a
+        /// line without product or a counted quantity below 0.
+        /// </summary>
+        public int Save(List<盘点单明细> lines, IConnection conn)
+        {
+            if (盘点仓库ID <= 0 || lines.Count == 0 || lines.Any(l => l.商品ID <= 0 || l.盘点数量 < 0))
+                return 0;
+            附加说明 = 附加说明 ?? "";
+            bool ok = Trans.Run(conn, () =>
+            {
+                ID = Add(conn);
+                foreach (盘点单明细 l in lines)
+                {
+                    l.主表ID = ID;
+                    l.库存数量 = 库存.GetNumber(盘点仓库ID, l.商品ID, l.颜色ID, l.尺码ID, conn);
+                    l.Add(conn);
+                    if (l.盘点数量 != l.库存数量)
+                        库存.AddNumber(盘点仓库ID, l.商品ID, l.颜色ID, l.尺码ID, l.盘点数量 - l.库存数量, 0, conn);
+                }
+                return ID > 0;
+            });
+            return ok ? ID : (ID = 0);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ValriZo.Data;
 
 namespace Core
@@ -90,6 +92,27 @@ namespace Core
                 return decimal.Parse(_obj.ToString());
             }
             return 0;
+        }
+
+        /// <summary>
+        /// Every product with its prices for one customer level: 商品ID, 商品编号, 商品名称, ID (the price
+        /// row, null when the product has none for the level), 批发价, 零售价.
+        /// </summary>
+        public static DataTable GetListByLevelID(int LevelID, IConnection conn)
+        {
+            string sql = string.Format("SELECT a.ID AS 商品ID,a.商品编号,a.商品名称,b.ID,b.批发价,b.零售价 FROM ({0} a LEFT OUTER JOIN (SELECT * FROM {1} WHERE 客户等级ID = {2}) b ON a.ID = b.商品ID) ORDER BY a.商品编号", 商品信息.TABLENAME, TABLENAME, LevelID);
+            return conn.ExecuteTable(sql);
+        }
+
+        /// <summary>
+        /// 商品调价 in one transaction: a price with an ID is updated, one without is added. False, and
+        /// nothing saved, when there are none, one lacks product or level, or a price is below 0.
+        /// </summary>
+        public static bool Save(List<商品售价> prices, IConnection conn)
+        {
+            if (prices.Count == 0 || prices.Any(p => p.商品ID <= 0 || p.客户等级ID <= 0 || p.批发价 < 0 || p.零售价 < 0))
+                return false;
+            return Trans.Run(conn, () => prices.All(p => (p.ID > 0 ? p.Update(conn) : p.Add(conn)) == 1));
         }
     }
 }

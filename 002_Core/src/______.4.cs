@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using ValriZo.Data;
 
 namespace Core
@@ -196,6 +197,52 @@ namespace Core
         {
             string sql = string.Format("select b.商家ID,d.名称 as 商家名称,sum(a.金额) as 金额,sum(a.数量) as 数量 from ((({0} a inner join {1} b on a.主表ID=b.ID) inner join {6} d on b.商家ID=d.ID) inner join {2} c on a.商品ID=c.ID) where b.单据类型=4 and b.过账=CBool(1) and c.商品品牌ID={5} and b.销售日期>=CDate('{3}') and b.销售日期<=CDate('{4}') group by b.商家ID,d.名称", TABLENAME, 商品单据.TABLENAME, 商品信息.TABLENAME, SqlText(begindate), SqlText(enddate), brandid, 商家信息.TABLENAME);
             return conn.ExecuteTable(sql);
+        }
+
+        /// <summary>
+        /// 进销存 per product from begindate to enddate (whole days), posted bills only: 进货数量/进货金额
+        /// (purchases less purchase returns), 销售数量/销售金额 (sales less sale returns), and the stock
+        /// now in the own rooms (仓库类型 0): 库存数量, 库存金额. Products with none of these are left out.
+        /// </summary>
+        public static DataTable GetInvSaleStockList(DateTime begindate, DateTime enddate, IConnection conn)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("商品ID", typeof(int));
+            dt.Columns.Add("商品编号");
+            dt.Columns.Add("商品名称");
+            foreach (string col in new[] { "进货", "销售", "库存" })
+            {
+                dt.Columns.Add(col + "数量", typeof(int));
+                dt.Columns.Add(col + "金额", typeof(decimal));
+            }
+            dt.PrimaryKey = new[] { dt.Columns[0] };
+            foreach (DataRow p in 商品信息.GetSimpleList(conn).Rows)
+                dt.Rows.Add(p["ID"], p["商品编号"], p["商品名称"], 0, 0m, 0, 0m, 0, 0m);
+            conn.AddParameter("开始日期", begindate.Date);
+            conn.AddParameter("结束日期", enddate.Date.AddDays(1));
+            string sql = string.Format("SELECT a.商品ID,b.单据类型,SUM(a.数量) AS 数量,SUM(a.金额) AS 金额 FROM ({0} a INNER JOIN {1} b ON a.主表ID = b.ID) WHERE b.过账 = CBool(1) AND b.单据类型 < 4 AND b.销售日期 >= ? AND b.销售日期 < ? GROUP BY a.商品ID,b.单据类型", TABLENAME, 商品单据.TABLENAME);
+            foreach (DataRow r in conn.ExecuteTable(sql).Rows)
+            {
+                int type = Convert.ToInt32(r["单据类型"]);
+                // 0 sale and 2 purchase count up, their returns 1 and 3 down.
+                AddTo(dt, r["商品ID"], type < 2 ? "销售" : "进货", type % 2 == 0 ? 1 : -1, r);
+            }
+            string rooms = 仓库信息.GetIDList(仓库信息.GetList(0, conn));
+            if (rooms != "")
+                foreach (DataRow r in 库存.GetAllList(rooms, conn).Rows)
+                    AddTo(dt, r["商品ID"], "库存", 1, r);
+            foreach (DataRow row in dt.Select("进货数量 = 0 AND 销售数量 = 0 AND 库存数量 = 0"))
+                dt.Rows.Remove(row);
+            return dt;
+        }
+
+        private static void AddTo(DataTable dt, object productId, string col, int sign, DataRow r)
+        {
+            DataRow row = dt.Rows.Find(productId);
+            if (row == null)
+                return;
+            row[col + "数量"] = (int)row[col + "数量"] + sign * Convert.ToInt32(r[col == "库存" ? "库存数量" : "数量"]);
+            row[col + "金额"] = (decimal)row[col + "金额"] + sign * Convert.ToDecimal(r[col == "库存" ? "库存金额" : "金额"]);
         }
 	}
 }
