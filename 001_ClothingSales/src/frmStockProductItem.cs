@@ -71,7 +71,7 @@ namespace ClothingSales
             仓库信息.GetIDList(0, 1, BaseForm.conn);
             int colorGroupID = 商品信息.GetColorGroupID(this.ProductID, BaseForm.conn);
             DataTable list = 颜色.GetList(colorGroupID, BaseForm.conn);
-            DataTable table2 = 尺码.GetList(1, BaseForm.conn);
+            DataTable table2 = 尺码.GetList(商品信息.GetSizeGroupID(this.ProductID, BaseForm.conn), BaseForm.conn);
             foreach (DataRow row in table2.Rows)
             {
                 // Each size becomes a column named by its size ID, placed after ColorID and Index.
