@@ -133,6 +133,17 @@ namespace Core
         }
 
         /// <summary>
+        /// Counts the colours other than ID that already use this code or this name.
+        /// </summary>
+        public static int IsExitsColorName(string ColorNo, string ColorName, int ID, IConnection conn)
+        {
+            conn.AddParameter("颜色名称", ColorName ?? "");
+            conn.AddParameter("颜色编号", ColorNo ?? "");
+            string sql = String.Format("SELECT COUNT(*) FROM {0} WHERE (颜色名称 = ? OR 颜色编号 = ?) AND ID <> {1}", TABLENAME, ID);
+            return Convert.ToInt32(conn.ExecuteScalar(sql));
+        }
+
+        /// <summary>
         /// 判断某个ID是否库存里存在
         /// </summary>
         /// <param name="Code"></param>

@@ -41,6 +41,14 @@ namespace Core
         }
 
         /// <summary>
+        /// Deletes every size of one size group.
+        /// </summary>
+        public static int DeleteByGroupID(int GroupID, IConnection conn)
+        {
+            return conn.Delete(尺码.TABLENAME, "尺码组ID = " + GroupID);
+        }
+
+        /// <summary>
         /// 根据尺码组ID返回尺码列表
         /// </summary>
         /// <param name="conn"></param>

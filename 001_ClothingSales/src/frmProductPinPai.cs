@@ -1,0 +1,9 @@
+namespace ClothingSales
+{
+    public class frmProductPinPai : frmProductAttr
+    {
+        public frmProductPinPai() : base(1, "商品品牌")
+        {
+        }
+    }
+}

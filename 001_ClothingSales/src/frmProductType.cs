@@ -1,0 +1,9 @@
+namespace ClothingSales
+{
+    public class frmProductType : frmProductAttr
+    {
+        public frmProductType() : base(0, "商品类型")
+        {
+        }
+    }
+}

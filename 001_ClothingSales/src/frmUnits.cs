@@ -1,0 +1,9 @@
+namespace ClothingSales
+{
+    public class frmUnits : frmProductAttr
+    {
+        public frmUnits() : base(2, "商品单位")
+        {
+        }
+    }
+}
