@@ -41,8 +41,9 @@ namespace ClothingSales
         /// <summary>
         /// title names a record in messages; exit adds the 取消 button that closes the form.
         /// </summary>
-        public BasicList(string title, bool exit)
+        public BasicList(string name, string title, bool exit)
         {
+            this.Name = name;
             this.Title = title;
             this.gridView = new DataGridViewX();
             this.panelEdit = new FlowLayoutPanel();
@@ -71,6 +72,7 @@ namespace ClothingSales
             this.panelEdit.Name = "panelEdit";
             this.panelEdit.Visible = false;
             this.netBar.Dock = DockStyle.Top;
+            this.netBar.Height = 25;
             this.netBar.Name = "netBar";
             this.netBar.Stretch = true;
             this.netBar.Style = eDotNetBarStyle.StyleManagerControlled;
@@ -103,12 +105,13 @@ namespace ClothingSales
         /// <summary>
         /// Puts a label and its box in the edit fields, which show once they hold one.
         /// </summary>
-        public T AddField<T>(string label, T box, int width) where T : Control
+        public T AddField<T>(string name, string label, T box, int width) where T : Control
         {
             LabelX lbl = new LabelX();
             lbl.AutoSize = true;
             lbl.Margin = new Padding(6, 7, 0, 0);
             lbl.Text = label;
+            box.Name = name;
             box.Width = width;
             box.Margin = new Padding(0, 4, 6, 4);
             this.panelEdit.Controls.Add(lbl);
@@ -281,7 +284,7 @@ namespace ClothingSales
 
         protected frmBasicList(string title, string text, int width, int height)
         {
-            this.list = new BasicList(title, true);
+            this.list = new BasicList("list", title, true);
             this.list.LoadList += new EventHandler(this.list_LoadList);
             this.list.ShowItem += new EventHandler<BasicListEventArgs>(this.list_ShowItem);
             this.list.SaveItem += new EventHandler<BasicListEventArgs>(this.list_SaveItem);
@@ -324,7 +327,7 @@ namespace ClothingSales
 
         protected frmGroupList(string title, string text, string itemTitle) : base(title, text, 700, 420)
         {
-            this.items = new BasicList(itemTitle, false);
+            this.items = new BasicList("items", itemTitle, false);
             this.items.LoadList += new EventHandler(this.items_LoadList);
             this.items.ShowItem += new EventHandler<BasicListEventArgs>(this.items_ShowItem);
             this.items.SaveItem += new EventHandler<BasicListEventArgs>(this.items_SaveItem);

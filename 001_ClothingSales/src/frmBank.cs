@@ -56,8 +56,8 @@ namespace ClothingSales
             this.list.AddColumn("BankName", "银行账户名称");
             this.list.AddColumn("BeginMoney", "期初余额");
             this.list.AddColumn("Money", "余额");
-            this.txtName = this.list.AddField("账户名称:", new TextBoxX(), 150);
-            this.txtBegin = this.list.AddField("期初余额:", new TextBoxX(), 90);
+            this.txtName = this.list.AddField("txtName", "账户名称:", new TextBoxX(), 150);
+            this.txtBegin = this.list.AddField("txtBegin", "期初余额:", new TextBoxX(), 90);
         }
     }
 }

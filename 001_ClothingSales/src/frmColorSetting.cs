@@ -114,11 +114,11 @@ namespace ClothingSales
         private void InitializeComponent()
         {
             this.list.AddColumn("GroupName", "颜色组名称");
-            this.txtGroup = this.list.AddField("颜色组:", new TextBoxX(), 150);
+            this.txtGroup = this.list.AddField("txtGroup", "颜色组:", new TextBoxX(), 150);
             this.items.AddColumn("ColorNo", "颜色编号");
             this.items.AddColumn("ColorName", "颜色名称");
-            this.txtColorNo = this.items.AddField("编号:", new TextBoxX(), 70);
-            this.txtColorName = this.items.AddField("名称:", new TextBoxX(), 120);
+            this.txtColorNo = this.items.AddField("txtColorNo", "编号:", new TextBoxX(), 70);
+            this.txtColorName = this.items.AddField("txtColorName", "名称:", new TextBoxX(), 120);
         }
     }
 }

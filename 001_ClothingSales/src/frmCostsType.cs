@@ -71,13 +71,13 @@ namespace ClothingSales
         {
             this.list.AddColumn("TypeName", "名称");
             this.list.AddColumn("Kind", "类别").Visible = this.type < 0;
-            this.txtName = this.list.AddField("名称:", new TextBoxX(), 180);
+            this.txtName = this.list.AddField("txtName", "名称:", new TextBoxX(), 180);
             this.txtKind = new ComboBoxEx();
             this.txtKind.DropDownStyle = ComboBoxStyle.DropDownList;
             this.txtKind.Items.AddRange(new object[] { "收入", "支出" });
             if (this.type < 0)
             {
-                this.list.AddField("类别:", this.txtKind, 60);
+                this.list.AddField("txtKind", "类别:", this.txtKind, 60);
             }
         }
     }

@@ -49,7 +49,7 @@ namespace ClothingSales
         private void InitializeComponent()
         {
             this.list.AddColumn("LevelName", "客户等级名称");
-            this.txtName = this.list.AddField("等级名称:", new TextBoxX(), 200);
+            this.txtName = this.list.AddField("txtName", "等级名称:", new TextBoxX(), 200);
         }
     }
 }

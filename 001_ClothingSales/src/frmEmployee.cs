@@ -66,13 +66,13 @@ namespace ClothingSales
             this.list.AddColumn("EmpPhone", "电话");
             this.list.AddColumn("Address", "地址");
             this.list.AddColumn("Remark", "备注");
-            this.txtName = this.list.AddField("姓名:", new TextBoxX(), 100);
-            this.txtSex = this.list.AddField("性别:", new ComboBoxEx(), 50);
+            this.txtName = this.list.AddField("txtName", "姓名:", new TextBoxX(), 100);
+            this.txtSex = this.list.AddField("txtSex", "性别:", new ComboBoxEx(), 50);
             this.txtSex.DropDownStyle = ComboBoxStyle.DropDownList;
             this.txtSex.Items.AddRange(new object[] { "男", "女" });
-            this.txtPhone = this.list.AddField("电话:", new TextBoxX(), 110);
-            this.txtAddress = this.list.AddField("地址:", new TextBoxX(), 180);
-            this.txtRemark = this.list.AddField("备注:", new TextBoxX(), 300);
+            this.txtPhone = this.list.AddField("txtPhone", "电话:", new TextBoxX(), 110);
+            this.txtAddress = this.list.AddField("txtAddress", "地址:", new TextBoxX(), 180);
+            this.txtRemark = this.list.AddField("txtRemark", "备注:", new TextBoxX(), 300);
         }
     }
 }

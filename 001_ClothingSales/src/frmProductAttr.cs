@@ -54,7 +54,7 @@ namespace ClothingSales
         private void InitializeComponent()
         {
             this.list.AddColumn("AttrName", "名称");
-            this.txtName = this.list.AddField("名称:", new TextBoxX(), 200);
+            this.txtName = this.list.AddField("txtName", "名称:", new TextBoxX(), 200);
         }
     }
 }

@@ -88,9 +88,9 @@ namespace ClothingSales
         private void InitializeComponent()
         {
             this.list.AddColumn("GroupName", "尺码组名称");
-            this.txtGroup = this.list.AddField("尺码组:", new TextBoxX(), 150);
+            this.txtGroup = this.list.AddField("txtGroup", "尺码组:", new TextBoxX(), 150);
             this.items.AddColumn("SizeName", "尺码名称");
-            this.txtSize = this.items.AddField("尺码:", new TextBoxX(), 120);
+            this.txtSize = this.items.AddField("txtSize", "尺码:", new TextBoxX(), 120);
         }
     }
 }

@@ -61,8 +61,8 @@ namespace ClothingSales
         {
             this.list.AddColumn("RoomName", "仓库名称");
             this.list.AddColumn("IsDefault", "默认仓库").FillWeight = 40f;
-            this.txtName = this.list.AddField("仓库名称:", new TextBoxX(), 160);
-            this.chkDefault = this.list.AddField("", new CheckBox(), 80);
+            this.txtName = this.list.AddField("txtName", "仓库名称:", new TextBoxX(), 160);
+            this.chkDefault = this.list.AddField("chkDefault", "", new CheckBox(), 80);
             this.chkDefault.Text = "默认仓库";
         }
     }

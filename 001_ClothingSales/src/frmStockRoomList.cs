@@ -60,8 +60,8 @@ namespace ClothingSales
 
         private void InitializeComponent()
         {
-            this.rooms = new BasicList("仓库", true);
-            this.goods = new BasicList("商品", false);
+            this.rooms = new BasicList("rooms", "仓库", true);
+            this.goods = new BasicList("goods", "商品", false);
             foreach (BasicList list in new BasicList[] { this.rooms, this.goods })
             {
                 list.btnAdd.Visible = false;
