@@ -348,11 +348,33 @@ namespace Core
         }
 
 
+        /// <summary>
+        /// 设置期初应收/期初应付: the running amounts move by the same change.
+        /// </summary>
+        public static int UpdateBeginMoney(int ID, decimal yingshou, decimal yingfu, IConnection conn)
+        {
+            string sql = string.Format("UPDATE {0} SET 应收金额 = 应收金额 + @应收金额 - 期初应收, 应付金额 = 应付金额 + @应付金额 - 期初应付, 期初应收 = @期初应收, 期初应付 = @期初应付 WHERE ID = {1}", TABLENAME, ID);
+            conn.AddParameter("应收金额", yingshou);
+            conn.AddParameter("应付金额", yingfu);
+            conn.AddParameter("期初应收", yingshou);
+            conn.AddParameter("期初应付", yingfu);
+            return conn.ExecuteNoneQuery(sql);
+        }
+
         public static DataTable GetListByBrandID(int brandId,IConnection conn)
         {
             string sql = string.Format("select * from {0} where 品牌ID={1}", TABLENAME, brandId);
             return conn.ExecuteTable(sql);
         }
 
+        /// <summary>
+        /// Every receivable/payable row with the unit's name (名称) and the brand's name (品牌),
+        /// ordered by unit type and name.
+        /// </summary>
+        public static DataTable GetAllList(IConnection conn)
+        {
+            string sql = string.Format("SELECT {0}.*,{1}.名称,{2}.名称 AS 品牌 FROM (({0} LEFT OUTER JOIN {1} ON {0}.单位ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.品牌ID = {2}.ID) ORDER BY {0}.单位类型,{1}.名称", TABLENAME, 商家信息.TABLENAME, 商品属性.TABLENAME);
+            return conn.ExecuteTable(sql);
+        }
 	}
 }
