@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ValriZo.TextToPinYin;
 using System.IO;
 namespace ClothingSales
 {

@@ -151,7 +151,10 @@ namespace ClothingSales
 
             AppendMessage("更新完成！正在重启程序！");
             System.Threading.Thread.Sleep(2000);
-            Application.Restart();//重启主程序并结束
+            // Restart by hand: Mono's Application.Restart, called off the UI thread, closes the
+            // forms across threads and hangs, so the old instance stayed open beside the new one.
+            System.Diagnostics.Process.Start(Application.ExecutablePath);//重启主程序并结束
+            Environment.Exit(0);
         }
 
         private static bool IsInsideFolder(string folder, string path)
