@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -154,7 +155,13 @@ namespace Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             string log = Path.Combine(Path.GetTempPath(), "ClothingSalesTests", Guid.NewGuid().ToString("N") + ".log");
-            HttpListener server = UpdateServer.Program.Start(port, Path.GetTempPath(), "1.0", log);
+            // The stand-in runs in its own process, as the real server does: its System.Web (HttpUtility) would
+            // make Mono swap this domain's config system for one that no longer reads Tests.dll.config.
+            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" 1.0 \"{3}\"",
+                Path.Combine(AppContext.BaseDirectory, "UpdateServer.exe"), port, Path.GetTempPath(), log))
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            Process server = Process.Start(start);
+            server.StandardOutput.ReadLine(); // "UpdateServer on ...": listening
             AccessComm.baseurl = "http://127.0.0.1:" + port + "/";
             AccessComm.SoftwareKey = "TestKey";
             try
@@ -175,7 +182,7 @@ namespace Tests
             }
             finally
             {
-                server.Stop();
+                server.Kill();
             }
         }
     }
