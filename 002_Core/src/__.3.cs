@@ -420,14 +420,17 @@ namespace Core
 
         /// <summary>
         /// Adds number (negative takes away) to the stock row of a room, product, colour and size, making
-        /// the row at the given cost when missing; the value moves at the row's cost. Returns the row.
+        /// the row at the given cost when missing; the value moves at the row's cost, or by value when one
+        /// is given (the cost then becomes the average). Returns the row.
         /// </summary>
-        internal static 库存 AddNumber(int roomID, int productID, int colorID, int sizeID, int number, decimal cost, IConnection conn)
+        internal static 库存 AddNumber(int roomID, int productID, int colorID, int sizeID, int number, decimal cost, IConnection conn, decimal? value = null)
         {
             库存 s = GetInfo(productID, roomID, sizeID, colorID, conn)
                 ?? new 库存 { 仓库ID = roomID, 商品ID = productID, 颜色ID = colorID, 尺码ID = sizeID, 库存成本 = cost };
             s.库存数量 += number;
-            s.库存金额 += number * s.库存成本;
+            s.库存金额 += value ?? number * s.库存成本;
+            if (value.HasValue && s.库存数量 > 0)
+                s.库存成本 = Math.Round(s.库存金额 / s.库存数量, 2);
             if (s.ID == 0)
                 s.Add(conn);
             else

@@ -298,18 +298,9 @@ namespace Core
                 int number = sign * Convert.ToInt32(dr["数量"]);
                 decimal money = Convert.ToDecimal(dr["金额"]);
                 total += money;
-                库存 s = 库存.GetInfo(productId, 仓库ID, Convert.ToInt32(dr["尺码ID"]), Convert.ToInt32(dr["颜色ID"]), conn)
-                    ?? new 库存 { 仓库ID = 仓库ID, 商品ID = productId, 尺码ID = Convert.ToInt32(dr["尺码ID"]), 颜色ID = Convert.ToInt32(dr["颜色ID"]) };
                 // Purchases and their returns move the stock value at the line's amount (the cost
                 // becomes the average), sales and their returns at the stock cost.
-                s.库存数量 += number;
-                s.库存金额 += purchase ? sign * money : number * s.库存成本;
-                if (purchase && s.库存数量 > 0)
-                    s.库存成本 = Math.Round(s.库存金额 / s.库存数量, 2);
-                if (s.ID == 0)
-                    s.Add(conn);
-                else
-                    s.UpdateStockNumber(conn);
+                库存.AddNumber(仓库ID, productId, Convert.ToInt32(dr["颜色ID"]), Convert.ToInt32(dr["尺码ID"]), number, 0, conn, purchase ? sign * money : (decimal?)null);
                 if (单据类型 == 2)
                 {
                     商品进货价.GetPrice(商家ID, productId, conn);
