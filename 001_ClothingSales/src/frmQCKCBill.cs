@@ -31,22 +31,10 @@ namespace ClothingSales
             this.InitializeComponent();
         }
 
-        private static void Bind(ComboBox box, DataTable table, string text)
-        {
-            box.DisplayMember = text;
-            box.ValueMember = "ID";
-            box.DataSource = table;
-        }
-
-        private static int ID(ComboBox box)
-        {
-            return box.SelectedValue == null ? 0 : Convert.ToInt32(box.SelectedValue);
-        }
-
         private void frmQCKCBill_Load(object sender, EventArgs e)
         {
-            Bind(this.cboStockRoom, 仓库信息.GetAllList(BaseForm.conn), "仓库名称");
-            Bind(this.cboProduct, 商品信息.GetSimpleList(BaseForm.conn), "商品名称");
+            frmStockBase.Bind(this.cboStockRoom, 仓库信息.GetAllList(BaseForm.conn), "仓库名称");
+            frmStockBase.Bind(this.cboProduct, 商品信息.GetSimpleList(BaseForm.conn), "商品名称");
             this.cboStockRoom.SelectedIndexChanged += new EventHandler(this.cboStockRoom_SelectedIndexChanged);
             this.cboProduct.SelectedIndexChanged += new EventHandler(this.cboProduct_SelectedIndexChanged);
             this.cboStockRoom_SelectedIndexChanged(sender, e);
@@ -56,7 +44,7 @@ namespace ClothingSales
         private void cboStockRoom_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.gridView.Rows.Clear();
-            foreach (DataRow dr in 库存.GetAllList09(ID(this.cboStockRoom), BaseForm.conn).Rows)
+            foreach (DataRow dr in 库存.GetAllList09(frmStockBase.SelectedID(this.cboStockRoom), BaseForm.conn).Rows)
             {
                 this.gridView.Rows.Add(dr["商品编号"], dr["商品名称"], dr["颜色名称"], dr["尺码名称"], dr["库存数量"], dr["库存成本"], dr["库存金额"]);
             }
@@ -65,16 +53,18 @@ namespace ClothingSales
         /// <summary>The colours and sizes offered are those of the product's groups.</summary>
         private void cboProduct_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int product = ID(this.cboProduct);
-            Bind(this.cboColor, 颜色.GetList(商品信息.GetColorGroupID(product, BaseForm.conn), BaseForm.conn), "颜色名称");
-            Bind(this.cboSize, 尺码.GetList(商品信息.GetSizeGroupID(product, BaseForm.conn), BaseForm.conn), "尺码名称");
+            int product = frmStockBase.SelectedID(this.cboProduct);
+            frmStockBase.Bind(this.cboColor, 颜色.GetList(商品信息.GetColorGroupID(product, BaseForm.conn), BaseForm.conn), "颜色名称");
+            frmStockBase.Bind(this.cboSize, 尺码.GetList(商品信息.GetSizeGroupID(product, BaseForm.conn), BaseForm.conn), "尺码名称");
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             int number;
             decimal price;
-            if (ID(this.cboStockRoom) == 0 || ID(this.cboProduct) == 0)
+            int room = frmStockBase.SelectedID(this.cboStockRoom), product = frmStockBase.SelectedID(this.cboProduct);
+            int color = frmStockBase.SelectedID(this.cboColor), size = frmStockBase.SelectedID(this.cboSize);
+            if (room == 0 || product == 0)
             {
                 MessageBoxEx.Show("请选择仓库和商品!!");
                 return;
@@ -91,14 +81,14 @@ namespace ClothingSales
                 this.txtPrice.Focus();
                 return;
             }
-            库存 info = 库存.GetInfo(ID(this.cboProduct), ID(this.cboStockRoom), ID(this.cboSize), ID(this.cboColor), BaseForm.conn);
+            库存 info = 库存.GetInfo(product, room, size, color, BaseForm.conn);
             if (info == null)
             {
                 info = new 库存();
-                info.仓库ID = ID(this.cboStockRoom);
-                info.商品ID = ID(this.cboProduct);
-                info.颜色ID = ID(this.cboColor);
-                info.尺码ID = ID(this.cboSize);
+                info.仓库ID = room;
+                info.商品ID = product;
+                info.颜色ID = color;
+                info.尺码ID = size;
             }
             info.库存数量 = number;
             info.库存成本 = price;

@@ -107,14 +107,14 @@ namespace ClothingSales
         }
 
         /// <summary>Binds a combo to a table: shows one column, its value is the ID.</summary>
-        protected static void Bind(ComboBoxEx cbo, DataTable table, string display)
+        internal static void Bind(ComboBoxEx cbo, DataTable table, string display)
         {
             cbo.DisplayMember = display;
             cbo.ValueMember = "ID";
             cbo.DataSource = table;
         }
 
-        protected static int SelectedID(ComboBoxEx cbo)
+        internal static int SelectedID(ComboBoxEx cbo)
         {
             return cbo.SelectedValue == null ? 0 : Convert.ToInt32(cbo.SelectedValue);
         }
