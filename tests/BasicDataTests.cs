@@ -228,15 +228,13 @@ namespace Tests
                 BasicList l = Open(new frmCustomer(), "list");
                 foreach (string name in new[] { "华联商场", "百货大楼", "华联商场" })
                 {
-                    // Saving runs from the dialog's own loop, so the message box it may show gets handled
-                    // (Mono's timer does not tick again while its handler runs).
-                    ui.Expect(d => d.BeginInvoke((MethodInvoker)delegate
+                    ui.Expect(d =>
                     {
                         Ui.Type(d, "txtCustomerName", name);
                         Ui.Find<ComboBox>(d, "txtCustomerLevel").SelectedIndex = 0;
                         Ui.Click(d, "btnSave");
                         if (d.DialogResult == DialogResult.None) Ui.Press(d, DialogResult.Cancel);
-                    }));
+                    });
                     if (l.gridView.Rows.Count == 2) Says(ui, "商家的名字不能重复!!");
                     Ui.Click(l, "btnAdd");
                 }

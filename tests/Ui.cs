@@ -10,8 +10,8 @@ namespace Tests
     /// <summary>
     /// Drives the program's forms as a user would, under Xvfb. DotNetBar items show as ToolStrip items and are
     /// clicked by the item's Name. Forms that open modally (ShowDialog, message boxes) are handed in order to the
-    /// handlers given to Expect, from a timer that ticks inside the modal loop; a modal form with no handler left
-    /// is closed and reported by Dispose. Tests that use forms share BaseForm.conn: put them in [Collection("UI")].
+    /// handlers given to Expect, from a timer that ticks inside the modal loop (a handler may open a further
+    /// dialog, whose handler comes next); a modal form with no handler left is closed and reported by Dispose. Tests that use forms share BaseForm.conn: put them in [Collection("UI")].
     /// </summary>
     public sealed class Ui : IDisposable
     {
@@ -34,16 +34,22 @@ namespace Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
-                try
+                Action<Form> handler = handlers.Count == 0 ? null : handlers.Dequeue();
+                // Run from the form's own loop, so the timer ticks on for a dialog the handler opens.
+                Form form = f;
+                f.BeginInvoke((MethodInvoker)delegate
                 {
-                    if (handlers.Count == 0) throw new Exception("not expected");
-                    handlers.Dequeue()(f);
-                }
-                catch (Exception ex)
-                {
-                    faults.Add(f.GetType().Name + " \"" + f.Text + "\": " + ex.Message);
-                    f.DialogResult = DialogResult.Cancel;
-                }
+                    try
+                    {
+                        if (handler == null) throw new Exception("not expected");
+                        handler(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        faults.Add(form.GetType().Name + " \"" + form.Text + "\": " + ex.Message);
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                });
             }
         }
 
