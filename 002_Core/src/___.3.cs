@@ -192,6 +192,21 @@ namespace Core
         }
 
         /// <summary>
+        /// 已过账的付款单 dated in the range (text dates, both ends inclusive); suppid 0 gives every 供货商.
+        /// </summary>
+        public static DataTable GetSupplierAccountList(int suppid, string begindate, string enddate, IConnection conn)
+        {
+            conn.AddParameter("begindate", Convert.ToDateTime(begindate));
+            conn.AddParameter("enddate", Convert.ToDateTime(enddate));
+            string sql = string.Format("select * from {0} where 付款日期>=? and 付款日期<=? and 过账=CBool(1)", TABLENAME);
+            if (suppid > 0)
+            {
+                sql += " and 收款单位ID=" + suppid;
+            }
+            return conn.ExecuteTable(sql);
+        }
+
+        /// <summary>
         /// 过账
         /// </summary>
         /// <param name="Id"></param>

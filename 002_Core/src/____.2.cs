@@ -348,6 +348,105 @@ namespace Core
         }
 
 
+        /// <summary>
+        /// Posted lines of one unit kind dated up to enddate, oldest first. 供货商: 进货单 adds, 进货退货单 and 付款单
+        /// take off; 经销商: 销售单 adds, 销售退货单 and 收款单 take off. unitid and brandid 0 take all.
+        /// </summary>
+        public static DataTable GetAccountList(string utype, int unitid, int brandid, string enddate, IConnection conn)
+        {
+            bool supplier = utype == "供货商";
+            string[] names = { "销售单", "销售退货单", "进货单", "进货退货单" };
+            DataTable dt = new DataTable(TABLENAME);
+            dt.Columns.Add("日期", typeof(DateTime));
+            dt.Columns.Add("单据编号");
+            dt.Columns.Add("单据类型");
+            dt.Columns.Add("单位ID", typeof(int));
+            dt.Columns.Add("品牌ID", typeof(int));
+            dt.Columns.Add("增加", typeof(decimal));
+            dt.Columns.Add("减少", typeof(decimal));
+            foreach (DataRow r in 商品单据.GetCustomerAccountList(unitid, supplier ? "2,3" : "0,1", "1900-01-01", enddate, conn).Rows)
+            {
+                int kind = Convert.ToInt32(r["单据类型"]);
+                decimal money = Convert.ToDecimal(r["应收金额"]);
+                bool plus = kind == 0 || kind == 2;
+                dt.Rows.Add(r["销售日期"], r["单据编号"], names[kind], r["商家ID"], r["品牌ID"], plus ? money : 0, plus ? 0 : money);
+            }
+            DataTable pays = supplier ? 付款单.GetSupplierAccountList(unitid, "1900-01-01", enddate, conn) : 收款单.GetCustomerAccountList(unitid, "1900-01-01", enddate, conn);
+            foreach (DataRow r in pays.Rows)
+            {
+                dt.Rows.Add(r[supplier ? "付款日期" : "收款日期"], r["单据编号"], supplier ? "付款单" : "收款单", r[supplier ? "收款单位ID" : "付款单位ID"], r["品牌ID"], 0, r[supplier ? "付款金额" : "收款总金额"]);
+            }
+            return new DataView(dt, brandid > 0 ? "品牌ID=" + brandid : "", "日期", DataViewRowState.CurrentRows).ToTable();
+        }
+
+        /// <summary>
+        /// Account statement of one unit (brandid 0: all its brands) over a period: first a 上期结余 row (its opening
+        /// amount plus the lines before the period), then the period's lines, each with the running 余额.
+        /// </summary>
+        public static DataTable GetAccountStatement(string utype, int unitid, int brandid, string begindate, string enddate, IConnection conn)
+        {
+            DateTime begin = Convert.ToDateTime(begindate);
+            decimal balance = 0;
+            foreach (DataRow r in GetAllListByDid(unitid, conn).Select(brandid > 0 ? "品牌ID=" + brandid : ""))
+            {
+                balance += Convert.ToDecimal(r[utype == "供货商" ? "期初应付" : "期初应收"]);
+            }
+            DataTable lines = GetAccountList(utype, unitid, brandid, enddate, conn);
+            lines.Columns.Add("余额", typeof(decimal));
+            DataTable dt = lines.Clone();
+            DataRow first = dt.Rows.Add(begin, "", "上期结余", unitid, brandid, 0, 0, balance);
+            foreach (DataRow r in lines.Rows)
+            {
+                balance += (decimal)r["增加"] - (decimal)r["减少"];
+                if ((DateTime)r["日期"] < begin)
+                {
+                    first["余额"] = balance;
+                    continue;
+                }
+                r["余额"] = balance;
+                dt.ImportRow(r);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// One row per unit and brand of the kind (名称, 品牌): 上期结余 (opening amount plus the lines before the period), the
+        /// period's 增加 and 减少, and the 余额 at its end.
+        /// </summary>
+        public static DataTable GetAccountSummary(string utype, string begindate, string enddate, IConnection conn)
+        {
+            DateTime begin = Convert.ToDateTime(begindate);
+            bool supplier = utype == "供货商";
+            DataTable lines = GetAccountList(utype, 0, 0, enddate, conn);
+            DataTable dt = new DataTable(TABLENAME);
+            dt.Columns.Add("单位ID", typeof(int));
+            dt.Columns.Add("名称");
+            dt.Columns.Add("品牌ID", typeof(int));
+            dt.Columns.Add("品牌");
+            dt.Columns.Add("上期结余", typeof(decimal));
+            dt.Columns.Add("增加", typeof(decimal));
+            dt.Columns.Add("减少", typeof(decimal));
+            dt.Columns.Add("余额", typeof(decimal));
+            foreach (DataRow u in (supplier ? GetSupplierList(conn) : GetCustomerList(conn)).Rows)
+            {
+                decimal before = Convert.ToDecimal(u[supplier ? "期初应付" : "期初应收"]), plus = 0, minus = 0;
+                foreach (DataRow r in lines.Select("单位ID=" + u["单位ID"] + " and 品牌ID=" + u["品牌ID"]))
+                {
+                    if ((DateTime)r["日期"] < begin)
+                    {
+                        before += (decimal)r["增加"] - (decimal)r["减少"];
+                    }
+                    else
+                    {
+                        plus += (decimal)r["增加"];
+                        minus += (decimal)r["减少"];
+                    }
+                }
+                dt.Rows.Add(u["单位ID"], u[supplier ? "供货商名称" : "客户名称"], u["品牌ID"], 商品属性.GetNameByID(Convert.ToInt32(u["品牌ID"]), conn), before, plus, minus, before + plus - minus);
+            }
+            return dt;
+        }
+
         public static DataTable GetListByBrandID(int brandId,IConnection conn)
         {
             string sql = string.Format("select * from {0} where 品牌ID={1}", TABLENAME, brandId);

@@ -186,6 +186,17 @@ namespace Core
             return conn.ExecuteTable(sql);
         }
 
+        /// <summary>
+        /// Quantity and amount per product over the posted bills of one kind (2 purchase, 0 sale) dated in the range.
+        /// </summary>
+        public static DataTable GetListForProduct(int billtype, string begindate, string enddate, IConnection conn)
+        {
+            conn.AddParameter("begindate", Convert.ToDateTime(begindate));
+            conn.AddParameter("enddate", Convert.ToDateTime(enddate));
+            string sql = string.Format("select a.商品ID,c.商品编号,c.商品名称,sum(a.数量) as 数量,sum(a.金额) as 金额 from (({0} a inner join {1} b on a.主表ID=b.ID) inner join {2} c on a.商品ID=c.ID) where b.销售日期>=? and b.销售日期<=? and b.单据类型={3} and b.过账=CBool(1) group by a.商品ID,c.商品编号,c.商品名称 order by c.商品编号", TABLENAME, 商品单据.TABLENAME, 商品信息.TABLENAME, billtype);
+            return conn.ExecuteTable(sql);
+        }
+
         public static DataTable GetListForSuppBrand(int brandid, int supplierid, string begindate, string enddate, IConnection conn)
         {
             string sql = string.Format("select a.商品ID,c.商品编号,c.商品名称,sum(a.金额) as 金额,sum(a.数量) as 数量 from (({0} a inner join {1} b on a.主表ID=b.ID) inner join {2} c on a.商品ID=c.ID) where b.单据类型=4 and b.过账=CBool(1) and b.商家ID={6} and c.商品品牌ID={5} and b.销售日期>=CDate('{3}') and b.销售日期<=CDate('{4}') group by a.商品ID,c.商品编号,c.商品名称", TABLENAME, 商品单据.TABLENAME, 商品信息.TABLENAME, SqlText(begindate), SqlText(enddate), brandid, supplierid);
