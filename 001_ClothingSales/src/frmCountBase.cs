@@ -52,6 +52,7 @@ namespace ClothingSales
             lblDate.Text = "查询日期:";
             lblTo.Text = "至";
             this.bar.Dock = DockStyle.Top;
+            this.bar.Size = new Size(960, 28);
             this.bar.Name = "bar";
             this.bar.Stretch = true;
             this.bar.Items.AddRange(new BaseItem[] { lblDate, Container(this.txtBeginDate), lblTo, Container(this.txtEndDate), this.btnSearch, this.btnPrint, this.btnExit, this.lblTotal });
@@ -81,7 +82,7 @@ namespace ClothingSales
             this.gridView.RowHeadersVisible = false;
             this.gridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gridView.CellDoubleClick += new DataGridViewCellEventHandler(this.gridView_CellDoubleClick);
-            this.ClientSize = new Size(820, 480);
+            this.ClientSize = new Size(960, 480);
             this.Controls.Add(this.gridView);
             this.Controls.Add(this.bar);
             this.StartPosition = FormStartPosition.CenterScreen;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -45,6 +46,7 @@ namespace ClothingSales
             this.btnExit = new ButtonItem();
             this.panelPages = new Panel();
             this.bar.Dock = DockStyle.Top;
+            this.bar.Size = new Size(960, 28);
             this.bar.Items.AddRange(new BaseItem[] { this.btnPrint, this.btnExit });
             this.bar.Name = "bar";
             this.bar.Stretch = true;

@@ -54,7 +54,8 @@ namespace DevComponents.DotNetBar
             }
             else t = new ToolStripButton { Checked = it.Checked };
             t.Name = it.Name;
-            t.Text = it.Text;
+            // A host passes its Text on to the control (a date box would lose its value).
+            if (cc == null) t.Text = it.Text;
             t.Image = it.Image;
             t.ToolTipText = it.Tooltip;
             t.Enabled = it.Enabled;

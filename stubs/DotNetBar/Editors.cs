@@ -73,6 +73,13 @@ namespace DevComponents.Editors.DateTimeAdv
     {
         public DateTimeInput() { Format = DateTimePickerFormat.Short; }
 
+        /// <summary>Setting the text takes any date text (Mono's picker takes only its own format).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { DateTime d; if (DateTime.TryParse(value, out d)) Value = d; else base.Text = value; }
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings { Visible = true };
         public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
