@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ClothingSales;
 using ClothingSales.Report;
 using Core;
-using ValriZo.Data;
 using Xunit;
 
 namespace Tests
@@ -25,7 +24,7 @@ namespace Tests
             foreach (string sql in new[] {
                 "insert into 服装销售_商品属性 (名称,属性类型) values ('雅戈尔',1),('七匹狼',1)",
                 "insert into 服装销售_商家信息 (名称,等级ID) values ('客户甲',1),('客户乙',1),('供货商丙',0)",
-                "insert into 服装销售_应收应付 (单位ID,单位类型,期初应收,期初应付,品牌ID) values (1,'经销商',100,0,1),(3,'供货商',0,50,1)",
+                "insert into 服装销售_应收应付 (单位ID,单位类型,期初应收,期初应付,品牌ID) values (1,'经销商',100,0,1),(2,'经销商',0,0,1),(2,'经销商',0,0,2),(3,'供货商',0,50,1)",
                 "insert into 服装销售_仓库信息 (仓库名称,仓库类型,品牌ID) values ('甲-雅戈尔',1,1)",
                 "insert into 服装销售_颜色 (颜色编号,颜色名称,颜色组ID) values ('01','红',1)",
                 "insert into 服装销售_尺码 (尺码名称,尺码组ID) values ('160(M)',1),('165(L)',1)",
@@ -33,23 +32,15 @@ namespace Tests
                 BaseForm.conn.ExecuteNoneQuery(sql);
         }
 
-        /// <summary>A bill of the kind with lines (product, size, quantity, price); its amount is their sum.</summary>
+        /// <summary>A bill of the kind with lines (product, size, quantity, price), saved and posted through Core.</summary>
         private static void Bill(int kind, int unit, int brand, string date, bool posted, params int[] lines)
         {
-            IConnection c = BaseForm.conn;
-            decimal sum = 0;
-            for (int i = 0; i < lines.Length; i += 4) sum += lines[i + 2] * lines[i + 3];
-            c.AddParameter("单据编号", "B" + ++billNo);
-            c.AddParameter("单据类型", kind);
-            c.AddParameter("商家ID", unit);
-            c.AddParameter("销售日期", DateTime.Parse(date));
-            c.AddParameter("品牌ID", brand);
-            c.AddParameter("应收金额", sum);
-            c.AddParameter("过账", posted);
-            c.Insert(商品单据.TABLENAME);
-            int id = Convert.ToInt32(c.ExecuteScalar("select max(ID) from " + 商品单据.TABLENAME));
+            商品单据 bill = new 商品单据 { 单据编号 = "B" + ++billNo, 单据类型 = kind, 商家ID = unit, 销售日期 = DateTime.Parse(date), 品牌ID = brand };
+            var rows = new System.Collections.Generic.List<商品单据明细>();
             for (int i = 0; i < lines.Length; i += 4)
-                new 商品单据明细 { 主表ID = id, 商品ID = lines[i], 尺码ID = lines[i + 1], 颜色ID = 1, 数量 = lines[i + 2], 单价 = lines[i + 3], 金额 = lines[i + 2] * lines[i + 3] }.Add(c);
+                rows.Add(new 商品单据明细 { 商品ID = lines[i], 尺码ID = lines[i + 1], 颜色ID = 1, 数量 = lines[i + 2], 单价 = lines[i + 3] });
+            int id = bill.Save(rows, BaseForm.conn);
+            Assert.True(id > 0 && (!posted || 商品单据.PostBill(id, BaseForm.conn)));
         }
 
         private static void Dates(Control f, string begin, string end)
@@ -104,7 +95,8 @@ namespace Tests
                 frmWLFX f = new frmWLFX("Customer");
                 f.Show();
                 DataGridView grid = Ui.Find<DataGridView>(f, "gridView");
-                Assert.Equal(new object[] { "客户甲", "雅戈尔" }, Row(f, 0, "SupplierName", "BrandName"));
+                // Posting moved the receivable: 500 + 1000 - 200.
+                Assert.Equal(new object[] { "客户甲", "雅戈尔", "1300" }, Row(f, 0, "SupplierName", "BrandName", "YingShouMoney"));
                 grid.Rows[0].Selected = true;
                 ui.Expect(d =>
                 {
@@ -122,7 +114,7 @@ namespace Tests
                 Assert.Equal(5000m, 应收应付.GetYingShouYingFu(1, 1, "经销商", BaseForm.conn));
                 Assert.Equal(5000m, grid.Rows[0].Cells["YingShouShangXian"].Value);
 
-                ui.Expect(d => { Ui.Type(d, "txtBeginYingShou", "1"); Ui.Click(d, "btnOK"); });
+                ui.Expect(d => { Ui.Type(d, "txtBeginYingShou", "2000"); Ui.Click(d, "btnOK"); });
                 Ui.Click(f, "btnZhangEFenXi");
                 Assert.Equal(0, grid.Rows.Count);
 
@@ -130,8 +122,7 @@ namespace Tests
                 Ui.Click(f, "btnZhangLingFenXi");
                 Assert.Equal(1, grid.Rows.Count);
 
-                // The preview opens from the message loop: Mono's timer does not tick again inside its own handler.
-                ui.Expect(d => d.BeginInvoke(new Action(() => { Ui.Click(d, "bt_End"); d.Close(); })));
+                ui.Expect(d => { Ui.Click(d, "bt_End"); d.Close(); });
                 ui.Expect(p => { Assert.Equal("客户甲", Report(p).Rows[0][0]); p.Close(); });
                 Ui.Click(f, "btnPrint");
             }
