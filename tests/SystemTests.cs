@@ -3,8 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using ClothingSales;
 using Core;
@@ -150,19 +148,8 @@ namespace Tests
         [Fact]
         public void Feedback_reaches_the_update_server()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
             string log = Path.Combine(Path.GetTempPath(), "ClothingSalesTests", Guid.NewGuid().ToString("N") + ".log");
-            // The stand-in runs in its own process, as the real server does: its System.Web (HttpUtility) would
-            // make Mono swap this domain's config system for one that no longer reads Tests.dll.config.
-            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" 1.0 \"{3}\"",
-                Path.Combine(AppContext.BaseDirectory, "UpdateServer.exe"), port, Path.GetTempPath(), log))
-            { UseShellExecute = false, RedirectStandardOutput = true };
-            Process server = Process.Start(start);
-            server.StandardOutput.ReadLine(); // "UpdateServer on ...": listening
-            AccessComm.baseurl = "http://127.0.0.1:" + port + "/";
+            Process server = StartTests.Serve(Path.GetTempPath(), "1.0", log);
             AccessComm.SoftwareKey = "TestKey";
             try
             {
