@@ -45,6 +45,17 @@ namespace Tests
         }
 
         [Fact]
+        public void XMLSerialize_replaces_a_longer_file()
+        {
+            string file = Path.GetTempFileName();
+            SerializeHelper.XMLSerialize(new Shop { Name = new string('长', 200), Stores = 1 }, file);
+            SerializeHelper.XMLSerialize(new Shop { Name = "短", Stores = 2 }, file);
+            Shop back = (Shop)SerializeHelper.XMLDeserialize(typeof(Shop), file);
+            Assert.Equal("短", back.Name);
+            File.Delete(file);
+        }
+
+        [Fact]
         public void Settings_are_read_from_the_config_file()
         {
             Assert.Equal("服装销售", AppSettings.Get("shopName"));

@@ -21,9 +21,7 @@ namespace ValriZo
             FileStream fs = null;
             try
             {
-                // OpenOrCreate does not truncate, so writing a shorter XML over a longer existing
-                // file leaves the old tail after the new content.
-                fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+                fs = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 XmlSerializer xmlSerializer = new XmlSerializer(obj.GetType());
                 xmlSerializer.Serialize(fs, obj);
                 res = true;
