@@ -204,6 +204,8 @@ namespace Tests
         [Fact]
         public void SizeGroup_groups_and_sizes_go_together()
         {
+            // The list holds only this test's groups.
+            BaseForm.conn.ExecuteNoneQuery("DELETE FROM 服装销售_尺码组");
             using (Ui ui = new Ui())
             {
                 frmSizeGroup f = new frmSizeGroup();

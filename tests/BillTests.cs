@@ -15,7 +15,7 @@ namespace Tests
     [Collection("UI")]
     public class BillTests
     {
-        // Brand 1, colour 黑 (group 1), sizes 160(M)/165(L) (group 1), products P001/P002, default own
+        // Brand 1, colour 黑 (group 1), the schema's size group 1, products P001/P002, default own
         // stock room 总仓, supplier 1 and customer 2 (level 1) each with an account row for brand 1.
         internal static IConnection Seed()
         {
@@ -24,9 +24,6 @@ namespace Tests
                 "INSERT INTO 服装销售_商品属性 (名称,属性类型) VALUES ('品牌A',1)",
                 "INSERT INTO 服装销售_颜色组 (颜色组名称) VALUES ('基本色')",
                 "INSERT INTO 服装销售_颜色 (颜色组ID,颜色编号,颜色名称) VALUES (1,'01','黑')",
-                "INSERT INTO 服装销售_尺码组 (尺码组名称) VALUES ('上衣')",
-                "INSERT INTO 服装销售_尺码 (尺码名称,尺码组ID) VALUES ('160(M)',1)",
-                "INSERT INTO 服装销售_尺码 (尺码名称,尺码组ID) VALUES ('165(L)',1)",
                 "INSERT INTO 服装销售_商品信息 (商品编号,商品名称,商品品牌ID,商品等级,商品产地,规格型号,商品条码,颜色组ID,尺码组ID,附加说明) VALUES ('P001','衬衫',1,'','','','',1,1,'')",
                 "INSERT INTO 服装销售_商品信息 (商品编号,商品名称,商品品牌ID,商品等级,商品产地,规格型号,商品条码,颜色组ID,尺码组ID,附加说明) VALUES ('P002','长裤',1,'','','','',1,1,'')",
                 "INSERT INTO 服装销售_仓库信息 (仓库名称,仓库类型,默认仓库,品牌ID) VALUES ('总仓',0,1,1)",

@@ -11,7 +11,7 @@ namespace Tests
 {
     /// <summary>
     /// Analysis and report forms on posted bills entered in March 2025: brands 1 雅戈尔, 2 七匹狼; customers 1 客户甲,
-    /// 2 客户乙; supplier 3 供货商丙; products 1 衬衫, 2 西裤 (brand 1), 3 夹克 (brand 2); sizes 1 160(M), 2 165(L).
+    /// 2 客户乙; supplier 3 供货商丙; products 1 衬衫, 2 西裤 (brand 1), 3 夹克 (brand 2); sizes 1 155(S), 2 160(M) (schema.sql).
     /// </summary>
     [Collection("UI")]
     public class ReportTests
@@ -27,7 +27,6 @@ namespace Tests
                 "insert into 服装销售_应收应付 (单位ID,单位类型,期初应收,期初应付,品牌ID) values (1,'经销商',100,0,1),(2,'经销商',0,0,1),(2,'经销商',0,0,2),(3,'供货商',0,50,1)",
                 "insert into 服装销售_仓库信息 (仓库名称,仓库类型,品牌ID) values ('甲-雅戈尔',1,1)",
                 "insert into 服装销售_颜色 (颜色编号,颜色名称,颜色组ID) values ('01','红',1)",
-                "insert into 服装销售_尺码 (尺码名称,尺码组ID) values ('160(M)',1),('165(L)',1)",
                 "insert into 服装销售_商品信息 (商品编号,商品名称,商品品牌ID,颜色组ID,尺码组ID) values ('P1','衬衫',1,1,1),('P2','西裤',1,1,1),('P3','夹克',2,1,1)" })
                 BaseForm.conn.ExecuteNoneQuery(sql);
         }
@@ -263,7 +262,7 @@ namespace Tests
             using (Ui ui = new Ui())
             {
                 frmXiaoShouBillCount f = March(new frmXiaoShouBillCount());
-                Assert.Equal(new object[] { "客户甲", "3", "2", "5" }, Row(f, 0, "客户", "S160", "S165", "TotalNum"));
+                Assert.Equal(new object[] { "客户甲", "3", "2", "5" }, Row(f, 0, "客户", "S155", "S160", "TotalNum"));
                 Ui.Click(f, "btnPrint");
                 Form p = Application.OpenForms.OfType<frmReport>().Single();
                 Assert.Contains(Report(p).HeaderLines, l => l.Contains("衬衫") && l.Contains("数量统计: 5"));

@@ -11,7 +11,8 @@ namespace Tests
 {
     /// <summary>
     /// The stock forms (issue 7) on a fresh database: rooms 1 总仓 (default) and 2 分仓, 3 the shop of
-    /// customer 1; products 1 and 2 in colours 红/黑 and sizes S/M; stock in room 1: product 1 红 S 10,
+    /// customer 1; products 1 and 2 in colours 红/黑 and sizes S/M (1 155(S), 2 160(M): the schema's size
+    /// group 1 without its other sizes); stock in room 1: product 1 红 S 10,
     /// 黑 M 5, product 2 红 M 8 (cost 20 and 30).
     /// </summary>
     [Collection("UI")]
@@ -25,7 +26,7 @@ namespace Tests
             Sql("INSERT INTO 服装销售_仓库信息 (仓库名称, 仓库类型, 默认仓库) VALUES ('总仓', 0, 1), ('分仓', 0, 0), ('客户A店', 1, 0)",
                 "INSERT INTO 服装销售_商家信息 (名称, 等级ID) VALUES ('客户A', 1)",
                 "INSERT INTO 服装销售_颜色 (颜色编号, 颜色名称, 颜色组ID) VALUES ('01', '红', 1), ('02', '黑', 1)",
-                "INSERT INTO 服装销售_尺码 (尺码名称, 尺码组ID) VALUES ('S', 1), ('M', 1)",
+                "DELETE FROM 服装销售_尺码 WHERE ID > 2",
                 "INSERT INTO 服装销售_商品信息 (商品编号, 商品名称, 颜色组ID, 尺码组ID) VALUES ('P001', '衬衫', 1, 1), ('P002', '长裤', 1, 1)",
                 "INSERT INTO 服装销售_库存 (仓库ID, 商品ID, 颜色ID, 尺码ID, 库存数量, 库存成本, 库存金额) VALUES (1, 1, 1, 1, 10, 20, 200), (1, 1, 2, 2, 5, 20, 100), (1, 2, 1, 2, 8, 30, 240)");
         }

@@ -313,6 +313,12 @@ CREATE TABLE 服装销售_客户销售记录录入 (
 -- the password as stored).
 INSERT INTO 服装销售_操作员 (操作员帐号, 操作员姓名, 密码, IsMaster) VALUES ('admin', '管理员', 'admin', 1);
 
+-- Size group 1, which frmAddProduct gives every product, and its sizes, named as frmXiaoShouBillCount
+-- counts them.
+INSERT INTO 服装销售_尺码组 (尺码组名称) VALUES ('标准尺码');
+INSERT INTO 服装销售_尺码 (尺码名称, 尺码组ID) VALUES
+    ('155(S)', 1), ('160(M)', 1), ('165(L)', 1), ('170(XL)', 1), ('175(2XL)', 1), ('180(3XL)', 1), ('185(4XL)', 1), ('190(5XL)', 1);
+
 -- The frmMain controls a permission row can hide. 控件类型 T: ribbon button (控件组 names its
 -- RibbonBar), M: menu, B: workspace tab.
 INSERT INTO 服装销售_功能权限 (功能名称, 功能编号, 控件名称, 控件组, 控件类型) VALUES
