@@ -276,8 +276,8 @@ namespace Tests
                 }
                 Ui.ClickCell(l.gridView, 2, 0);
                 DataGridView prices = Ui.Find<DataGridView>(l.FindForm(), "gridPrice");
-                prices.Rows[0].Cells["PiFa"].Value = "80";
-                prices.Rows[0].Cells["LingShou"].Value = "120";
+                Ui.Enter(prices, "PiFa", 0, "80");
+                Ui.Enter(prices, "LingShou", 0, "120");
                 Ui.Click(l, "btnSavePrice");
                 int id = 商品信息.GetIDByNo("A01", BaseForm.conn);
                 Assert.Equal(80m, 商品售价.GetPiFaPrice(id, 客户等级.GetIDByName("批发", BaseForm.conn), BaseForm.conn));

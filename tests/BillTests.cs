@@ -46,11 +46,12 @@ namespace Tests
             DataGridView grid = Ui.Find<DataGridView>(f, "gridView");
             for (int i = 0; i < lines.Length; i += 3)
             {
-                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-                row.Cells["cboProduct"].Value = lines[i];
-                row.Cells["Number"].Value = lines[i + 1];
+                // Each line starts on the grid's new row.
+                int row = grid.NewRowIndex;
+                Ui.Enter(grid, "cboProduct", row, (string)lines[i]);
+                Ui.Enter(grid, "Number", row, (string)lines[i + 1]);
                 if (lines[i + 2] != null)
-                    row.Cells["Price"].Value = lines[i + 2];
+                    Ui.Enter(grid, "Price", row, (string)lines[i + 2]);
             }
             return f;
         }
@@ -120,7 +121,8 @@ namespace Tests
                 Ui.Find<ComboBox>(f, "cboUnit").SelectedItem = "客户乙";
                 ui.Expect(answer);
                 Ui.Click(f, "btnPost");
-                Ui.Find<DataGridView>(f, "gridView").Rows.Add("P001", null, null, null, "-1");
+                Ui.Enter(Ui.Find<DataGridView>(f, "gridView"), "cboProduct", 0, "P001");
+                Ui.Enter(Ui.Find<DataGridView>(f, "gridView"), "Number", 0, "-1");
                 ui.Expect(answer);
                 Ui.Click(f, "btnSave");
                 Assert.Equal(3, said.Count);
@@ -163,12 +165,12 @@ namespace Tests
                 f.Show();
                 Ui.Find<ComboBox>(f, "cboCustomer").SelectedItem = "客户乙";
                 DataGridView grid = Ui.Find<DataGridView>(f, "gridView");
-                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-                row.Cells["cboProduct"].Value = "P001";
-                row.Cells["cboSize"].Value = "165(L)";
-                row.Cells["Number"].Value = "4";
+                Ui.Enter(grid, "cboProduct", 0, "P001");
+                Ui.Enter(grid, "cboSize", 0, "165(L)");
+                Ui.Enter(grid, "Number", 0, "4");
                 Ui.Click(f, "btnSave");
                 Assert.Equal("已保存 1 条记录", Ui.Find<Control>(f, "lblState").Text);
+                Assert.Equal("165(L)", 客户销售记录录入.GetDetailList(BaseForm.conn).Rows[0]["尺码名称"]);
 
                 Form x = new frmPurchaseCustomerBillExcel();
                 x.Show();

@@ -53,7 +53,11 @@ namespace Tests
             Ui.Find<ComboBox>(f, "cbUnit").SelectedItem = unit;
             DataGridView grid = Ui.Find<DataGridView>(f, "gridView");
             for (int i = 0; i < lines.Length; i += 2)
-                grid.Rows.Add(lines[i], lines[i + 1], "");
+            {
+                int row = grid.NewRowIndex;
+                Ui.Enter(grid, "Item", row, lines[i]);
+                Ui.Enter(grid, "Money", row, lines[i + 1]);
+            }
             ui.Expect(m => Ui.Press(m, DialogResult.OK));
             Ui.Click(f, button);
         }

@@ -98,13 +98,13 @@ namespace Tests
                 f.Show();
                 DataGridView grid = Grid(f);
                 Assert.Equal(40m, grid.Rows[0].Cells["批发价"].Value);
-                grid.Rows[0].Cells["批发价"].Value = "45";
-                grid.Rows[1].Cells["批发价"].Value = "-80";
-                grid.Rows[1].Cells["零售价"].Value = "120";
+                Ui.Enter(grid, "批发价", 0, "45");
+                Ui.Enter(grid, "批发价", 1, "-80");
+                Ui.Enter(grid, "零售价", 1, "120");
                 ExpectMessage(ui);
                 Ui.Click(f, "btnSave");
                 Assert.Equal(40m, 商品售价.GetPiFaPrice(1, 1, BaseForm.conn));
-                grid.Rows[1].Cells["批发价"].Value = "80";
+                Ui.Enter(grid, "批发价", 1, "80");
                 ExpectMessage(ui);
                 Ui.Click(f, "btnSave");
                 Assert.Equal(45m, 商品售价.GetPiFaPrice(1, 1, BaseForm.conn));
@@ -124,20 +124,20 @@ namespace Tests
                 Ui.Click(f, "btnLoad");
                 DataGridView grid = Grid(f);
                 Assert.Equal(3, grid.Rows.Count);
-                grid.Rows[0].Cells["盘点数量"].Value = "";
+                Ui.Enter(grid, "盘点数量", 0, "-3");
                 ExpectMessage(ui);
                 Ui.Click(f, "btnSave");
                 Assert.Equal(0, 盘点单.GetList(BaseForm.conn).Rows.Count);
 
                 // Counted: product 1 红 S 9 (was 10), 黑 M 5; product 2 红 M 11 (was 8); and product 2
                 // 黑 S, not in stock, 2 (added through the product's colours and sizes).
-                grid.Rows[0].Cells["盘点数量"].Value = "9";
-                grid.Rows[2].Cells["盘点数量"].Value = "11";
+                Ui.Enter(grid, "盘点数量", 0, "9");
+                Ui.Enter(grid, "盘点数量", 2, "11");
                 Select(f, "cboProduct", 2);
                 Ui.Click(f, "btnAdd");
                 Assert.Equal(6, grid.Rows.Count);
                 foreach (DataGridViewRow r in grid.Rows.Cast<DataGridViewRow>().Skip(3))
-                    r.Cells["盘点数量"].Value = (int)r.Cells["颜色ID"].Value == 2 && (int)r.Cells["尺码ID"].Value == 1 ? "2" : "0";
+                    Ui.Enter(grid, "盘点数量", r.Index, (int)r.Cells["颜色ID"].Value == 2 && (int)r.Cells["尺码ID"].Value == 1 ? "2" : "0");
                 ExpectMessage(ui);
                 Ui.Click(f, "btnSave");
                 Assert.Equal(0, grid.Rows.Count);
@@ -158,12 +158,12 @@ namespace Tests
                 f.Show();
                 Select(f, "cboTo", 2);
                 DataGridView grid = Grid(f);
-                grid.Rows[0].Cells["调拨数量"].Value = "4";
-                grid.Rows[2].Cells["调拨数量"].Value = "9";
+                Ui.Enter(grid, "调拨数量", 0, "4");
+                Ui.Enter(grid, "调拨数量", 2, "9");
                 ExpectMessage(ui);
                 Ui.Click(f, "btnSave");
                 Assert.Equal(8, Stock(1, 2, 1, 2));
-                grid.Rows[2].Cells["调拨数量"].Value = "8";
+                Ui.Enter(grid, "调拨数量", 2, "8");
                 ExpectMessage(ui);
                 Ui.Click(f, "btnSave");
             }

@@ -90,6 +90,19 @@ namespace Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
+        /// <summary>
+        /// Enters a grid cell as a user does: makes it current, begins the edit, picks the item (a combo
+        /// cell) or types the text, and ends the edit.
+        /// </summary>
+        public static void Enter(DataGridView grid, string column, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ComboBox combo = grid.EditingControl as ComboBox;
+            if (combo != null) combo.SelectedItem = text; else grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         public static IEnumerable<ToolStripItem> Items(Control root)
         {
             foreach (ToolStrip s in All(root).OfType<ToolStrip>())

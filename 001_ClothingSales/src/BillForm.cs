@@ -119,7 +119,9 @@ namespace ClothingSales
                 if (e.RowIndex < 0 || g.Columns[e.ColumnIndex].Name != "cboProduct")
                     return;
                 DataGridViewRow row = g.Rows[e.RowIndex];
-                商品信息 p = 商品信息.GetInfoByNo(Convert.ToString(row.Cells["cboProduct"].Value), BaseForm.conn);
+                // On the new row Mono's cell reads null until the edit has ended; the edited text has the choice.
+                DataGridViewCell cell = row.Cells["cboProduct"];
+                商品信息 p = 商品信息.GetInfoByNo(Convert.ToString(cell.Value ?? cell.EditedFormattedValue), BaseForm.conn);
                 row.Cells["ProductName"].Value = p == null ? "" : p.商品名称;
                 FillCell(row.Cells["cboColor"], p == null ? null : 颜色.GetList(p.颜色组ID, BaseForm.conn), "颜色名称");
                 FillCell(row.Cells["cboSize"], p == null ? null : 尺码.GetList(p.尺码组ID, BaseForm.conn), "尺码名称");
