@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClothingSales;
@@ -151,6 +152,39 @@ namespace Tests
 
                 ui.Expect(bill => { Assert.Equal("P002", Ui.Find<DataGridView>(bill, "gridView").Rows[0].Cells["cboProduct"].Value); bill.Close(); });
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 1) });
+            }
+        }
+
+        [Fact]
+        public void Bills_entered_today_count_in_todays_customer_accounts()
+        {
+            BaseForm._conn = Seed();
+            BaseForm.LoginUser = new 操作员信息 { ID = 1 };
+            // 客户乙's shop for brand 1, and an account for the receipt.
+            BaseForm.conn.ExecuteNoneQuery("INSERT INTO 服装销售_仓库信息 (仓库名称,仓库类型,默认仓库,品牌ID) VALUES ('乙店',2,0,1)");
+            new 银行账户类型 { 银行账户名称 = "现金" }.Add(BaseForm.conn);
+            using (Ui ui = new Ui())
+            {
+                Post(2, "供货商甲", "P001", "10", "50");
+                Post(0, "客户乙", "P001", "3", null);
+                Post(1, "客户乙", "P001", "1", null);
+                Form receipt = new frmReceiveBill();
+                receipt.Show();
+                Ui.Find<ComboBox>(receipt, "cbUnit").SelectedItem = "客户乙";
+                DataGridView lines = Ui.Find<DataGridView>(receipt, "gridView");
+                Ui.Enter(lines, "Item", 0, "现金");
+                Ui.Enter(lines, "Money", 0, "100");
+                ui.Expect(m => Ui.Press(m, DialogResult.OK));
+                Ui.Click(receipt, "btnPost");
+                receipt.Close();
+
+                // Its default range is today to today.
+                Form f = new frmCustomerAccounts();
+                f.Show();
+                Ui.Click(f, "btnQt");
+                DataGridViewRow row = Ui.Find<DataGridView>(f, "gridView").Rows[0];
+                Assert.Equal(new object[] { "客户乙", 240m, 80m, 100m, -60m },
+                    new[] { "SupperName", "InMoney", "OutMoney", "BankMoney", "EndMoney" }.Select(c => row.Cells[c].Value));
             }
         }
 

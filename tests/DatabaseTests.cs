@@ -107,8 +107,8 @@ namespace Tests
             using (IConnection conn = TestDb.Create())
             {
                 string today = DateTime.Now.ToString("yyMMdd");
-                Receipt("SKD-" + today + "-001", DateTime.Now, 1m, false).Add(conn);
-                Receipt("SKD-" + today + "-002", DateTime.Now, 1m, false).Add(conn);
+                Receipt("SKD-" + today + "-001", DateTime.Today, 1m, false).Add(conn);
+                Receipt("SKD-" + today + "-002", DateTime.Today, 1m, false).Add(conn);
                 Assert.Equal("SKD-" + today + "-003", 收款单.GetNewBillNo(conn));
             }
         }

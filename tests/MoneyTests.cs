@@ -122,8 +122,8 @@ namespace Tests
         public void Cost_count_lists_the_lines_with_totals_by_type()
         {
             var lines = new List<收入支出明细> { new 收入支出明细 { 收入支出类型ID = 2, 金额 = 30, 备注 = "" }, new 收入支出明细 { 收入支出类型ID = 3, 金额 = 20, 备注 = "" } };
-            new 收入支出单 { 单据编号 = "FYD-1", 录入日期 = DateTime.Now, 付款账户类型ID = 1, 附加说明 = "", 收入支出类型ID = true }.Save(lines, BaseForm.conn);
-            new 收入支出单 { 单据编号 = "FYD-2", 录入日期 = DateTime.Now.AddDays(-3), 付款账户类型ID = 1, 附加说明 = "", 收入支出类型ID = true }.Save(
+            new 收入支出单 { 单据编号 = "FYD-1", 录入日期 = DateTime.Today, 付款账户类型ID = 1, 附加说明 = "", 收入支出类型ID = true }.Save(lines, BaseForm.conn);
+            new 收入支出单 { 单据编号 = "FYD-2", 录入日期 = DateTime.Today.AddDays(-3), 付款账户类型ID = 1, 附加说明 = "", 收入支出类型ID = true }.Save(
                 new List<收入支出明细> { new 收入支出明细 { 收入支出类型ID = 2, 金额 = 99, 备注 = "" } }, BaseForm.conn);
             string total = Search(new frmCostsBillCount());
             Assert.Equal("共 2 条  合计金额: 50.00  房租: 30.00  水电: 20.00", total);
@@ -133,9 +133,9 @@ namespace Tests
         public void Receipt_count_lists_bills_with_total_and_posted_total()
         {
             var 现金 = new List<收款单明细> { new 收款单明细 { 收款账户ID = 1, 收款金额 = 100, 备注 = "" } };
-            收款单 posted = new 收款单 { 单据编号 = "SKD-1", 收款日期 = DateTime.Now, 付款单位ID = customer, 品牌ID = brand, 附加说明 = "" };
+            收款单 posted = new 收款单 { 单据编号 = "SKD-1", 收款日期 = DateTime.Today, 付款单位ID = customer, 品牌ID = brand, 附加说明 = "" };
             收款单.PostBill(posted.Save(现金, BaseForm.conn), BaseForm.conn);
-            new 收款单 { 单据编号 = "SKD-2", 收款日期 = DateTime.Now, 付款单位ID = customer, 品牌ID = brand, 附加说明 = "" }.Save(
+            new 收款单 { 单据编号 = "SKD-2", 收款日期 = DateTime.Today, 付款单位ID = customer, 品牌ID = brand, 附加说明 = "" }.Save(
                 new List<收款单明细> { new 收款单明细 { 收款账户ID = 2, 收款金额 = 250, 备注 = "" } }, BaseForm.conn);
             frmKanBillCount f = new frmKanBillCount(5, "收款单统计");
             Assert.Equal("共 2 条  合计金额: 350.00  已过账: 100.00", Search(f));
@@ -171,9 +171,9 @@ namespace Tests
         [Fact]
         public void MoneyBank_shows_each_account_movements()
         {
-            收款单 bill = new 收款单 { 单据编号 = "SKD-1", 收款日期 = DateTime.Now, 付款单位ID = customer, 品牌ID = brand, 附加说明 = "" };
+            收款单 bill = new 收款单 { 单据编号 = "SKD-1", 收款日期 = DateTime.Today, 付款单位ID = customer, 品牌ID = brand, 附加说明 = "" };
             收款单.PostBill(bill.Save(new List<收款单明细> { new 收款单明细 { 收款账户ID = 2, 收款金额 = 300, 备注 = "" } }, BaseForm.conn), BaseForm.conn);
-            new 收入支出单 { 单据编号 = "FYD-1", 录入日期 = DateTime.Now, 付款账户类型ID = 2, 附加说明 = "", 收入支出类型ID = true }.Save(
+            new 收入支出单 { 单据编号 = "FYD-1", 录入日期 = DateTime.Today, 付款账户类型ID = 2, 附加说明 = "", 收入支出类型ID = true }.Save(
                 new List<收入支出明细> { new 收入支出明细 { 收入支出类型ID = 2, 金额 = 45, 备注 = "" } }, BaseForm.conn);
             ClothingSales.Report.frmMoneyBank f = new ClothingSales.Report.frmMoneyBank();
             f.Show();

@@ -129,7 +129,7 @@ namespace ClothingSales
         }
 
         /// <summary>
-        /// The rows for the range; dates come as whole days ("yyyy-MM-dd 00:00:00" to "yyyy-MM-dd 23:59:59").
+        /// The rows for the range; dates come as days ("yyyy-MM-dd"), as bills store them.
         /// </summary>
         protected virtual DataTable Query(string begindate, string enddate)
         {
@@ -167,7 +167,7 @@ namespace ClothingSales
                 MessageBoxEx.Show("查询结束日期必须大于查询开始日期,请重新输入！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            DataTable dt = Query(txtBeginDate.Value.ToString("yyyy-MM-dd") + " 00:00:00", txtEndDate.Value.ToString("yyyy-MM-dd") + " 23:59:59");
+            DataTable dt = Query(txtBeginDate.Value.ToString("yyyy-MM-dd"), txtEndDate.Value.ToString("yyyy-MM-dd"));
             gridView.DataSource = dt;
             foreach (DataGridViewColumn col in gridView.Columns)
                 col.Visible = !col.Name.EndsWith("ID");

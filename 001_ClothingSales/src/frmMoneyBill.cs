@@ -116,7 +116,7 @@ namespace ClothingSales
         {
             billId = 0;
             txtBillNo.Text = kind == 0 ? 收款单.GetNewBillNo(BaseForm.conn) : kind == 1 ? 付款单.GetNewBillNo(BaseForm.conn) : 收入支出单.GetNewBillNo(kind - 2, BaseForm.conn);
-            txtDate.Value = DateTime.Now;
+            txtDate.Value = DateTime.Today;
             txtRemark.Text = "";
             gridView.Rows.Clear();
             SetPosted(false);

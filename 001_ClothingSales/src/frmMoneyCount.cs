@@ -52,7 +52,7 @@ namespace ClothingSales
         private void btnSearch_Click(object sender, EventArgs e)
         {
             DateTime begin = txtBeginDate.Value.Date;
-            DateTime end = txtEndDate.Value.Date.AddDays(1).AddSeconds(-1);
+            DateTime end = txtEndDate.Value.Date;
             if (end < begin)
             {
                 MessageBoxEx.Show("查询结束日期必须大于查询开始日期,请重新输入！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);

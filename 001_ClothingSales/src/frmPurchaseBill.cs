@@ -101,7 +101,7 @@ namespace ClothingSales
             if (info == null)
             {
                 billId = 0;
-                info = new 商品单据 { 单据编号 = 商品单据.GetNewBillNo(kind, BaseForm.conn), 销售日期 = DateTime.Now, 附加说明 = "" };
+                info = new 商品单据 { 单据编号 = 商品单据.GetNewBillNo(kind, BaseForm.conn), 销售日期 = DateTime.Today, 附加说明 = "" };
                 info.仓库ID = 仓库信息.GetModStockRoomID(BaseForm.conn);
             }
             txtBillNo.Text = info.单据编号;
