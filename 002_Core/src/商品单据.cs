@@ -34,9 +34,16 @@ namespace Core
         public string 附加说明;
         public bool 过账;
 
-        private static string SqlText(string value)
+        // Posted bills of the kinds ("0,1") dated in the range; kinds and dates go in as parameters.
+        private static string PostedWhere(string billtypes, string begindate, string enddate, IConnection conn)
         {
-            return value == null ? null : value.Replace("'", "''");
+            DateTime begin = Convert.ToDateTime(begindate), end = Convert.ToDateTime(enddate);
+            int[] kinds = Array.ConvertAll(billtypes.Split(','), k => Convert.ToInt32(k));
+            foreach (int kind in kinds)
+                conn.AddParameter("单据类型" + kind, kind);
+            conn.AddParameter("begindate", begin);
+            conn.AddParameter("enddate", end);
+            return " where 单据类型 in (" + string.Join(",", kinds.Select(k => "?")) + ") and 过账=CBool(1) and 销售日期>=? and 销售日期<=?";
         }
 
         /// <summary>
@@ -52,7 +59,8 @@ namespace Core
         /// </summary>
         public static DataTable GetListByDid(int did, IConnection conn)
         {
-            string sql = string.Format("select * from {0} where 商家ID={1}", TABLENAME, did);
+            string sql = string.Format("select * from {0} where 商家ID=?", TABLENAME);
+            conn.AddParameter("商家ID", did);
             return conn.ExecuteTable(sql);
         }
 
@@ -74,7 +82,7 @@ namespace Core
 
         private static string GetUnitList(string billtypes, string begindate, string enddate, IConnection conn)
         {
-            string sql = string.Format("select distinct 商家ID from {0} where 单据类型 in ({1}) and 过账=CBool(1) and 销售日期>=CDate('{2}') and 销售日期<=CDate('{3}')", TABLENAME, billtypes, SqlText(begindate), SqlText(enddate));
+            string sql = string.Format("select distinct 商家ID from {0}", TABLENAME) + PostedWhere(billtypes, begindate, enddate, conn);
             StringBuilder ids = new StringBuilder();
             foreach (DataRow row in conn.ExecuteTable(sql).Rows)
             {
@@ -90,10 +98,11 @@ namespace Core
         /// </summary>
         public static DataTable GetCustomerAccountList(int suppid, string billtypes, string begindate, string enddate, IConnection conn)
         {
-            string sql = string.Format("select * from {0} where 单据类型 in ({1}) and 过账=CBool(1) and 销售日期>=CDate('{2}') and 销售日期<=CDate('{3}')", TABLENAME, SqlText(billtypes), SqlText(begindate), SqlText(enddate));
+            string sql = string.Format("select * from {0}", TABLENAME) + PostedWhere(billtypes, begindate, enddate, conn);
             if (suppid > 0)
             {
-                sql += " and 商家ID=" + suppid;
+                sql += " and 商家ID=?";
+                conn.AddParameter("商家ID", suppid);
             }
             return conn.ExecuteTable(sql);
         }
@@ -168,7 +177,8 @@ namespace Core
         /// </summary>
         public static 商品单据 GetInfoByID(int ID, IConnection conn)
         {
-            string sql = string.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME, ID);
+            string sql = string.Format("SELECT * FROM {0} WHERE ID = ?", TABLENAME);
+            conn.AddParameter("ID", ID);
             IDataReader reader = conn.ExecuteReader(sql);
             商品单据 info = null;
             if (reader.Read())
@@ -234,7 +244,8 @@ namespace Core
         {
             string prefix = new[] { "XSD", "XTD", "JHD", "JTD", "KXD" }[billtype];
             string today = DateTime.Now.ToString("yyMMdd");
-            string sql = string.Format("SELECT TOP 1 单据编号 FROM {0} WHERE 单据类型 = {1} ORDER BY ID DESC", TABLENAME, billtype);
+            string sql = string.Format("SELECT TOP 1 单据编号 FROM {0} WHERE 单据类型 = ? ORDER BY ID DESC", TABLENAME);
+            conn.AddParameter("单据类型", billtype);
             string[] last = Convert.ToString(conn.ExecuteScalar(sql)).Split('-');
             int next = 1;
             if (last.Length == 3 && last[1] == today)
@@ -247,7 +258,8 @@ namespace Core
         /// </summary>
         public static int Posting(int Id, IConnection conn)
         {
-            string sql = string.Format("update {0} set 过账=1 where ID={1}", TABLENAME, Id);
+            string sql = string.Format("update {0} set 过账=1 where ID=?", TABLENAME);
+            conn.AddParameter("ID", Id);
             return conn.ExecuteNoneQuery(sql);
         }
 
