@@ -139,7 +139,8 @@ namespace Core
         {
             conn.AddParameter("颜色名称", ColorName ?? "");
             conn.AddParameter("颜色编号", ColorNo ?? "");
-            string sql = String.Format("SELECT COUNT(*) FROM {0} WHERE (颜色名称 = ? OR 颜色编号 = ?) AND ID <> {1}", TABLENAME, ID);
+            conn.AddParameter("ID", ID);
+            string sql = String.Format("SELECT COUNT(*) FROM {0} WHERE (颜色名称 = ? OR 颜色编号 = ?) AND ID <> ?", TABLENAME);
             return Convert.ToInt32(conn.ExecuteScalar(sql));
         }
 

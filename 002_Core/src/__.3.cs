@@ -414,7 +414,8 @@ namespace Core
         /// </summary>
         public static DataTable GetItemList(int roomID, IConnection conn)
         {
-            string sql = string.Format("SELECT a.ID,a.商品ID,b.商品编号,b.商品名称,a.颜色ID,c.颜色名称,a.尺码ID,d.尺码名称,a.库存数量,a.库存成本 FROM ((({0} a INNER JOIN {1} b ON a.商品ID = b.ID) LEFT OUTER JOIN {2} c ON a.颜色ID = c.ID) LEFT OUTER JOIN {3} d ON a.尺码ID = d.ID) WHERE a.仓库ID = {4} ORDER BY b.商品编号,c.颜色名称,d.尺码名称", TABLENAME, 商品信息.TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME, roomID);
+            string sql = string.Format("SELECT a.ID,a.商品ID,b.商品编号,b.商品名称,a.颜色ID,c.颜色名称,a.尺码ID,d.尺码名称,a.库存数量,a.库存成本 FROM ((({0} a INNER JOIN {1} b ON a.商品ID = b.ID) LEFT OUTER JOIN {2} c ON a.颜色ID = c.ID) LEFT OUTER JOIN {3} d ON a.尺码ID = d.ID) WHERE a.仓库ID = ? ORDER BY b.商品编号,c.颜色名称,d.尺码名称", TABLENAME, 商品信息.TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME);
+            conn.AddParameter("仓库ID", roomID);
             return conn.ExecuteTable(sql);
         }
 

@@ -201,7 +201,8 @@ namespace Core
             string sql = string.Format("select * from {0} where 付款日期>=? and 付款日期<=? and 过账=CBool(1)", TABLENAME);
             if (suppid > 0)
             {
-                sql += " and 收款单位ID=" + suppid;
+                sql += " and 收款单位ID=?";
+                conn.AddParameter("收款单位ID", suppid);
             }
             return conn.ExecuteTable(sql);
         }

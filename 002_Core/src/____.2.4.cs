@@ -100,7 +100,8 @@ namespace Core
         /// </summary>
         public static DataTable GetListByLevelID(int LevelID, IConnection conn)
         {
-            string sql = string.Format("SELECT a.ID AS 商品ID,a.商品编号,a.商品名称,b.ID,b.批发价,b.零售价 FROM ({0} a LEFT OUTER JOIN (SELECT * FROM {1} WHERE 客户等级ID = {2}) b ON a.ID = b.商品ID) ORDER BY a.商品编号", 商品信息.TABLENAME, TABLENAME, LevelID);
+            string sql = string.Format("SELECT a.ID AS 商品ID,a.商品编号,a.商品名称,b.ID,b.批发价,b.零售价 FROM ({0} a LEFT OUTER JOIN (SELECT * FROM {1} WHERE 客户等级ID = ?) b ON a.ID = b.商品ID) ORDER BY a.商品编号", 商品信息.TABLENAME, TABLENAME);
+            conn.AddParameter("客户等级ID", LevelID);
             return conn.ExecuteTable(sql);
         }
 

@@ -353,11 +353,12 @@ namespace Core
         /// </summary>
         public static int UpdateBeginMoney(int ID, decimal yingshou, decimal yingfu, IConnection conn)
         {
-            string sql = string.Format("UPDATE {0} SET 应收金额 = 应收金额 + @应收金额 - 期初应收, 应付金额 = 应付金额 + @应付金额 - 期初应付, 期初应收 = @期初应收, 期初应付 = @期初应付 WHERE ID = {1}", TABLENAME, ID);
+            string sql = string.Format("UPDATE {0} SET 应收金额 = 应收金额 + @应收金额 - 期初应收, 应付金额 = 应付金额 + @应付金额 - 期初应付, 期初应收 = @期初应收, 期初应付 = @期初应付 WHERE ID = @ID", TABLENAME);
             conn.AddParameter("应收金额", yingshou);
             conn.AddParameter("应付金额", yingfu);
             conn.AddParameter("期初应收", yingshou);
             conn.AddParameter("期初应付", yingfu);
+            conn.AddParameter("ID", ID);
             return conn.ExecuteNoneQuery(sql);
         }
 

@@ -88,8 +88,9 @@ namespace Core
         /// </summary>
         public static DataTable GetCountList(int _type, DateTime begindate, DateTime enddate, int typeId, IConnection conn)
         {
-            string sql = string.Format("SELECT {1}.单据编号,{1}.录入日期,{2}.名称,{3}.银行账户名称,{0}.金额,{4}.姓名,{0}.备注 FROM ((({0} INNER JOIN {1} ON {0}.主表ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.收入支出类型ID = {2}.ID) LEFT OUTER JOIN {3} ON {1}.付款账户类型ID = {3}.ID) LEFT OUTER JOIN {4} ON {1}.经办人ID = {4}.ID WHERE {1}.收入支出类型ID=CBool({5}) AND {1}.录入日期>=? AND {1}.录入日期<=?",
-                TABLENAME, 收入支出单.TABLENAME, 收入支出类型.TABLENAME, 银行账户类型.TABLENAME, 员工信息.TABLENAME, _type);
+            string sql = string.Format("SELECT {1}.单据编号,{1}.录入日期,{2}.名称,{3}.银行账户名称,{0}.金额,{4}.姓名,{0}.备注 FROM ((({0} INNER JOIN {1} ON {0}.主表ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.收入支出类型ID = {2}.ID) LEFT OUTER JOIN {3} ON {1}.付款账户类型ID = {3}.ID) LEFT OUTER JOIN {4} ON {1}.经办人ID = {4}.ID WHERE {1}.收入支出类型ID=CBool(?) AND {1}.录入日期>=? AND {1}.录入日期<=?",
+                TABLENAME, 收入支出单.TABLENAME, 收入支出类型.TABLENAME, 银行账户类型.TABLENAME, 员工信息.TABLENAME);
+            conn.AddParameter("_type", _type);
             conn.AddParameter("begindate", begindate);
             conn.AddParameter("enddate", enddate);
             if (typeId > 0)

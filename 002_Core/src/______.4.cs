@@ -194,7 +194,8 @@ namespace Core
         {
             conn.AddParameter("begindate", Convert.ToDateTime(begindate));
             conn.AddParameter("enddate", Convert.ToDateTime(enddate));
-            string sql = string.Format("select a.商品ID,c.商品编号,c.商品名称,sum(a.数量) as 数量,sum(a.金额) as 金额 from (({0} a inner join {1} b on a.主表ID=b.ID) inner join {2} c on a.商品ID=c.ID) where b.销售日期>=? and b.销售日期<=? and b.单据类型={3} and b.过账=CBool(1) group by a.商品ID,c.商品编号,c.商品名称 order by c.商品编号", TABLENAME, 商品单据.TABLENAME, 商品信息.TABLENAME, billtype);
+            conn.AddParameter("单据类型", billtype);
+            string sql = string.Format("select a.商品ID,c.商品编号,c.商品名称,sum(a.数量) as 数量,sum(a.金额) as 金额 from (({0} a inner join {1} b on a.主表ID=b.ID) inner join {2} c on a.商品ID=c.ID) where b.销售日期>=? and b.销售日期<=? and b.单据类型=? and b.过账=CBool(1) group by a.商品ID,c.商品编号,c.商品名称 order by c.商品编号", TABLENAME, 商品单据.TABLENAME, 商品信息.TABLENAME);
             return conn.ExecuteTable(sql);
         }
 

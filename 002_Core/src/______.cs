@@ -139,9 +139,10 @@ namespace Core {
         /// moves a balance of 70 to 120).
         /// </summary>
         public static int UpdateBeginMoney( int bankid, decimal money, IConnection conn ) {
-            string sql = string.Format( "UPDATE {0} SET 余额 = 余额 + @余额 - 初期余额, 初期余额 = @初期余额 WHERE ID = {1}", TABLENAME, bankid );
+            string sql = string.Format( "UPDATE {0} SET 余额 = 余额 + @余额 - 初期余额, 初期余额 = @初期余额 WHERE ID = @ID", TABLENAME );
             conn.AddParameter( "余额", money );
             conn.AddParameter( "初期余额", money );
+            conn.AddParameter( "ID", bankid );
             return conn.ExecuteNoneQuery( sql );
         }
 
