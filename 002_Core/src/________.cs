@@ -111,22 +111,23 @@ namespace Core
         /// <returns></returns>
         public static DataTable GetSaleItemByProductID(int ProID,string begin,string end, IConnection conn)
         {
-            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = " + ProID + " GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
+            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
             if (begin != "")
             {
                 if (end != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = " + ProID + " AND 开始日期 >= {2} AND 结束日期 <= {3} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME,begin,end);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 开始日期 >= {2} AND 结束日期 <= {3} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME,begin,end);
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = " + ProID + " AND 开始日期 >= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, begin);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 开始日期 >= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, begin);
                 }
             }
             else if (end != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = " + ProID + " AND 结束日期 <= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, end);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 结束日期 <= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, end);
             }
+            conn.AddParameter("商品ID", ProID);
             return conn.ExecuteTable(sql);
         }
 
@@ -140,23 +141,24 @@ namespace Core
         /// <returns></returns>
         public static DataTable GetSaleListItemByCustomer(int CustomerID, int ProductID,string begin,string end,IConnection conn)
         {
-            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE 客户ID={3} AND {0}.商品ID=" + ProductID + " GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,CustomerID);
+            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE 客户ID={3} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,CustomerID);
             if (begin != "")
             {
                 if (end != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= {3} AND 结束日期 <= {4} AND 客户ID={5} AND {0}.商品ID=" + ProductID + " GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,begin,end,CustomerID);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= {3} AND 结束日期 <= {4} AND 客户ID={5} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,begin,end,CustomerID);
 
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= {3} AND 客户ID={4} AND {0}.商品ID=" + ProductID + " GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,begin,CustomerID);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= {3} AND 客户ID={4} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,begin,CustomerID);
                 }
             }
             else if (end != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.结束日期 <= {3} AND 客户ID= {4} AND {0}.商品ID=" + ProductID + " GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,end,CustomerID);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.结束日期 <= {3} AND 客户ID= {4} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,end,CustomerID);
             }
+            conn.AddParameter("商品ID", ProductID);
             return conn.ExecuteTable(sql);
         }
 
