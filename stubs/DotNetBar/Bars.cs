@@ -80,6 +80,21 @@ namespace DevComponents.DotNetBar
         {
             Items = new ItemCollection(this);
             Controls.Add(strip);
+            strip.LayoutCompleted += delegate { PlaceAgain(); };
+        }
+
+        private int overflowed;
+
+        // Mono places items that a layout moves to or from the overflow only at the next layout.
+        private void PlaceAgain()
+        {
+            int n = 0;
+            foreach (ToolStripItem i in strip.Items)
+                if (i.Placement == ToolStripItemPlacement.Overflow) n++;
+            bool moved = n != overflowed;
+            overflowed = n;
+            if (moved && strip.IsHandleCreated)
+                strip.BeginInvoke((MethodInvoker)delegate { strip.PerformLayout(); });
         }
 
         public ItemCollection Items { get; }
