@@ -145,6 +145,28 @@ namespace Tests
             Assert.Equal(new[] { 120m, 2000m }, new[] { 银行账户类型.GetInfoByBankID("现金", conn).余额, 银行账户类型.GetInfoByBankID("工行", conn).余额 });
         }
 
+        /// <summary>
+        /// Dialogs opened as frmMain opens them keep no message box once it is answered: a kept box, finalized with
+        /// its dialog, laid the dialog out on Mono's finalizer thread and ended the program (issue 20).
+        /// </summary>
+        [Fact]
+        public void Dialogs_keep_no_message_box_once_it_is_answered()
+        {
+            BaseForm._conn = TestDb.Create();
+            BaseForm.LoginUser = 操作员信息.UserLogin("admin", "admin", BaseForm.conn);
+            int kept = 0;
+            using (Ui ui = new Ui())
+            {
+                ui.Expect(f => { Ui.Type(f, "txtPassword", "x"); ui.Expect(OK); Ui.Click(f, "btnLogin"); kept += f.OwnedForms.Length; Ui.Type(f, "txtPassword", "admin"); Ui.Click(f, "btnLogin"); });
+                new frmLogin(true).ShowDialog();
+                ui.Expect(f => { ui.Expect(OK); Ui.Click(f, "btnSend"); kept += f.OwnedForms.Length; Ui.Click(f, "btnExit"); });
+                new ClothingSales.Sys.frmUserFeedBack().ShowDialog();
+                ui.Expect(f => { Ui.Type(f, "txtFile", ""); ui.Expect(OK); Ui.Click(f, "btnOK"); kept += f.OwnedForms.Length; Ui.Click(f, "btnExit"); });
+                new DateBackAndReStore.Form1().ShowDialog();
+            }
+            Assert.Equal(0, kept);
+        }
+
         [Fact]
         public void Feedback_reaches_the_update_server()
         {

@@ -79,18 +79,28 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart HotGripLightColorSchemePart { get; set; }
     }
 
-    /// <summary>Message box: shows and answers as MessageBox.Show.</summary>
+    /// <summary>Message box: shows and answers as MessageBox.Show, then disposes the box.</summary>
     public static class MessageBoxEx
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+        // Mono's MessageBox leaves its form undisposed among the OwnedForms of the dialog it was shown from; finalized
+        // later, it lays that dialog out on the finalizer thread, where the dialog's font may be finalized already.
+        private static DialogResult Done(DialogResult result)
+        {
+            foreach (Form owner in new System.Collections.ArrayList(Application.OpenForms))
+                foreach (Form box in owner.OwnedForms)
+                    if (box.GetType().DeclaringType == typeof(MessageBox)) box.Dispose();
+            return result;
+        }
+
+        public static DialogResult Show(string text) { return Done(MessageBox.Show(text)); }
+        public static DialogResult Show(string text, string caption) { return Done(MessageBox.Show(text, caption)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return Done(MessageBox.Show(text, caption, buttons)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Done(MessageBox.Show(text, caption, buttons, icon)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return Done(MessageBox.Show(text, caption, buttons, icon, defaultButton)); }
+        public static DialogResult Show(IWin32Window owner, string text) { return Done(MessageBox.Show(owner, text)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return Done(MessageBox.Show(owner, text, caption)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return Done(MessageBox.Show(owner, text, caption, buttons)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Done(MessageBox.Show(owner, text, caption, buttons, icon)); }
     }
 }
 
