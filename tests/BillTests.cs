@@ -169,13 +169,7 @@ namespace Tests
                 Post(0, "客户乙", "P001", "3", null);
                 Post(1, "客户乙", "P001", "1", null);
                 Form receipt = new frmReceiveBill();
-                receipt.Show();
-                Ui.Find<ComboBox>(receipt, "cbUnit").SelectedItem = "客户乙";
-                DataGridView lines = Ui.Find<DataGridView>(receipt, "gridView");
-                Ui.Enter(lines, "Item", 0, "现金");
-                Ui.Enter(lines, "Money", 0, "100");
-                ui.Expect(m => Ui.Press(m, DialogResult.OK));
-                Ui.Click(receipt, "btnPost");
+                MoneyTests.Fill(ui, receipt, "客户乙", "btnPost", "现金", "100");
                 receipt.Close();
 
                 // Its default range is today to today.

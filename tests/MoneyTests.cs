@@ -47,7 +47,7 @@ namespace Tests
         }
 
         /// <summary>Chooses the unit (or account), types the lines and clicks the button.</summary>
-        private static void Fill(Ui ui, Form f, string unit, string button, params string[] lines)
+        internal static void Fill(Ui ui, Form f, string unit, string button, params string[] lines)
         {
             f.Show();
             Ui.Find<ComboBox>(f, "cbUnit").SelectedItem = unit;
