@@ -108,6 +108,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Choosing_another_product_on_a_line_takes_its_price()
+        {
+            BaseForm._conn = Seed();
+            BaseForm.conn.ExecuteNoneQuery("INSERT INTO 服装销售_商品售价 (商品ID,客户等级ID,批发价,零售价) VALUES (2,1,95,150)");
+            using (new Ui())
+            {
+                Form f = Bill(0, "客户乙", "P002", "2", null);
+                DataGridView grid = Ui.Find<DataGridView>(f, "gridView");
+                Assert.Equal(95m, Convert.ToDecimal(grid.Rows[0].Cells["Price"].Value));
+                Ui.Enter(grid, "cboProduct", 0, "P001");
+                Assert.Equal(80m, Convert.ToDecimal(grid.Rows[0].Cells["Price"].Value));
+            }
+        }
+
+        [Fact]
         public void Bill_without_customer_lines_or_quantity_is_refused()
         {
             BaseForm._conn = Seed();
@@ -150,7 +165,13 @@ namespace Tests
                 Assert.Equal("单据 2 张    数量 15    金额 800.00", Ui.Find<Control>(f, "lblTotal").Text);
                 Assert.Equal("是", grid.Rows[0].Cells["Posted"].Value);
 
-                ui.Expect(bill => { Assert.Equal("P002", Ui.Find<DataGridView>(bill, "gridView").Rows[0].Cells["cboProduct"].Value); bill.Close(); });
+                ui.Expect(bill =>
+                {
+                    DataGridViewRow line = Ui.Find<DataGridView>(bill, "gridView").Rows[0];
+                    Assert.Equal("P002", line.Cells["cboProduct"].Value);
+                    Assert.Equal(60m, Convert.ToDecimal(line.Cells["Price"].Value));
+                    bill.Close();
+                });
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 1) });
             }
         }

@@ -86,10 +86,7 @@ namespace ClothingSales
             foreach (DataRow dr in 员工信息.GetList(BaseForm.conn).Rows)
                 cboEmployee.Items.Add(dr["姓名"].ToString());
             ProductLines(gridView, (row, p) =>
-            {
-                if (Convert.ToString(row.Cells["Price"].Value) == "")
-                    row.Cells["Price"].Value = 商品单据.GetDefaultPrice(kind, UnitID(cboUnit, kind), p.ID, BaseForm.conn);
-            });
+                row.Cells["Price"].Value = 商品单据.GetDefaultPrice(kind, UnitID(cboUnit, kind), p.ID, BaseForm.conn));
             ShowBill();
         }
 
@@ -114,10 +111,11 @@ namespace ClothingSales
             foreach (DataRow dr in 商品单据明细.GetAllListByMainID(info.ID, BaseForm.conn).Rows)
             {
                 DataGridViewRow row = gridView.Rows[gridView.Rows.Add()];
-                row.Cells["Price"].Value = dr["单价"];
+                // The product first: choosing it sets the default price, which the stored price replaces.
                 row.Cells["cboProduct"].Value = dr["商品编号"].ToString();
                 row.Cells["cboColor"].Value = dr["颜色名称"].ToString();
                 row.Cells["cboSize"].Value = dr["尺码名称"].ToString();
+                row.Cells["Price"].Value = dr["单价"];
                 row.Cells["Number"].Value = dr["数量"];
             }
             foreach (Control c in new Control[] { cboUnit, cboBrand, cboStockRoom, cboEmployee, txtDate, txtRemark, btnSave, btnPost, btnDelete })
