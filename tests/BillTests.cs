@@ -172,7 +172,7 @@ namespace Tests
                     Assert.Equal(60m, Convert.ToDecimal(line.Cells["Price"].Value));
                     bill.Close();
                 });
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 1) });
+                Ui.DoubleClickCell(grid, 2, 1);
             }
         }
 

@@ -147,8 +147,7 @@ namespace Tests
                     Assert.Equal(new object[] { "进货退货单", "1050" }, Row(d, 3, "单据类型", "余额"));
                     d.Close();
                 });
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(Ui.Find<DataGridView>(f, "gridView"), new object[] { new DataGridViewCellEventArgs(0, 0) });
+                Ui.DoubleClickCell(Ui.Find<DataGridView>(f, "gridView"), 0, 0);
 
                 ExpectPreview(ui, "2025-03-01 ~ 2025-03-31", 1);
                 Ui.Click(f, "btnPrint");

@@ -84,9 +84,14 @@ namespace Tests
         }
 
         /// <summary>A click on a grid cell, as the mouse gives it (the CellClick handlers run).</summary>
-        public static void ClickCell(DataGridView grid, int column, int row)
+        public static void ClickCell(DataGridView grid, int column, int row) { RaiseCell(grid, "OnCellClick", column, row); }
+
+        /// <summary>A double-click on a grid cell, as the mouse gives it (the CellDoubleClick handlers run).</summary>
+        public static void DoubleClickCell(DataGridView grid, int column, int row) { RaiseCell(grid, "OnCellDoubleClick", column, row); }
+
+        private static void RaiseCell(DataGridView grid, string method, int column, int row)
         {
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
