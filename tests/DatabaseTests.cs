@@ -126,6 +126,40 @@ namespace Tests
         }
 
         [Fact]
+        public void Rows_with_empty_optional_text_load()
+        {
+            using (IConnection conn = TestDb.Create())
+            {
+                conn.ExecuteNoneQuery("INSERT INTO 服装销售_员工信息 (姓名, 性别) VALUES ('李四', '男')");
+                conn.ExecuteNoneQuery("INSERT INTO 服装销售_收入支出明细 (主表ID, 收入支出类型ID, 金额) VALUES (1, 1, 5)");
+                conn.ExecuteNoneQuery("INSERT INTO 服装销售_商品信息 (商品编号, 商品名称) VALUES ('P001', '衬衫')");
+                Assert.Equal("", 员工信息.GetInfoByID(1, conn).电话);
+                Assert.Equal("", 收入支出明细.GetInfo(1, conn).备注);
+                Assert.Equal("衬衫", 商品信息.GetInfoByNo("P001", conn).商品名称);
+            }
+        }
+
+        [Fact]
+        public void Core_queries_keep_every_filter()
+        {
+            using (IConnection conn = TestDb.Create())
+            {
+                DateTime jan = new DateTime(2024, 1, 10), mar = new DateTime(2024, 3, 10);
+                new 客户销售记录录入 { 商品ID = 1, 客户ID = 1, 销售数量 = 2, 录入日期 = jan, 开始日期 = jan, 结束日期 = jan }.Add(conn);
+                new 客户销售记录录入 { 商品ID = 1, 客户ID = 1, 销售数量 = 5, 录入日期 = mar, 开始日期 = mar, 结束日期 = mar }.Add(conn);
+                new 客户销售记录录入 { 商品ID = 1, 客户ID = 2, 销售数量 = 3, 录入日期 = jan, 开始日期 = jan, 结束日期 = jan }.Add(conn);
+                Assert.Equal(7, Convert.ToInt32(客户销售记录录入.GetAllList(1, conn).Rows.Cast<DataRow>().Single()["销售数量"]));
+                // Plain date texts bound as dates.
+                Assert.Equal(2, Convert.ToInt32(客户销售记录录入.GetListByCustomer(1, "2024-01-01", "2024-01-31", conn).Rows.Cast<DataRow>().Single()["销售数量"]));
+
+                // The money ranges hold for the asked unit type only.
+                conn.ExecuteNoneQuery("INSERT INTO 服装销售_商家信息 (名称) VALUES ('客户甲'), ('供应商乙')");
+                conn.ExecuteNoneQuery("INSERT INTO 服装销售_应收应付 (单位ID, 单位类型, 应收金额, 应付金额) VALUES (1, '经销商', 100, 0), (2, '供货商', 100, 0)");
+                Assert.Equal("客户甲", 应收应付.GetListByMoney(0, 0, 50, 200, "经销商", conn).Rows.Cast<DataRow>().Single()["名称"]);
+            }
+        }
+
+        [Fact]
         public void Every_core_lookup_runs_on_a_database_from_the_schema()
         {
             var values = new Dictionary<Type, Func<string, object>>
@@ -163,9 +197,7 @@ namespace Tests
                     .SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
                     .Where(m => (m.Name.StartsWith("Get") || m.Name.StartsWith("Is"))
                         && m.GetParameters().Last().ParameterType == typeof(IConnection)
-                        && m.GetParameters().Reverse().Skip(1).All(p => values.ContainsKey(p.ParameterType))
-                        // Unused: reads a group's name as a number, which the schema's size group 1 has not.
-                        && !(m.DeclaringType == typeof(尺码组) && m.Name == "GetNameTypeByID"));
+                        && m.GetParameters().Reverse().Skip(1).All(p => values.ContainsKey(p.ParameterType)));
                 foreach (MethodInfo m in lookups)
                 {
                     object[] args = m.GetParameters().Select(p => p.ParameterType == typeof(IConnection) ? conn : values[p.ParameterType](p.Name)).ToArray();

@@ -185,7 +185,9 @@ namespace Tests
         public void SalePanDian_sets_customer_sales_against_their_rooms_stock()
         {
             string day = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
-            Sql("INSERT INTO 服装销售_库存 (仓库ID, 商品ID, 颜色ID, 尺码ID, 库存数量) VALUES (3, 1, 1, 1, 6), (3, 2, 2, 2, 4)",
+            // Customer A's second room (another brand's) also holds product 2.
+            Sql("INSERT INTO 服装销售_仓库信息 (仓库名称, 仓库类型, 默认仓库, 品牌ID) VALUES ('客户A店二', 1, 0, 2)",
+                "INSERT INTO 服装销售_库存 (仓库ID, 商品ID, 颜色ID, 尺码ID, 库存数量) VALUES (3, 1, 1, 1, 6), (3, 2, 2, 2, 4), (4, 2, 2, 2, 5)",
                 "INSERT INTO 服装销售_客户销售记录录入 (商品ID, 仓库ID, 颜色ID, 尺码ID, 客户ID, 销售数量, 开始日期, 结束日期) VALUES "
                 + "(1, 3, 1, 1, 1, 2, '" + day + "', '" + day + "'), (2, 3, 2, 2, 1, 1, '" + day + "', '" + day + "'), (2, 3, 2, 2, 1, 7, '2000-01-01 00:00:00', '2000-01-31 00:00:00')");
             using (Ui ui = new Ui())
@@ -195,11 +197,11 @@ namespace Tests
                 Ui.Click(f, "btnQuery");
                 DataGridView products = Grid(f, "gridProduct");
                 Func<DataGridView, object[]> cells = g => g.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["销售数量"].Value, r.Cells["库存数量"].Value, r.Cells["结存数量"].Value }).Select(Convert.ToInt32).Cast<object>().ToArray();
-                Assert.Equal(new object[] { 2, 6, 4, 1, 4, 3 }, cells(products));
+                Assert.Equal(new object[] { 2, 6, 4, 1, 9, 8 }, cells(products));
                 products.CurrentCell = products.Rows[1].Cells["商品编号"];
                 Assert.Equal("客户A", Grid(f, "gridCustomer").Rows[0].Cells["客户名称"].Value);
-                Assert.Equal(new object[] { 1, 4, 3 }, cells(Grid(f, "gridCustomer")));
-                Assert.Equal(new object[] { 1, 4, 3 }, cells(Grid(f, "gridItem")));
+                Assert.Equal(new object[] { 1, 9, 8 }, cells(Grid(f, "gridCustomer")));
+                Assert.Equal(new object[] { 1, 9, 8 }, cells(Grid(f, "gridItem")));
                 Assert.Equal("黑", Grid(f, "gridItem").Rows[0].Cells["颜色名称"].Value);
             }
         }

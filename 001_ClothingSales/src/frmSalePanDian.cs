@@ -44,9 +44,8 @@ namespace ClothingSales
             {
                 return;
             }
-            // The Core lookups take the bounds as Access date literals.
-            this.begin = "#" + this.dtBegin.Value.ToString("yyyy-MM-dd") + "#";
-            this.end = "#" + this.dtEnd.Value.ToString("yyyy-MM-dd") + "#";
+            this.begin = this.dtBegin.Value.ToString("yyyy-MM-dd");
+            this.end = this.dtEnd.Value.ToString("yyyy-MM-dd");
             string rooms = 仓库信息.GetIDList(仓库信息.GetListByCustomerID(BaseForm.conn));
             this.FillWithStock(this.gridProduct, 客户销售记录录入.GetAllList(this.begin, this.end, BaseForm.conn), dr => 库存.GetStockNumber(Convert.ToInt32(dr["商品ID"]), rooms, BaseForm.conn));
             this.gridProduct_SelectionChanged(sender, e);

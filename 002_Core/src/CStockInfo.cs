@@ -29,8 +29,8 @@ namespace Core
         }
 
         /// <summary>
-        /// Returns the new row's ID as the largest ID in the table after the insert, or 0 when the
-        /// insert reports no affected rows.
+        /// Returns the new row's ID (this connection's @@IDENTITY), or 0 when the insert reports no
+        /// affected rows.
         /// </summary>
         public int Add(IConnection conn)
         {
@@ -41,9 +41,7 @@ namespace Core
             int result = conn.Insert(TABLENAME);
             if (result > 0)
             {
-                // The ID is read by a separate query. If several inserts run at once, this may
-                // return another row's ID.
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
             return 0;
         }
@@ -73,16 +71,22 @@ namespace Core
             仓库信息 Info = null;
             // Columns are read by position, so the table's column order must stay ID, 仓库名称, 仓库类型,
             // 默认仓库, 品牌ID, because the query uses SELECT *.
-            if (reader.Read())
+            try
             {
-                Info = new 仓库信息();
-                Info.ID = reader.GetInt32(0);
-                Info.仓库名称 = reader.GetString(1);
-                Info.仓库类型 = reader.GetInt32(2);
-                Info.默认仓库 = reader.GetBoolean(3);
-                Info.品牌ID = reader.GetInt32(4);
+                if (reader.Read())
+                {
+                    Info = new 仓库信息();
+                    Info.ID = reader.GetInt32(0);
+                    Info.仓库名称 = reader.GetString(1);
+                    Info.仓库类型 = reader.GetInt32(2);
+                    Info.默认仓库 = reader.GetBoolean(3);
+                    Info.品牌ID = reader.GetInt32(4);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return Info;
         }
@@ -96,16 +100,22 @@ namespace Core
             IDataReader reader = conn.ExecuteReader(sql);
 
             仓库信息 Info = null;
-            if (reader.Read())
+            try
             {
-                Info = new 仓库信息();
-                Info.ID = reader.GetInt32(0);
-                Info.仓库名称 = reader.GetString(1);
-                Info.仓库类型 = reader.GetInt32(2);
-                Info.默认仓库 = reader.GetBoolean(3);
-                Info.品牌ID = reader.GetInt32(4);
+                if (reader.Read())
+                {
+                    Info = new 仓库信息();
+                    Info.ID = reader.GetInt32(0);
+                    Info.仓库名称 = reader.GetString(1);
+                    Info.仓库类型 = reader.GetInt32(2);
+                    Info.默认仓库 = reader.GetBoolean(3);
+                    Info.品牌ID = reader.GetInt32(4);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return Info;
         }

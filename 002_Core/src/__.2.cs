@@ -27,7 +27,7 @@ namespace Core
             conn.AddParameter("颜色组ID", this.颜色组ID);
             if (conn.Insert(TABLENAME) > 0)
             {
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
             return 0;
         }

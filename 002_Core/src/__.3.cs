@@ -83,19 +83,25 @@ namespace Core
             sql += string.Format(" AND 颜色ID={0} AND 尺码ID={1}", colorid, sizeid);
             IDataReader reader = conn.ExecuteReader(sql);
             库存 _info = null;
-            if (reader.Read())
+            try
             {
-                _info = new 库存();
-                _info.ID = reader.GetInt32(0);
-                _info.仓库ID = reader.GetInt32(1);
-                _info.商品ID = reader.GetInt32(2);
-                _info.颜色ID = reader.GetInt32(3);
-                _info.尺码ID = reader.GetInt32(4);
-                _info.库存数量 = reader.GetInt32(5);
-                _info.库存成本 = reader.GetDecimal(6);
-                _info.库存金额 = reader.GetDecimal(7);
+                if (reader.Read())
+                {
+                    _info = new 库存();
+                    _info.ID = reader.GetInt32(0);
+                    _info.仓库ID = reader.GetInt32(1);
+                    _info.商品ID = reader.GetInt32(2);
+                    _info.颜色ID = reader.GetInt32(3);
+                    _info.尺码ID = reader.GetInt32(4);
+                    _info.库存数量 = reader.GetInt32(5);
+                    _info.库存成本 = reader.GetDecimal(6);
+                    _info.库存金额 = reader.GetDecimal(7);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return _info;
         }
 
@@ -298,7 +304,7 @@ namespace Core
         /// <returns></returns>
         public static int GetBeginNumber(int ProductID, string StockRoomID, int sizeid, int colorid, IConnection conn)
         {
-            string sql = String.Format("SELECT 库存数量 FROM {0} WHERE 商品ID = {1} AND 仓库ID IN({2})", TABLENAME, ProductID, Regex.Replace(StockRoomID ?? "", "[^0-9,-]", ""));
+            string sql = String.Format("SELECT SUM(库存数量) FROM {0} WHERE 商品ID = {1} AND 仓库ID IN({2})", TABLENAME, ProductID, Regex.Replace(StockRoomID ?? "", "[^0-9,-]", ""));
             sql += string.Format(" AND 颜色ID={0} AND 尺码ID={1}", colorid, sizeid);
             object _obj = conn.ExecuteScalar(sql);
             if (_obj != null && _obj != DBNull.Value)

@@ -73,9 +73,9 @@ namespace Core
             conn.AddParameter("过账", 过账);
             if (conn.Insert(TABLENAME) > 0)
             {
-                // Returns the highest ID after a successful insert, taken as the new voucher's ID;
-                // returns 0 if nothing was inserted.
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                // Returns the new voucher's ID after a successful insert; returns 0 if nothing was
+                // inserted.
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
 
             return 0;
@@ -233,21 +233,27 @@ namespace Core
             // Returns null when no row matches. The column order here differs from 付款单 and must
             // follow this table's own layout; a null column throws.
             IDataReader reader = conn.ExecuteReader(sql);
-            if (reader.Read())
+            try
             {
-                info = new 收款单();
-                info.ID = reader.GetInt32(0);
-                info.单据编号 = reader.GetString(1);
-                info.收款日期 = reader.GetDateTime(2);
-                info.品牌ID = reader.GetInt32(3);
-                info.付款单位ID = reader.GetInt32(4);
-                info.收款金额 = reader.GetDecimal(5);
-                info.经办人ID = reader.GetInt32(6);
-                info.操作员ID = reader.GetInt32(7);
-                info.附加说明 = reader.GetString(8);
-                info.过账 = reader.GetBoolean(9);
+                if (reader.Read())
+                {
+                    info = new 收款单();
+                    info.ID = reader.GetInt32(0);
+                    info.单据编号 = reader.GetString(1);
+                    info.收款日期 = reader.GetDateTime(2);
+                    info.品牌ID = reader.GetInt32(3);
+                    info.付款单位ID = reader.GetInt32(4);
+                    info.收款金额 = reader.GetDecimal(5);
+                    info.经办人ID = reader.GetInt32(6);
+                    info.操作员ID = reader.GetInt32(7);
+                    info.附加说明 = reader.GetString(8);
+                    info.过账 = reader.GetBoolean(9);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return info;
         }
 

@@ -21,9 +21,9 @@ namespace Core
             conn.AddParameter("尺码组名称", this.尺码组名称);
             if (conn.Insert(尺码组.TABLENAME) > 0)
             {
-                // Reads back the largest ID as the new group's ID, which holds only when no other
-                // insert on this table runs in between. Returns 0 if the insert added no row.
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + 尺码组.TABLENAME));
+                // Reads back this connection's last new ID as the group's ID. Returns 0 if the
+                // insert added no row.
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
 
             return 0;
@@ -75,12 +75,12 @@ namespace Core
         //根据ID返回类型
         public static int GetNameTypeByID(int ID, IConnection conn)
         {
-            // Reads the group name and parses it as an integer, so it works only for groups whose
-            // name is a number; any other name throws FormatException.
+            // Reads the group name as an integer; a name that is no number gives 0, as an unknown ID does.
             string strsql = string.Format("SELECT 尺码组名称 FROM {0} WHERE ID = {1}", TABLENAME, ID);
             object result = conn.ExecuteScalar(strsql);
-            if (result != null && result != DBNull.Value)
-                return Int32.Parse(result.ToString());
+            int type;
+            if (result != null && result != DBNull.Value && Int32.TryParse(result.ToString(), out type))
+                return type;
             return 0;
         }
         //根据名称返回ID

@@ -78,10 +78,9 @@ namespace Core
             conn.AddParameter("品牌ID", 品牌ID);
             conn.AddParameter("过账", 过账);
             // Insert returns the number of rows written. Only when a row was written is the
-            // highest ID read back and returned as the new voucher ID; otherwise the method
-            // returns 0.
+            // new ID read back and returned as the voucher ID; otherwise the method returns 0.
             if (conn.Insert(TABLENAME) > 0)
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             return 0;
         }
 
@@ -233,22 +232,28 @@ namespace Core
             // Returns null when no row matches. Columns are read by position, so this order must
             // follow the table layout, and a null column makes the typed getter throw.
             IDataReader reader = conn.ExecuteReader(sql);
-            if (reader.Read())
+            try
             {
-                info = new 付款单();
-                info.ID = reader.GetInt32(0);
-                info.单据编号 = reader.GetString(1);
-                info.收款单位ID = reader.GetInt32(2);
-                info.付款日期 = reader.GetDateTime(3);
-                info.付款金额 = reader.GetDecimal(4);
-                info.经办人ID = reader.GetInt32(5);
-                info.操作员ID = reader.GetInt32(6);
-                info.摘要 = reader.GetString(7);
-                info.附加说明 = reader.GetString(8);
-                info.品牌ID = reader.GetInt32(9);
-                info.过账 = reader.GetBoolean(10);
+                if (reader.Read())
+                {
+                    info = new 付款单();
+                    info.ID = reader.GetInt32(0);
+                    info.单据编号 = reader.GetString(1);
+                    info.收款单位ID = reader.GetInt32(2);
+                    info.付款日期 = reader.GetDateTime(3);
+                    info.付款金额 = reader.GetDecimal(4);
+                    info.经办人ID = reader.GetInt32(5);
+                    info.操作员ID = reader.GetInt32(6);
+                    info.摘要 = reader.GetString(7);
+                    info.附加说明 = reader.GetString(8);
+                    info.品牌ID = reader.GetInt32(9);
+                    info.过账 = reader.GetBoolean(10);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return info;
         }
         /// <summary>

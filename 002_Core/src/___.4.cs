@@ -22,7 +22,7 @@ namespace Core
             conn.AddParameter("颜色组名称", this.颜色组名称);
             if (conn.Insert(TABLENAME) > 0)
             {
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
             return 0;
         }
@@ -69,9 +69,10 @@ namespace Core
         {
             string sql = String.Format("SELECT 颜色组名称 FROM {0} WHERE ID = {1}", TABLENAME, ID);
             object _obj = conn.ExecuteScalar(sql);
-            if (_obj != null && _obj != DBNull.Value)
+            int type;
+            if (_obj != null && _obj != DBNull.Value && int.TryParse(_obj.ToString(), out type))
             {
-                return int.Parse(_obj.ToString());
+                return type;
             }
             else
             {

@@ -34,12 +34,11 @@ namespace Core
             conn.AddParameter("经办人ID", this.经办人ID);
             conn.AddParameter("操作员ID", this.操作员ID);
             conn.AddParameter("附加说明",this.附加说明);
-            // The new ID is read back as the table's largest ID right after the insert, so it is
-            // only the row just added if no other insert on this table lands in between. Returns 0
-            // when nothing was inserted.
+            // The new ID is read back as this connection's last new ID. Returns 0 when nothing was
+            // inserted.
             if (conn.Insert(盘点单.TABLENAME) > 0)
             {
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + 盘点单.TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
 
             return 0;
@@ -88,18 +87,24 @@ namespace Core
             string strsql = string.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME, ID);
             IDataReader reader = conn.ExecuteReader(strsql);
             盘点单 dc = null;
-            if (reader.Read())
+            try
             {
-                dc = new 盘点单();
-                dc.ID = reader.GetInt32(0);
-                dc.单据编号 = reader.GetString(1);
-                dc.盘点仓库ID = reader.GetInt32(3);
-                dc.盘点日期 = reader.GetDateTime(2);
-                dc.经办人ID = reader.GetInt32(4);
-                dc.操作员ID = reader.GetInt32(5);
-                dc.附加说明 = reader.GetString(6);
+                if (reader.Read())
+                {
+                    dc = new 盘点单();
+                    dc.ID = reader.GetInt32(0);
+                    dc.单据编号 = reader.GetString(1);
+                    dc.盘点仓库ID = reader.GetInt32(3);
+                    dc.盘点日期 = reader.GetDateTime(2);
+                    dc.经办人ID = reader.GetInt32(4);
+                    dc.操作员ID = reader.GetInt32(5);
+                    dc.附加说明 = reader.GetString(6);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return dc;
         }
 

@@ -34,9 +34,9 @@ namespace Core
             conn.AddParameter("备注", this.备注);
             if (conn.Insert(商家信息.TABLENAME) > 0)
             {
-                // The new merchant ID is taken as the largest ID right after the insert; a
-                // concurrent insert would return the wrong ID. Returns 0 if no row was inserted.
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + 商家信息.TABLENAME));
+                // The new merchant ID is this connection's last new ID. Returns 0 if no row was
+                // inserted.
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
 
             return 0;
@@ -190,18 +190,24 @@ namespace Core
             string strsql = string.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME,ID);
             IDataReader reader=conn.ExecuteReader(strsql);
             商家信息 ci = null;
-            if (reader.Read())
+            try
             {
-                ci = new 商家信息();
-                ci.ID = reader.GetInt32(0);
-                ci.名称 = reader.GetString(1);
-                ci.联系人 = reader.GetString(2);
-                ci.联系电话 = reader.GetString(3);
-                ci.联系地址 = reader.GetString(4);
-                ci.等级ID = reader.GetInt32(5);
-                ci.备注 = reader.GetString(6);          
+                if (reader.Read())
+                {
+                    ci = new 商家信息();
+                    ci.ID = reader.GetInt32(0);
+                    ci.名称 = reader.GetString(1);
+                    ci.联系人 = reader.GetString(2);
+                    ci.联系电话 = reader.GetString(3);
+                    ci.联系地址 = reader.GetString(4);
+                    ci.等级ID = reader.GetInt32(5);
+                    ci.备注 = reader.GetString(6);          
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return ci;
         }
 
@@ -218,18 +224,24 @@ namespace Core
             string strsql = string.Format("SELECT * FROM {0} WHERE 名称='{1}'", TABLENAME, (name ?? "").Replace("'", "''"));
             IDataReader reader = conn.ExecuteReader(strsql);
             商家信息 ci = null;
-            if (reader.Read())
+            try
             {
-                ci = new 商家信息();
-                ci.ID = reader.GetInt32(0);
-                ci.名称 = reader.GetString(1);
-                ci.联系人 = reader.GetString(2);
-                ci.联系电话 = reader.GetString(3);
-                ci.联系地址 = reader.GetString(4);
-                ci.等级ID = reader.GetInt32(5);    
-                ci.备注 = reader.GetString(6);          
+                if (reader.Read())
+                {
+                    ci = new 商家信息();
+                    ci.ID = reader.GetInt32(0);
+                    ci.名称 = reader.GetString(1);
+                    ci.联系人 = reader.GetString(2);
+                    ci.联系电话 = reader.GetString(3);
+                    ci.联系地址 = reader.GetString(4);
+                    ci.等级ID = reader.GetInt32(5);    
+                    ci.备注 = reader.GetString(6);          
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return ci;
         }
 
@@ -282,7 +294,7 @@ namespace Core
             }
             else
             {
-                strsql += string.Format(" AND 等级ID={0}", _leve);
+                strsql += " AND 等级ID=0";
             }
             object result = conn.ExecuteScalar(strsql);
             if (result != null && result != DBNull.Value)

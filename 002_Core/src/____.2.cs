@@ -95,19 +95,25 @@ namespace Core
             string sql = string.Format("SELECT * FROM {0} WHERE 单位ID = {1} AND 单位类型 = '{2}'", TABLENAME, did, Quote(stype));
             IDataReader sdr = conn.ExecuteReader(sql);
             应收应付 info = null;
-            if (sdr.Read())
+            try
             {
-                info = new 应收应付();
-                info.ID = sdr.GetInt32(0);
-                info.单位ID = sdr.GetInt32(1);
-                info.单位类型 = sdr.GetString(2);
-                info.期初应收 = sdr.GetDecimal(3);
-                info.期初应付 = sdr.GetDecimal(4);
-                info.应收金额 = sdr.GetDecimal(5);
-                info.应付金额 = sdr.GetDecimal(6);
-                info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+                if (sdr.Read())
+                {
+                    info = new 应收应付();
+                    info.ID = sdr.GetInt32(0);
+                    info.单位ID = sdr.GetInt32(1);
+                    info.单位类型 = sdr.GetString(2);
+                    info.期初应收 = sdr.GetDecimal(3);
+                    info.期初应付 = sdr.GetDecimal(4);
+                    info.应收金额 = sdr.GetDecimal(5);
+                    info.应付金额 = sdr.GetDecimal(6);
+                    info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+                }
             }
-            sdr.Close();
+            finally
+            {
+                sdr.Close();
+            }
             return info;
         }
         public static 应收应付 GetInfo(int did, IConnection conn)
@@ -115,19 +121,25 @@ namespace Core
             string sql = string.Format("SELECT * FROM {0} WHERE 单位ID = {1}", TABLENAME, did);
             IDataReader sdr = conn.ExecuteReader(sql);
             应收应付 info = null;
-            if (sdr.Read())
+            try
             {
-                info = new 应收应付();
-                info.ID = sdr.GetInt32(0);
-                info.单位ID = sdr.GetInt32(1);
-                info.单位类型 = sdr.GetString(2);
-                info.期初应收 = sdr.GetDecimal(3);
-                info.期初应付 = sdr.GetDecimal(4);
-                info.应收金额 = sdr.GetDecimal(5);
-                info.应付金额 = sdr.GetDecimal(6);
-                info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+                if (sdr.Read())
+                {
+                    info = new 应收应付();
+                    info.ID = sdr.GetInt32(0);
+                    info.单位ID = sdr.GetInt32(1);
+                    info.单位类型 = sdr.GetString(2);
+                    info.期初应收 = sdr.GetDecimal(3);
+                    info.期初应付 = sdr.GetDecimal(4);
+                    info.应收金额 = sdr.GetDecimal(5);
+                    info.应付金额 = sdr.GetDecimal(6);
+                    info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+                }
             }
-            sdr.Close();
+            finally
+            {
+                sdr.Close();
+            }
             return info;
         }
 
@@ -138,19 +150,25 @@ namespace Core
             string sql = string.Format("SELECT * FROM {0} WHERE 单位ID = {1} AND 品牌ID={2}", TABLENAME, did,brandId);
             IDataReader sdr = conn.ExecuteReader(sql);
             应收应付 info = null;
-            if (sdr.Read())
+            try
             {
-                info = new 应收应付();
-                info.ID = sdr.GetInt32(0);
-                info.单位ID = sdr.GetInt32(1);
-                info.单位类型 = sdr.GetString(2);
-                info.期初应收 = sdr.GetDecimal(3);
-                info.期初应付 = sdr.GetDecimal(4);
-                info.应收金额 = sdr.GetDecimal(5);
-                info.应付金额 = sdr.GetDecimal(6);
-                info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+                if (sdr.Read())
+                {
+                    info = new 应收应付();
+                    info.ID = sdr.GetInt32(0);
+                    info.单位ID = sdr.GetInt32(1);
+                    info.单位类型 = sdr.GetString(2);
+                    info.期初应收 = sdr.GetDecimal(3);
+                    info.期初应付 = sdr.GetDecimal(4);
+                    info.应收金额 = sdr.GetDecimal(5);
+                    info.应付金额 = sdr.GetDecimal(6);
+                    info.品牌ID = Convert.ToInt32(sdr["品牌ID"]);
+                }
             }
-            sdr.Close();
+            finally
+            {
+                sdr.Close();
+            }
             return info;
         }
 
@@ -343,7 +361,7 @@ namespace Core
         /// <returns></returns>
         public static DataTable GetListByMoney(decimal beginyingfu, decimal endyingfu,decimal beginyingshou,decimal endyingshou,string type, IConnection conn)
         {
-            string sql = string.Format("SELECT {0}.*,{1}.名称 FROM ({0} INNER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE ({0}.应收金额 >= {2} and {0}.应收金额 <= {3}) OR ({0}.应付金额 >= {4} AND {0}.应付金额 <= {5}) AND 单位类型 = '{6}'", TABLENAME,商家信息.TABLENAME,beginyingshou,endyingshou,beginyingfu,endyingfu,Quote(type));
+            string sql = string.Format("SELECT {0}.*,{1}.名称 FROM ({0} INNER JOIN {1} ON {0}.单位ID = {1}.ID) WHERE (({0}.应收金额 >= {2} and {0}.应收金额 <= {3}) OR ({0}.应付金额 >= {4} AND {0}.应付金额 <= {5})) AND 单位类型 = '{6}'", TABLENAME,商家信息.TABLENAME,beginyingshou,endyingshou,beginyingfu,endyingfu,Quote(type));
             return conn.ExecuteTable(sql);
         }
 

@@ -97,22 +97,28 @@ namespace Core
         /// <returns></returns>
         public static 员工信息 GetInfoByID(int ID, IConnection conn)
         {
-            // Columns are read by position: ID, 姓名, 性别, 电话, 地址, 备注. A NULL text column makes
-            // GetString throw. Returns null when no employee has this ID.
+            // Columns are read by position: ID, 姓名, 性别, 电话, 地址, 备注; a NULL 电话, 地址 or 备注 reads
+            // as empty. Returns null when no employee has this ID.
             string strsql = string.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME, ID);
             IDataReader reader=conn.ExecuteReader(strsql);
             员工信息 xs = null;
-            if (reader.Read())
+            try
             {
-                xs = new 员工信息();
-                xs.ID = reader.GetInt32(0);
-                xs.姓名 = reader.GetString(1);
-                xs.性别 = reader.GetString(2);
-                xs.电话 = reader.GetString(3);
-                xs.地址 = reader.GetString(4);
-                xs.备注 = reader.GetString(5);                
+                if (reader.Read())
+                {
+                    xs = new 员工信息();
+                    xs.ID = reader.GetInt32(0);
+                    xs.姓名 = reader.GetString(1);
+                    xs.性别 = reader.GetString(2);
+                    xs.电话 = reader[3].ToString();
+                    xs.地址 = reader[4].ToString();
+                    xs.备注 = reader[5].ToString();                
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return xs;
         }
 

@@ -82,14 +82,20 @@ namespace Core
             string strsql = string.Format("SELECT * FROM {0} WHERE 费用类型ID = {1}", TABLENAME, FeiyongID);
             IDataReader reader=conn.ExecuteReader(strsql);
             期初费用 feiyong = null;
-            if (reader.Read())
+            try
             {
-                feiyong = new 期初费用();
-                feiyong.ID = reader.GetInt32(0);
-                feiyong.费用类型ID = reader.GetInt32(1);
-                feiyong.费用金额 = reader.GetDecimal(2);
+                if (reader.Read())
+                {
+                    feiyong = new 期初费用();
+                    feiyong.ID = reader.GetInt32(0);
+                    feiyong.费用类型ID = reader.GetInt32(1);
+                    feiyong.费用金额 = reader.GetDecimal(2);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return feiyong;
         }
     }

@@ -93,19 +93,25 @@ namespace Core
             // must follow the table layout, and a null text column makes GetString throw.
             IDataReader reader = conn.ExecuteReader(sql);
             系统设置 info = null;
-            if (reader.Read())
+            try
             {
-                info = new 系统设置();
-                info.ID = reader.GetInt32(0);
-                info.单位全称 = reader.GetString(1);
-                info.单位简称 = reader.GetString(2);
-                info.联系电话 = reader.GetString(3);
-                info.联系地址 = reader.GetString(4);
-                info.税号 = reader.GetString(5);
-                info.开户银行 = reader.GetString(6);
-                info.银行帐号 = reader.GetString(7);
+                if (reader.Read())
+                {
+                    info = new 系统设置();
+                    info.ID = reader.GetInt32(0);
+                    info.单位全称 = reader.GetString(1);
+                    info.单位简称 = reader.GetString(2);
+                    info.联系电话 = reader.GetString(3);
+                    info.联系地址 = reader.GetString(4);
+                    info.税号 = reader.GetString(5);
+                    info.开户银行 = reader.GetString(6);
+                    info.银行帐号 = reader.GetString(7);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return info;
         }
     }

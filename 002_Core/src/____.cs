@@ -124,35 +124,41 @@ namespace Core {
 
             IDataReader dataReader = conn.ExecuteReader( sql );
             商品信息 item = null;
-            if ( dataReader.Read() )
+            try
             {
-                item = new 商品信息();
-                // Convert.ToInt32 throws on DBNull. Each integer column read here must be
-                // non-null.
-                item.ID = Convert.ToInt32( dataReader[ "ID" ] );
-                item.商品编号 = dataReader[ "商品编号" ].ToString();
-                item.商品名称 = dataReader[ "商品名称" ].ToString();
-                item.商品类型ID = Convert.ToInt32( dataReader[ "商品类型ID" ] );
-                item.商品单位ID = Convert.ToInt32( dataReader[ "商品单位ID" ] );
-                item.商品品牌ID = Convert.ToInt32( dataReader[ "商品品牌ID" ] );
-                item.商品等级 = dataReader[ "商品等级" ].ToString();
-                item.商品产地 = dataReader[ "商品产地" ].ToString();
-                item.规格型号 = dataReader[ "规格型号" ].ToString();
-                item.商品条码 = dataReader[ "商品条码" ].ToString();
-                item.颜色组ID = Convert.ToInt32( dataReader[ "颜色组ID" ] );
-                item.尺码组ID = Convert.ToInt32( dataReader[ "尺码组ID" ] );
-                item.库存下限 = Convert.ToInt32( dataReader[ "库存下限" ] );
-                item.库存上限 = Convert.ToInt32( dataReader[ "库存上限" ] );
-                item.附加说明 = dataReader[ "附加说明" ].ToString();
+                if ( dataReader.Read() )
+                {
+                    item = new 商品信息();
+                    // Convert.ToInt32 throws on DBNull. Each integer column read here must be
+                    // non-null.
+                    item.ID = Convert.ToInt32( dataReader[ "ID" ] );
+                    item.商品编号 = dataReader[ "商品编号" ].ToString();
+                    item.商品名称 = dataReader[ "商品名称" ].ToString();
+                    item.商品类型ID = Convert.ToInt32( dataReader[ "商品类型ID" ] );
+                    item.商品单位ID = Convert.ToInt32( dataReader[ "商品单位ID" ] );
+                    item.商品品牌ID = Convert.ToInt32( dataReader[ "商品品牌ID" ] );
+                    item.商品等级 = dataReader[ "商品等级" ].ToString();
+                    item.商品产地 = dataReader[ "商品产地" ].ToString();
+                    item.规格型号 = dataReader[ "规格型号" ].ToString();
+                    item.商品条码 = dataReader[ "商品条码" ].ToString();
+                    item.颜色组ID = Convert.ToInt32( dataReader[ "颜色组ID" ] );
+                    item.尺码组ID = Convert.ToInt32( dataReader[ "尺码组ID" ] );
+                    item.库存下限 = Convert.ToInt32( dataReader[ "库存下限" ] );
+                    item.库存上限 = Convert.ToInt32( dataReader[ "库存上限" ] );
+                    item.附加说明 = dataReader[ "附加说明" ].ToString();
+                }
             }
-            dataReader.Close();
+            finally
+            {
+                dataReader.Close();
+            }
             return item;
         }
 
         /// <summary>
         /// Unlike GetInfoByID, this reads columns by position. Positions 0 to 14 must match the
         /// table's physical column order, and inserting or reordering columns shifts every field.
-        /// GetString and GetInt32 also throw on null values.
+        /// GetString and GetInt32 also throw on null values; the optional text columns read as empty.
         /// </summary>
         public static 商品信息 GetInfoByNo( string ProNo, IConnection conn )
         {
@@ -160,26 +166,32 @@ namespace Core {
 
             IDataReader dataReader = conn.ExecuteReader( sql );
             商品信息 item = null;
-            if ( dataReader.Read() )
+            try
             {
-                item = new 商品信息();
-                item.ID = dataReader.GetInt32( 0 );
-                item.商品编号 = dataReader.GetString( 1 );
-                item.商品名称 = dataReader.GetString( 2 );
-                item.商品类型ID = dataReader.GetInt32( 3 );
-                item.商品单位ID = dataReader.GetInt32( 4 );
-                item.商品品牌ID = dataReader.GetInt32( 5 );
-                item.商品等级 = dataReader.GetString( 6 );
-                item.商品产地 = dataReader.GetString( 7 );
-                item.规格型号 = dataReader.GetString( 8 );
-                item.商品条码 = dataReader.GetString( 9 );
-                item.颜色组ID = dataReader.GetInt32( 10 );
-                item.尺码组ID = dataReader.GetInt32( 11 );
-                item.库存下限 = dataReader.GetInt32( 12 );
-                item.库存上限 = dataReader.GetInt32( 13 );
-                item.附加说明 = dataReader.GetString( 14 );
+                if ( dataReader.Read() )
+                {
+                    item = new 商品信息();
+                    item.ID = dataReader.GetInt32( 0 );
+                    item.商品编号 = dataReader.GetString( 1 );
+                    item.商品名称 = dataReader.GetString( 2 );
+                    item.商品类型ID = dataReader.GetInt32( 3 );
+                    item.商品单位ID = dataReader.GetInt32( 4 );
+                    item.商品品牌ID = dataReader.GetInt32( 5 );
+                    item.商品等级 = dataReader[ 6 ].ToString();
+                    item.商品产地 = dataReader[ 7 ].ToString();
+                    item.规格型号 = dataReader[ 8 ].ToString();
+                    item.商品条码 = dataReader[ 9 ].ToString();
+                    item.颜色组ID = dataReader.GetInt32( 10 );
+                    item.尺码组ID = dataReader.GetInt32( 11 );
+                    item.库存下限 = dataReader.GetInt32( 12 );
+                    item.库存上限 = dataReader.GetInt32( 13 );
+                    item.附加说明 = dataReader[ 14 ].ToString();
+                }
             }
-            dataReader.Close();
+            finally
+            {
+                dataReader.Close();
+            }
             return item;
         }
 

@@ -64,8 +64,8 @@ namespace Core
             conn.AddParameter("收入支出类型ID", 收入支出类型ID);
             if (conn.Insert(TABLENAME) > 0)
             {
-                // Returns the highest ID after a successful insert, otherwise 0.
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                // Returns the new ID after a successful insert, otherwise 0.
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
             return 0;
         }
@@ -125,20 +125,26 @@ namespace Core
             收入支出单 info = null;
             // Returns null when no row matches; columns are read by position in table order.
             IDataReader reader = conn.ExecuteReader(sql);
-            if (reader.Read())
+            try
             {
-                info = new 收入支出单();
-                info.ID = reader.GetInt32(0);
-                info.单据编号 = reader.GetString(1);
-                info.录入日期 = reader.GetDateTime(2);
-                info.经办人ID = reader.GetInt32(3);
-                info.操作员ID = reader.GetInt32(4);
-                info.付款账户类型ID = reader.GetInt32(5);
-                info.付款金额 = reader.GetDecimal(6);
-                info.附加说明 = reader.GetString(7);
-                info.收入支出类型ID = reader.GetBoolean(8);
+                if (reader.Read())
+                {
+                    info = new 收入支出单();
+                    info.ID = reader.GetInt32(0);
+                    info.单据编号 = reader.GetString(1);
+                    info.录入日期 = reader.GetDateTime(2);
+                    info.经办人ID = reader.GetInt32(3);
+                    info.操作员ID = reader.GetInt32(4);
+                    info.付款账户类型ID = reader.GetInt32(5);
+                    info.付款金额 = reader.GetDecimal(6);
+                    info.附加说明 = reader.GetString(7);
+                    info.收入支出类型ID = reader.GetBoolean(8);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return info;
         }
 
@@ -151,7 +157,7 @@ namespace Core
         {
             // Numbering runs separately for each type, because only rows of the same type are
             // searched.
-            string sql = string.Format("SELECT TOP 1 单据编号 FROM {0} WHERE 收入支出类型ID={1} ORDER BY ID DESC", 收入支出单.TABLENAME, _type);
+            string sql = string.Format("SELECT TOP 1 单据编号 FROM {0} WHERE 收入支出类型ID=CBool({1}) ORDER BY ID DESC", 收入支出单.TABLENAME, _type);
             string CodeStr = "";
             string codestr = "FYD-";
             // Type 0 uses SRD-; every other value uses FYD-.

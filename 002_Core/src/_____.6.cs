@@ -32,7 +32,7 @@ namespace Core
             conn.AddParameter("IsMaster", this.IsMaster);
             if (conn.Insert(TABLENAME) > 0)
             {
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
             return 0;
         }
@@ -107,16 +107,22 @@ namespace Core
             string sql = string.Format("SELECT * FROM {0} WHERE 操作员帐号 = '{1}' AND 密码 = '{2}'", 操作员信息.TABLENAME, (UserAccount ?? "").Replace("'", "''"), (Password ?? "").Replace("'", "''"));
             IDataReader reader = conn.ExecuteReader(sql);
             操作员信息 _info = null;
-            if (reader.Read())
+            try
             {
-                _info = new 操作员信息();
-                _info.ID = reader.GetInt32(0);
-                _info.操作员帐号 = reader.GetString(1);
-                _info.操作员姓名 = reader.GetString(2);
-                _info.密码 = reader.GetString(3);
-                _info.IsMaster = reader.GetBoolean(4);
+                if (reader.Read())
+                {
+                    _info = new 操作员信息();
+                    _info.ID = reader.GetInt32(0);
+                    _info.操作员帐号 = reader.GetString(1);
+                    _info.操作员姓名 = reader.GetString(2);
+                    _info.密码 = reader.GetString(3);
+                    _info.IsMaster = reader.GetBoolean(4);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return _info;
         }
 
@@ -131,16 +137,22 @@ namespace Core
             string sql = string.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME, UserID);
             IDataReader reader = conn.ExecuteReader(sql);
             操作员信息 _info = null;
-            if (reader.Read())
+            try
             {
-                _info = new 操作员信息();
-                _info.ID = reader.GetInt32(0);
-                _info.操作员帐号 = reader.GetString(1);
-                _info.操作员姓名 = reader.GetString(2);
-                _info.密码 = reader.GetString(3);
-                _info.IsMaster = reader.GetBoolean(4);
+                if (reader.Read())
+                {
+                    _info = new 操作员信息();
+                    _info.ID = reader.GetInt32(0);
+                    _info.操作员帐号 = reader.GetString(1);
+                    _info.操作员姓名 = reader.GetString(2);
+                    _info.密码 = reader.GetString(3);
+                    _info.IsMaster = reader.GetBoolean(4);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return _info;
         }
 

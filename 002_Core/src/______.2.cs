@@ -36,8 +36,8 @@ namespace Core
             conn.AddParameter("类型", 类型);
             if (conn.Insert(TABLENAME) > 0)
             {
-                // Returns the highest ID after a successful insert, otherwise 0.
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                // Returns the new ID after a successful insert, otherwise 0.
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
 
             return 0;
@@ -78,14 +78,20 @@ namespace Core
             收入支出类型 info = null;
             IDataReader reader = conn.ExecuteReader(sql);
             // Returns null when the ID is unknown.
-            if (reader.Read())
+            try
             {
-                info = new 收入支出类型();
-                info.ID = reader.GetInt32(0);
-                info.名称 = reader.GetString(1);
-                info.类型 = reader.GetBoolean(2);
+                if (reader.Read())
+                {
+                    info = new 收入支出类型();
+                    info.ID = reader.GetInt32(0);
+                    info.名称 = reader.GetString(1);
+                    info.类型 = reader.GetBoolean(2);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return info;
         }
 

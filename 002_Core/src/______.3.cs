@@ -25,7 +25,7 @@ namespace Core
 
             if (conn.Insert(TABLENAME) > 0)
             {
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             }
 
             return 0;
@@ -69,16 +69,22 @@ namespace Core
             string sql = String.Format("SELECT * FROM {0} WHERE ID = {1}", TABLENAME, _id);
             收入支出明细 _info = null;
             IDataReader reader = conn.ExecuteReader(sql);
-            if (reader.Read())
+            try
             {
-                _info = new 收入支出明细();
-                _info.ID = reader.GetInt32(0);
-                _info.主表ID = reader.GetInt32(1);
-                _info.收入支出类型ID = reader.GetInt32(2);
-                _info.金额 = reader.GetDecimal(3);
-                _info.备注 = reader.GetString(4);
+                if (reader.Read())
+                {
+                    _info = new 收入支出明细();
+                    _info.ID = reader.GetInt32(0);
+                    _info.主表ID = reader.GetInt32(1);
+                    _info.收入支出类型ID = reader.GetInt32(2);
+                    _info.金额 = reader.GetDecimal(3);
+                    _info.备注 = reader[4].ToString();
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return _info;
         }
 

@@ -62,14 +62,17 @@ namespace Core {
 
             IDataReader dataReader = conn.ExecuteReader( sql );
             银行账户类型 item = null;
-            if ( dataReader.Read() ) {
-                item = new 银行账户类型();
-                item.ID = dataReader.GetInt32( 0 );
-                item.银行账户名称 = dataReader.GetString( 1 );
-                item.初期余额 = dataReader.GetDecimal( 2 );
-                item.余额 = dataReader.GetDecimal( 3 );
+            try {
+                if ( dataReader.Read() ) {
+                    item = new 银行账户类型();
+                    item.ID = dataReader.GetInt32( 0 );
+                    item.银行账户名称 = dataReader.GetString( 1 );
+                    item.初期余额 = dataReader.GetDecimal( 2 );
+                    item.余额 = dataReader.GetDecimal( 3 );
+                }
+            } finally {
+                dataReader.Close();
             }
-            dataReader.Close();
             return item;
         }
 

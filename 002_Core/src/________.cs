@@ -76,16 +76,20 @@ namespace Core
             {
                 if (enddate != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品编号,{1}.商品名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.开始日期 >= {2} AND {0}.结束日期 <= {3} GROUP BY {0}.商品ID,{1}.商品编号,{1}.商品名称", TABLENAME,商品信息.TABLENAME,begindate,enddate);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品编号,{1}.商品名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.开始日期 >= ? AND {0}.结束日期 <= ? GROUP BY {0}.商品ID,{1}.商品编号,{1}.商品名称", TABLENAME,商品信息.TABLENAME);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begindate));
+                    conn.AddParameter("结束日期", Convert.ToDateTime(enddate));
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品编号,{1}.商品名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.开始日期 >= {2} GROUP BY {0}.商品ID,{1}.商品编号,{1}.商品名称", TABLENAME, 商品信息.TABLENAME, begindate);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品编号,{1}.商品名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.开始日期 >= ? GROUP BY {0}.商品ID,{1}.商品编号,{1}.商品名称", TABLENAME, 商品信息.TABLENAME);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begindate));
                 }
             }
             else if (enddate != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品编号,{1}.商品名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID)  WHERE {0}.结束日期 <= {2} GROUP BY {0}.商品ID,{1}.商品编号,{1}.商品名称", TABLENAME, 商品信息.TABLENAME, enddate);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品编号,{1}.商品名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID)  WHERE {0}.结束日期 <= ? GROUP BY {0}.商品ID,{1}.商品编号,{1}.商品名称", TABLENAME, 商品信息.TABLENAME);
+                conn.AddParameter("结束日期", Convert.ToDateTime(enddate));
             }
             return conn.ExecuteTable(sql);
         }
@@ -99,7 +103,8 @@ namespace Core
         /// <returns></returns>
         public static DataTable GetAllList(int CustomerID, IConnection conn)
         {
-            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.名称 AS 客户名称 FROM (((({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.颜色ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码ID = {3}.ID) LEFT OUTER JOIN {4} ON {0}.客户ID = {4}.ID) GROUP BY {0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.名称", TABLENAME, 商品信息.TABLENAME,颜色.TABLENAME,尺码.TABLENAME,商家信息.TABLENAME);
+            string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.名称 AS 客户名称 FROM (((({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.颜色ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码ID = {3}.ID) LEFT OUTER JOIN {4} ON {0}.客户ID = {4}.ID) WHERE {0}.客户ID = ? GROUP BY {0}.客户ID,{1}.商品编号,{1}.商品名称,{2}.颜色编号,{2}.颜色名称,{3}.尺码名称,{4}.名称", TABLENAME, 商品信息.TABLENAME,颜色.TABLENAME,尺码.TABLENAME,商家信息.TABLENAME);
+            conn.AddParameter("客户ID", CustomerID);
             return conn.ExecuteTable(sql);
         }
 
@@ -112,22 +117,26 @@ namespace Core
         public static DataTable GetSaleItemByProductID(int ProID,string begin,string end, IConnection conn)
         {
             string sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
+            conn.AddParameter("商品ID", ProID);
             if (begin != "")
             {
                 if (end != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 开始日期 >= {2} AND 结束日期 <= {3} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME,begin,end);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 开始日期 >= ? AND 结束日期 <= ? GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begin));
+                    conn.AddParameter("结束日期", Convert.ToDateTime(end));
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 开始日期 >= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, begin);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 开始日期 >= ? GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begin));
                 }
             }
             else if (end != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 结束日期 <= {2} GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME, end);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.客户ID,{1}.名称 AS 客户名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) WHERE {0}.商品ID = ? AND 结束日期 <= ? GROUP BY {0}.商品ID,{0}.客户ID,{1}.名称", TABLENAME, 商家信息.TABLENAME);
+                conn.AddParameter("结束日期", Convert.ToDateTime(end));
             }
-            conn.AddParameter("商品ID", ProID);
             return conn.ExecuteTable(sql);
         }
 
@@ -146,17 +155,21 @@ namespace Core
             {
                 if (end != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= {3} AND 结束日期 <= {4} AND 客户ID={5} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,begin,end,CustomerID);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= ? AND 结束日期 <= ? AND 客户ID={3} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,CustomerID);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begin));
+                    conn.AddParameter("结束日期", Convert.ToDateTime(end));
 
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= {3} AND 客户ID={4} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,begin,CustomerID);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.开始日期 >= ? AND 客户ID={3} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,CustomerID);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begin));
                 }
             }
             else if (end != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.结束日期 <= {3} AND 客户ID= {4} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,end,CustomerID);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量 ,{0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.颜色ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.尺码ID = {2}.ID) WHERE {0}.结束日期 <= ? AND 客户ID= {3} AND {0}.商品ID=? GROUP BY {0}.颜色ID,{0}.尺码ID,{1}.颜色编号,{1}.颜色名称,{2}.尺码名称", TABLENAME, 颜色.TABLENAME, 尺码.TABLENAME,CustomerID);
+                conn.AddParameter("结束日期", Convert.ToDateTime(end));
             }
             conn.AddParameter("商品ID", ProductID);
             return conn.ExecuteTable(sql);
@@ -176,16 +189,20 @@ namespace Core
             {
                 if (end != "")
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品名称,{1}.商品编号 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.客户ID = {2} AND {0}.开始日期 >= {3} AND {0}.结束日期 <= {4} GROUP BY {0}.商品ID,{1}.商品名称,{1}.商品编号 ", TABLENAME, 商品信息.TABLENAME, CustomerID,begin,end);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品名称,{1}.商品编号 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.客户ID = {2} AND {0}.开始日期 >= ? AND {0}.结束日期 <= ? GROUP BY {0}.商品ID,{1}.商品名称,{1}.商品编号 ", TABLENAME, 商品信息.TABLENAME, CustomerID);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begin));
+                    conn.AddParameter("结束日期", Convert.ToDateTime(end));
                 }
                 else
                 {
-                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品名称,{1}.商品编号 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.客户ID = {2} AND {0}.开始日期 >= {3} GROUP BY {0}.商品ID,{1}.商品名称,{1}.商品编号 ", TABLENAME, 商品信息.TABLENAME, CustomerID,begin);
+                    sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品名称,{1}.商品编号 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.客户ID = {2} AND {0}.开始日期 >= ? GROUP BY {0}.商品ID,{1}.商品名称,{1}.商品编号 ", TABLENAME, 商品信息.TABLENAME, CustomerID);
+                    conn.AddParameter("开始日期", Convert.ToDateTime(begin));
                 }
             }
             else if (end != "")
             {
-                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品名称,{1}.商品编号 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.客户ID = {2} AND {0}.结束日期 <= {3} GROUP BY {0}.商品ID,{1}.商品名称,{1}.商品编号 ", TABLENAME, 商品信息.TABLENAME, CustomerID, end);
+                sql = string.Format("SELECT SUM({0}.销售数量) AS 销售数量,{0}.商品ID,{1}.商品名称,{1}.商品编号 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) WHERE {0}.客户ID = {2} AND {0}.结束日期 <= ? GROUP BY {0}.商品ID,{1}.商品名称,{1}.商品编号 ", TABLENAME, 商品信息.TABLENAME, CustomerID);
+                conn.AddParameter("结束日期", Convert.ToDateTime(end));
             }
             return conn.ExecuteTable(sql);
         }

@@ -113,7 +113,7 @@ namespace Core
         {
             AddParameters(conn);
             if (conn.Insert(TABLENAME) > 0)
-                return Convert.ToInt32(conn.ExecuteScalar("select max(ID) from " + TABLENAME));
+                return Convert.ToInt32(conn.ExecuteScalar("SELECT @@IDENTITY"));
             return 0;
         }
 
@@ -181,23 +181,29 @@ namespace Core
             conn.AddParameter("ID", ID);
             IDataReader reader = conn.ExecuteReader(sql);
             商品单据 info = null;
-            if (reader.Read())
+            try
             {
-                info = new 商品单据();
-                info.ID = Convert.ToInt32(reader["ID"]);
-                info.单据编号 = Convert.ToString(reader["单据编号"]);
-                info.单据类型 = Convert.ToInt32(reader["单据类型"]);
-                info.商家ID = Convert.ToInt32(reader["商家ID"]);
-                info.销售日期 = Convert.ToDateTime(reader["销售日期"]);
-                info.仓库ID = Convert.ToInt32(reader["仓库ID"]);
-                info.品牌ID = Convert.ToInt32(reader["品牌ID"]);
-                info.经办人ID = Convert.ToInt32(reader["经办人ID"]);
-                info.操作员ID = Convert.ToInt32(reader["操作员ID"]);
-                info.应收金额 = Convert.ToDecimal(reader["应收金额"]);
-                info.附加说明 = Convert.ToString(reader["附加说明"]);
-                info.过账 = Convert.ToBoolean(reader["过账"]);
+                if (reader.Read())
+                {
+                    info = new 商品单据();
+                    info.ID = Convert.ToInt32(reader["ID"]);
+                    info.单据编号 = Convert.ToString(reader["单据编号"]);
+                    info.单据类型 = Convert.ToInt32(reader["单据类型"]);
+                    info.商家ID = Convert.ToInt32(reader["商家ID"]);
+                    info.销售日期 = Convert.ToDateTime(reader["销售日期"]);
+                    info.仓库ID = Convert.ToInt32(reader["仓库ID"]);
+                    info.品牌ID = Convert.ToInt32(reader["品牌ID"]);
+                    info.经办人ID = Convert.ToInt32(reader["经办人ID"]);
+                    info.操作员ID = Convert.ToInt32(reader["操作员ID"]);
+                    info.应收金额 = Convert.ToDecimal(reader["应收金额"]);
+                    info.附加说明 = Convert.ToString(reader["附加说明"]);
+                    info.过账 = Convert.ToBoolean(reader["过账"]);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return info;
         }
 
