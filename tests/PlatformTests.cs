@@ -17,6 +17,7 @@ namespace Tests
         {
             string path = @"Software\ValriZoTests\" + Guid.NewGuid().ToString("N");
             RegEdit reg = new RegEdit(path, RegEdit.RegistryKes.CurrentUser);
+            Assert.False(reg.AddValue("Shop", "服装销售"));
             Assert.True(reg.CreateSubKey());
             Assert.True(reg.AddValue("Shop", "服装销售"));
             Assert.Equal("服装销售", new RegEdit(path, RegEdit.RegistryKes.CurrentUser).GetValue("Shop"));

@@ -64,6 +64,14 @@ namespace Tests
         }
 
         [Fact]
+        public void Connection_string_of_three_keys_reaches_sql_server()
+        {
+            // Server, database and login, no trailing semicolon.
+            using (IConnection conn = ConnectionFactory.Create(conStr.Substring(0, conStr.IndexOf(";Password")), false))
+                Assert.Equal(0, Count(conn));
+        }
+
+        [Fact]
         public void Transaction_rolls_back_then_commits()
         {
             using (IConnection conn = ConnectionFactory.Create(conStr, false))

@@ -34,6 +34,13 @@ namespace Tests
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Text.MD5("abc"));
         }
 
+        [Fact]
+        public void SubString_cuts_only_a_string_wider_than_the_limit()
+        {
+            Assert.Equal("服装销售", Text.SubString("服装销售", 8, "…"));
+            Assert.Equal("服装销…", Text.SubString("服装销售系统", 8, "…"));
+        }
+
         [DbTable("Users")]
         public class User
         {

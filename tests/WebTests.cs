@@ -40,10 +40,12 @@ namespace Tests
             }
         }
 
-        public HttpStatusCode Get(string url, CookieContainer cookies, out string body)
+        public HttpStatusCode Get(string url, CookieContainer cookies, out string body, string forwardedFor = null)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + Port + url);
             request.CookieContainer = cookies;
+            if (forwardedFor != null)
+                request.Headers["X-Forwarded-For"] = forwardedFor;
             request.Timeout = 120000;
             HttpWebResponse response;
             try { response = (HttpWebResponse)request.GetResponse(); }
@@ -87,6 +89,14 @@ namespace Tests
             Assert.Contains("<span id=\"ip\">127.0.0.1</span>", body);
             Assert.Contains("<span id=\"root\">http://127.0.0.1:" + site.Port + "</span>", body);
             Assert.Contains("<span id=\"page\">default.aspx</span>", body);
+        }
+
+        [Fact]
+        public void ClientIp_is_the_connections_address_whatever_the_forwarded_for_header_says()
+        {
+            string body;
+            Assert.Equal(HttpStatusCode.OK, site.Get("/product/12", null, out body, "10.1.2.3"));
+            Assert.Contains("<span id=\"ip\">127.0.0.1</span>", body);
         }
 
         [Fact]

@@ -62,7 +62,12 @@ namespace ValriZo
 			{
 				return false;
 			}
-			this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true).SetValue(this.key, this.value);
+			Microsoft.Win32.RegistryKey subKey = this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true);
+			if (subKey == null)
+			{
+				return false;
+			}
+			subKey.SetValue(this.key, this.value);
 			return true;
 		}
 
@@ -73,7 +78,12 @@ namespace ValriZo
 			{
 				return false;
 			}
-			this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true).SetValue(this.key, this.value);
+			Microsoft.Win32.RegistryKey subKey = this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true);
+			if (subKey == null)
+			{
+				return false;
+			}
+			subKey.SetValue(this.key, this.value);
 			return true;
 		}
 
@@ -85,7 +95,12 @@ namespace ValriZo
 			{
 				return false;
 			}
-			this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true).SetValue(this.key, this.value);
+			Microsoft.Win32.RegistryKey subKey = this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true);
+			if (subKey == null)
+			{
+				return false;
+			}
+			subKey.SetValue(this.key, this.value);
 			return true;
 		}
 

@@ -148,7 +148,7 @@ namespace ValriZo
 					l+=2; 
 				}	
 				j+=1;
-				if (l>=length)
+				if (l>length || (l==length && j<str.Length))
 				{
 					return str.Substring(0,Math.Max(0,j-more.Length))+more;
 				}

@@ -1,7 +1,8 @@
 // Part of the stand-in for the Jet/ACE OLE DB provider: turns Access SQL into SQLite SQL. Only what
 // Access has and SQLite lacks is changed: "TOP n" becomes LIMIT n, CBool(x) becomes (x)<>0,
 // CDate('text') and #date# become the stored date text, @@IDENTITY becomes last_insert_rowid(), and
-// the positional markers "?" and "@name" become @p0, @p1... in the order they appear.
+// the positional markers "?" and "@name" become @p0, @p1... in the order they appear. As in Jet, a
+// command holds one statement: text after a ";" is refused.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -83,6 +84,8 @@ namespace System.Data.OleDb
                     output.Append(c);
                     pos++;
                 }
+                else if (c == ';' && sql.Substring(pos + 1).Trim().Length > 0)
+                    throw new InvalidOperationException("Characters found after end of SQL statement.");
                 else if (c == ')' || c == ';')
                 {
                     EndStatement();

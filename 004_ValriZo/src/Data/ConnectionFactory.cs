@@ -19,7 +19,8 @@ namespace ValriZo.Data
 		}
 
 		public static IConnection Create(string conStr, bool isTrace) {
-			if (conStr.Split('=').Length > 4 || conStr.Split(';').Length > 3) {
+			// An OLE DB connection string names its Provider; a SqlClient one never does.
+			if (!new System.Data.Common.DbConnectionStringBuilder { ConnectionString = conStr }.ContainsKey("Provider")) {
 				return new SqlConnection(conStr,isTrace);
 			}
 			else {

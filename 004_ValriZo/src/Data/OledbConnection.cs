@@ -376,10 +376,10 @@ namespace ValriZo.Data {
             if (addSql==null) {
                 result = ExecuteNoneQuery(insertCmd.ToString());
             } else {
-                // @@IDENTITY exists only on providers that support it, and some OLE DB providers
-                // reject several statements separated by ";".
-                insertCmd.Append(";").Append(addSql=="" ? "SELECT @@IDENTITY": addSql);
-                result = Convert.ToInt32(ExecuteScalar(insertCmd.ToString()));
+                // @@IDENTITY exists only on providers that support it. Jet takes one statement
+                // per command, so the query runs after the insert on the same connection.
+                ExecuteNoneQuery(insertCmd.ToString());
+                result = Convert.ToInt32(ExecuteScalar(addSql=="" ? "SELECT @@IDENTITY": addSql));
             }
             return result;
 
@@ -463,11 +463,9 @@ namespace ValriZo.Data {
             foreach (FieldInfo item in tableInfo.Fields) {
                 if (item.PramaryKey) {
                     if (sqlWhere == "") {
-                        // These conditions use named "@" markers instead of "?"; whether they bind
-                        // depends on the OLE DB provider.
-                        sqlWhere = " " + item.FieldName + "=@" + item.FieldName;
+                        sqlWhere = " " + item.FieldName + "=?";
                     } else {
-                        sqlWhere += " and " + item.FieldName + "=@" + item.FieldName;
+                        sqlWhere += " and " + item.FieldName + "=?";
                     }
                     this.AddParameter(item.FieldName, item.Value);
                 }

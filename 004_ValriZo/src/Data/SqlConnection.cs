@@ -405,13 +405,13 @@ namespace ValriZo.Data {
             insertCmd.Append("(").Append(fields.ToString().TrimEnd(',')).Append(")")
                      .Append(" VALUES (").Append(values.ToString().TrimEnd(',')).Append(")");
             int result = 0;
-            // null runs a plain insert and returns the row count; "" appends SELECT @@IDENTITY and
-            // returns the new id; any other text is appended as a further statement and its first
+            // null runs a plain insert and returns the row count; "" appends SELECT SCOPE_IDENTITY()
+            // and returns the new id; any other text is appended as a further statement and its first
             // scalar is returned.
             if (addSql == null) {
                 result = ExecuteNoneQuery(insertCmd.ToString());
             } else {
-                insertCmd.Append(";").Append(addSql == "" ? "SELECT @@IDENTITY" : addSql);
+                insertCmd.Append(";").Append(addSql == "" ? "SELECT SCOPE_IDENTITY()" : addSql);
                 // Convert.ToInt32 throws when the scalar cannot be converted, and returns 0 for a
                 // null scalar.
                 result = Convert.ToInt32(ExecuteScalar(insertCmd.ToString()));

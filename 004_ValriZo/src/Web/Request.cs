@@ -33,10 +33,7 @@ namespace ValriZo.Web {
 		/// </summary>
 		public static string ClientIp {
 			get {
-				string ipl = GetServerString("HTTP_X_FORWARDED_FOR");
-				if (ipl == null || ipl == string.Empty) {
-					ipl = GetServerString("REMOTE_ADDR");
-				}
+				string ipl = GetServerString("REMOTE_ADDR");
 				if (!Validate.IsIp(ipl)) {
 					return "Unknown";
 				}
