@@ -15,7 +15,7 @@ namespace ValriZo
 		{
 			int remoteIP = inet_addr(vRemoteIP);
 			int hostIP = inet_addr(AppSettings.Get("hostIP", "127.0.0.1"));
-			string MacAddress = null;
+			string MacAddress = "";
 			string RemoteMac = null;
 			long lt=0;
 			int len=6;
@@ -95,6 +95,7 @@ namespace ValriZo
 		{
 			mciSendString(string.Format("open {0} type cdaudio alias cdaudio",vDiskFlag),null,0,IntPtr.Zero);
 			mciSendString("set cdaudio door closed", null, 0, IntPtr.Zero);
+			mciSendString("close cdaudio", null, 0, IntPtr.Zero);
 		}
 		#endregion
 
@@ -183,6 +184,7 @@ namespace ValriZo
 		{
 			mciSendString(string.Format("open {0} type cdaudio alias cdaudio",vDiskFlag),null,0,IntPtr.Zero);
 			mciSendString("set cdaudio door open", null, 0, IntPtr.Zero);
+			mciSendString("close cdaudio", null, 0, IntPtr.Zero);
 		}
 		#endregion
 	}

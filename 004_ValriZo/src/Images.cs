@@ -62,16 +62,17 @@ namespace ValriZo {
         public static void MakeThumbnail(string originalImagePath, string thumbnailPath, int width, int height, ThumbnailMode mode) {
             // Image.FromFile keeps the source file locked until the image is disposed in finally.
             Image original = Image.FromFile(originalImagePath);
-            // If GetThumbnail throws, the original image is not disposed because this call is
-            // outside the try.
-            Image imageOut = GetThumbnail(original, width, height, mode);
+            Image imageOut = null;
             try {
+                imageOut = GetThumbnail(original, width, height, mode);
                 imageOut.Save(thumbnailPath, ImageFormat.Jpeg);
             } catch (Exception ex) {
                 throw ex;
             } finally {
                 original.Dispose();
-                imageOut.Dispose();
+                if (imageOut != null) {
+                    imageOut.Dispose();
+                }
             }
         }
     }

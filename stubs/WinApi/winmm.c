@@ -1,7 +1,8 @@
 /* Stand-in for mciSendStringA of Windows' winmm.dll, built into libwinapi.so and reached from
    HardWare.cs through the dllmap in ValriZo.dll.config. It knows the commands HardWare sends,
-   "open <device> type cdaudio alias <name>" and "set <name> door open|closed", and works the tray
-   of a Linux CD-ROM device file (e.g. /dev/cdrom) with the CDROMEJECT / CDROMCLOSETRAY ioctls.
+   "open <device> type cdaudio alias <name>", "set <name> door open|closed" and "close <name>",
+   and works the tray of a Linux CD-ROM device file (e.g. /dev/cdrom) with the CDROMEJECT /
+   CDROMCLOSETRAY ioctls.
    Returns MCI error codes. */
 #include <fcntl.h>
 #include <linux/cdrom.h>
@@ -45,6 +46,12 @@ unsigned int mciSendStringA(const char *command, char *returnString, unsigned in
         rc = ioctl(fd, strcasecmp(state, "open") == 0 ? CDROMEJECT : CDROMCLOSETRAY);
         close(fd);
         return rc == 0 ? 0 : MCIERR_HARDWARE;
+    }
+    if (sscanf(command, "close %63s", name) == 1) {
+        if (!alias[0] || strcasecmp(alias, name) != 0)
+            return MCIERR_INVALID_DEVICE_NAME;
+        alias[0] = 0;
+        return 0;
     }
     return MCIERR_UNRECOGNIZED_COMMAND;
 }

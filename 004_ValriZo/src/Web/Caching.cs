@@ -76,9 +76,9 @@ namespace ValriZo.Web {
 		/// 清除指定XML缓存
 		/// </summary>
 		public static void Remove(string name) {
-			object objectCache = WebClass.Current.Cache[AppSettings.Get("appPrefix",String.Empty) + name];
+			object objectCache = HttpRuntime.Cache[AppSettings.Get("appPrefix",String.Empty) + name];
 			if (objectCache != null) {
-				WebClass.Current.Cache.Remove(AppSettings.Get("appPrefix",String.Empty) + name);
+				HttpRuntime.Cache.Remove(AppSettings.Get("appPrefix",String.Empty) + name);
 			}
 		}
 		#endregion
