@@ -262,11 +262,30 @@ namespace Tests
             {
                 frmXiaoShouBillCount f = March(new frmXiaoShouBillCount());
                 Assert.Equal(new object[] { "客户甲", "3", "2", "5" }, Row(f, 0, "客户", "S155", "S160", "TotalNum"));
-                Ui.Click(f, "btnPrint");
-                Form p = Application.OpenForms.OfType<frmReport>().Single();
-                Assert.Contains(Report(p).HeaderLines, l => l.Contains("衬衫") && l.Contains("数量统计: 5"));
-                Assert.Single(Report(p).Rows);
+                TablePrinter r = Print(f);
+                Assert.Contains(r.HeaderLines, l => l.Contains("衬衫") && l.Contains("数量统计: 5"));
+                Assert.Single(r.Rows);
+
+                // Another product or brand drops the last search from the print, as from the grid.
+                Ui.Find<ComboBox>(f, "txtProduct").SelectedItem = "西裤";
+                r = Print(f);
+                Assert.Contains(r.HeaderLines, l => l.Contains("西裤") && l.Contains("数量统计: 0"));
+                Assert.Empty(r.Rows);
+                Ui.Click(f, "btnSearch");
+                Assert.Equal(new object[] { "客户乙", "1" }, Row(f, 0, "客户", "TotalNum"));
+                Ui.Find<ComboBox>(f, "txtBrand").SelectedItem = "七匹狼";
+                Assert.Empty(Print(f).Rows);
             }
+        }
+
+        /// <summary>Clicks 打印 and returns the preview's report; the preview is closed.</summary>
+        private static TablePrinter Print(Form f)
+        {
+            Ui.Click(f, "btnPrint");
+            Form p = Application.OpenForms.OfType<frmReport>().Single();
+            TablePrinter r = Report(p);
+            p.Close();
+            return r;
         }
     }
 }

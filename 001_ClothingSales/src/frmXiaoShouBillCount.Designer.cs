@@ -97,6 +97,7 @@ namespace ClothingSales
             this.txtProduct.Name = "txtProduct";
             this.txtProduct.Size = new System.Drawing.Size(101, 23);
             this.txtProduct.TabIndex = 3;
+            this.txtProduct.SelectedIndexChanged += new System.EventHandler(this.txtProduct_SelectedIndexChanged);
             // 
             // txtBeginDate
             // 

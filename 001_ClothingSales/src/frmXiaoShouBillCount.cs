@@ -152,6 +152,7 @@ namespace ClothingSales
         private void txtBrand_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.gridViewMain.Rows.Clear();
+            ClearPrint();
             int brandid = Core.商品属性.GetIDByName(
                 this.txtBrand.Text.Trim(), BaseForm.conn);
             this.txtProduct.Items.Clear();
@@ -173,6 +174,22 @@ namespace ClothingSales
                 MessageBoxEx.Show("此品牌还没有商品!!!请选添加这个品牌的商品!!");
                 return;
             }
+        }
+
+        private void txtProduct_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The last search's rows belong to its product, on screen and in print.
+            this.gridViewMain.Rows.Clear();
+            ClearPrint();
+            this.txtNum.Text = "";
+        }
+
+        /// <summary>Drops the last search's print rows and total (Load picks a brand before dtPrint exists).</summary>
+        private void ClearPrint()
+        {
+            if (dtPrint != null)
+                dtPrint.Rows.Clear();
+            NumTotal = 0;
         }
 
         private object GetNum(DataTable dt, object supperid, object colorid, string rolename)
