@@ -134,31 +134,86 @@ namespace Tests
         public void Patch_download_puts_the_served_files_in_the_program_folder()
         {
             string served = NewFolder(), program = Path.Combine(Path.GetDirectoryName(served), "program");
-            File.WriteAllText(Path.Combine(served, "ClothingSales.exe.config"), "<configuration />");
-            File.WriteAllText(Path.Combine(served, "说明.txt"), "1.1.0.0");
-            Process server = Serve(served);
-            patchMain p = new patchMain();
-            typeof(patchMain).GetField("baseDir", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(p, program);
+            Process server = ServeUpdate(served);
+            patchMain p = Patch(program);
             try
             {
                 p.Show();
                 string temp = Path.Combine(program, "temp");
-                DateTime end = DateTime.Now.AddSeconds(30);
-                while (DateTime.Now < end && !(File.Exists(Path.Combine(program, "说明.txt")) && Directory.GetFiles(temp).Length == 0))
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                Until(() => File.Exists(Path.Combine(program, "说明.txt")) && Directory.GetFiles(temp).Length == 0);
             }
             finally
             {
-                // Stops the patch before it starts the program again and ends this process.
-                ((Thread)typeof(patchMain).GetField("updateThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).Abort();
-                p.Dispose();
-                server.Kill();
+                StopPatch(p, server);
             }
             Assert.Equal("<configuration />", File.ReadAllText(Path.Combine(program, "ClothingSales.exe.config")));
             Assert.Equal("1.1.0.0", File.ReadAllText(Path.Combine(program, "说明.txt")));
+        }
+
+        [Fact]
+        public void Patch_installs_nothing_when_a_download_fails()
+        {
+            string served = NewFolder(), program = Path.Combine(Path.GetDirectoryName(served), "program");
+            Directory.CreateDirectory(program);
+            File.WriteAllText(Path.Combine(program, "说明.txt"), "1.0.0.0");
+            Process server = ServeUpdate(served);
+            patchMain p = Patch(program);
+            try
+            {
+                p.Show();
+                Thread update = UpdateThread(p);
+                // The file list is read; its downloads start a second later, and 说明.txt is gone by then.
+                Until(() => Ui.Find<Label>(p, "lbMesaage").Text.StartsWith("一共有"));
+                File.Delete(Path.Combine(served, "说明.txt"));
+                Until(() => !update.IsAlive || File.ReadAllText(Path.Combine(program, "说明.txt")) != "1.0.0.0");
+            }
+            finally
+            {
+                StopPatch(p, server);
+            }
+            Assert.Equal("1.0.0.0", File.ReadAllText(Path.Combine(program, "说明.txt")));
+            Assert.False(File.Exists(Path.Combine(program, "ClothingSales.exe.config")));
+            Assert.False(Directory.Exists(Path.Combine(program, "temp")));
+        }
+
+        /// <summary>Runs the message loop until done holds, or for 30 s.</summary>
+        private static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (DateTime.Now < end && !done())
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Serves ClothingSales.exe.config and 说明.txt of version 1.1.0.0 from the folder served.</summary>
+        private static Process ServeUpdate(string served)
+        {
+            File.WriteAllText(Path.Combine(served, "ClothingSales.exe.config"), "<configuration />");
+            File.WriteAllText(Path.Combine(served, "说明.txt"), "1.1.0.0");
+            return Serve(served);
+        }
+
+        /// <summary>The update dialog, installing into the folder program.</summary>
+        private static patchMain Patch(string program)
+        {
+            patchMain p = new patchMain();
+            typeof(patchMain).GetField("baseDir", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(p, program);
+            return p;
+        }
+
+        private static Thread UpdateThread(patchMain p)
+        {
+            return (Thread)typeof(patchMain).GetField("updateThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p);
+        }
+
+        /// <summary>Stops the patch before it starts the program again and ends this process.</summary>
+        private static void StopPatch(patchMain p, Process server)
+        {
+            UpdateThread(p).Abort();
+            p.Dispose();
+            server.Kill();
         }
     }
 }

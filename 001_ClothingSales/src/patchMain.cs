@@ -16,6 +16,7 @@ namespace ClothingSales
         System.Threading.ManualResetEvent downExecute = new System.Threading.ManualResetEvent(true);
         private long totalSize = 0,
             currtotalSize = 0;
+        private bool downFailed = false;
         #endregion 声明
 
         #region 构造函数
@@ -35,7 +36,10 @@ namespace ClothingSales
         {
             InitializeComponent();
             if (!isauto)
+            {
+                baseDir = AppDomain.CurrentDomain.BaseDirectory;
                 return;
+            }
             if (AccessComm.IsUpdate())
             {
                 baseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -53,6 +57,12 @@ namespace ClothingSales
         /// </summary>
         private void patchMain_Load(object sender, EventArgs e)
         {
+            // patchMain(true) leaves baseDir empty when it found no update: nothing to download.
+            if (baseDir == "")
+            {
+                Close();
+                return;
+            }
             lbTitle.Text = "正在获取更新文件信息...";
             lbMesaage.Text = "当前最新版本是：" + AccessComm.lastver;
             listboxMessage.Items.Add("正在获取文件信息...");
@@ -130,6 +140,13 @@ namespace ClothingSales
                 wc.DownloadFileAsync(new Uri(AccessComm.baseurl + "/GetFile.aspx?pid=" + AccessComm.SoftwareKey + "&fn=" + name), localPath);
                 downExecute.WaitOne();
                 wc.Dispose();
+                // A failed download leaves a broken or empty file: install none of them.
+                if (downFailed)
+                {
+                    AppendMessage("更新文件下载失败，程序未更新！");
+                    System.IO.Directory.Delete(tempDir, true);
+                    return;
+                }
                 currtotalSize += len;
 
                 SetMessage("一共有 " + filenames.Length + " 个文件，已下载：" + (i + 1) + " 个；共 " + AccessComm.ConvertFileSize(totalSize) + "，已下载 " +
@@ -171,7 +188,8 @@ namespace ClothingSales
         /// </summary>
         private void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            SetLastMessage(string.Format("下载文件 {0} (完成)", currentFile));
+            downFailed = e.Error != null || e.Cancelled;
+            SetLastMessage(string.Format("下载文件 {0} ({1})", currentFile, downFailed ? "失败" : "完成"));
             downExecute.Set();
         }
 
