@@ -351,8 +351,8 @@ namespace ClothingSales
                     // The save logic uses the same test to decide what to add or remove.
                     foreach (DataRow row in dt2.Rows)
                     {
-                        // brandcells is indexed here without a null check.
-                        for (i = 0; i < brandcells.Length; i++)
+                        // brandcells is null when no brands exist, as in BindBrandList.
+                        for (i = 0; brandcells != null && i < brandcells.Length; i++)
                         {
                             if (brandcells[i].BrandId == Convert.ToInt32(row["品牌ID"]))
                             {

@@ -152,9 +152,9 @@ namespace ClothingSales
             }
 
             Core.商品信息 model = new Core.商品信息();
-            // The untrimmed text is saved and checked for duplicates, although the empty checks
-            // above used the trimmed text. So " A01" and "A01" count as different codes.
-            model.商品编号 = txtProductNo.Text;
+            // The code is saved and checked for duplicates trimmed, as the empty checks above
+            // read it, so " A01" and "A01" count as the same code.
+            model.商品编号 = txtProductNo.Text.Trim();
             model.商品名称 = txtProductName.Text;
             model.商品条码 = txtCardNum.Text;
             // The names are turned back into IDs by looking them up. If two attributes of
@@ -178,7 +178,7 @@ namespace ClothingSales
             {
                 // The uniqueness check runs only when adding. When editing, txtProductNo is
                 // read-only, so the code cannot change and no check is needed.
-                if (Core.商品信息.IsExitsProNo(txtProductNo.Text, BaseForm.conn) == 0)
+                if (Core.商品信息.IsExitsProNo(model.商品编号, BaseForm.conn) == 0)
                 {
                     // DialogResult is set only when a row is actually written; a zero result
                     // leaves the form open with no message.
