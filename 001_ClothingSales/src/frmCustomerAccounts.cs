@@ -87,8 +87,15 @@ namespace ClothingSales
             dtPrint.Rows.Clear();
             string BeginDate = txtBeginDate.Text;
             string EndDate = txtEndDate.Text;
+            // A date cleared through the calendar's clear button leaves no date to query.
+            DateTime begin, end;
+            if (!DateTime.TryParse(BeginDate, out begin) || !DateTime.TryParse(EndDate, out end))
+            {
+                DevComponents.DotNetBar.MessageBoxEx.Show("请选择查询日期！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // Equal dates pass this check, which allows a single-day range.
-            if (Convert.ToDateTime(EndDate) < Convert.ToDateTime(BeginDate))
+            if (end < begin)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("查询结束日期必须大于查询开始日期,请重新输入！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
