@@ -74,34 +74,14 @@ namespace ValriZo
 		public bool AddValue(string key)
 		{
 			this.key = key;
-			if (!this.ValidationValue())
-			{
-				return false;
-			}
-			Microsoft.Win32.RegistryKey subKey = this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true);
-			if (subKey == null)
-			{
-				return false;
-			}
-			subKey.SetValue(this.key, this.value);
-			return true;
+			return this.AddValue();
 		}
 
 		public bool AddValue(string key, string value)
 		{
 			this.key = key;
 			this.value = value;
-			if (!this.ValidationValue())
-			{
-				return false;
-			}
-			Microsoft.Win32.RegistryKey subKey = this.GetRegistryKey(this.RegistryKey).OpenSubKey(this.path, true);
-			if (subKey == null)
-			{
-				return false;
-			}
-			subKey.SetValue(this.key, this.value);
-			return true;
+			return this.AddValue();
 		}
 
 		public bool CreateSubKey()
