@@ -114,6 +114,18 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>In an owner-draw mode, draws each item as a ComboBox does; a DrawItem handler draws over it.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index >= 0)
+            {
+                e.DrawBackground();
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                e.DrawFocusRectangle();
+            }
+            base.OnDrawItem(e);
+        }
     }
 
     public class DataGridViewX : DataGridView { }
