@@ -6,9 +6,9 @@ namespace Uninstall
     {
         static void Main(string[] args)
         {
-            string winDir = Environment.SystemDirectory;
+            string systemDir = Environment.SystemDirectory;
             // /x uninstalls by product code; /qr shows reduced UI. Launch is not awaited.
-            System.Diagnostics.Process.Start(winDir + @"\msiexec.exe", "/x {3D589803-C0F9-4625-94C4-52EBA00768AE} /qr");
+            System.Diagnostics.Process.Start(systemDir + @"\msiexec.exe", "/x {3D589803-C0F9-4625-94C4-52EBA00768AE} /qr");
         }
     }
 }
