@@ -1,4 +1,4 @@
--- Database of ClothingSales: the tables of the Access file the Core classes (002_Core) read and
+-- Database of ClothingSales: the tables of the Access file the Core classes read and
 -- write, in the types Jet gives (INTEGER Long, CURRENCY, BIT Yes/No, DATETIME, VARCHAR Text, TEXT Memo).
 -- Columns stand in the order the positional reads (reader.GetInt32(0)...) of the Core classes expect.
 -- Numbers and Yes/No default to 0, as in Access.
