@@ -6,7 +6,7 @@ using ValriZo.Data;
 namespace Tests
 {
     /// <summary>
-    /// Fresh databases for tests: each is a new file made from 001_ClothingSales/db/schema.sql in a
+    /// Fresh databases for tests: each is a new file made from ClothingSales/db/schema.sql in a
     /// temp folder, opened as the program opens its Access file.
     /// </summary>
     public static class TestDb
@@ -50,11 +50,11 @@ namespace Tests
                 // The tests run from tests/bin/...; schema.sql sits in the repository above.
                 for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
                 {
-                    string file = Path.Combine(dir.FullName, "001_ClothingSales", "db", "schema.sql");
+                    string file = Path.Combine(dir.FullName, "ClothingSales", "db", "schema.sql");
                     if (File.Exists(file))
                         return file;
                 }
-                throw new FileNotFoundException("001_ClothingSales/db/schema.sql not found above " + AppDomain.CurrentDomain.BaseDirectory);
+                throw new FileNotFoundException("ClothingSales/db/schema.sql not found above " + AppDomain.CurrentDomain.BaseDirectory);
             }
         }
     }
