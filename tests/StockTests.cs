@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The stock forms (issue 7) on a fresh database: rooms 1 总仓 (default) and 2 分仓, 3 the shop of
+    /// The stock forms on a fresh database: rooms 1 总仓 (default) and 2 分仓, 3 the shop of
     /// customer 1; products 1 and 2 in colours 红/黑 and sizes S/M (1 155(S), 2 160(M): the schema's size
     /// group 1 without its other sizes); stock in room 1: product 1 红 S 10,
     /// 黑 M 5, product 2 红 M 8 (cost 20 and 30).

@@ -147,7 +147,7 @@ namespace Tests
 
         /// <summary>
         /// Dialogs opened as frmMain opens them keep no message box once it is answered: a kept box, finalized with
-        /// its dialog, laid the dialog out on Mono's finalizer thread and ended the program (issue 20).
+        /// its dialog, laid the dialog out on Mono's finalizer thread and ended the program.
         /// </summary>
         [Fact]
         public void Dialogs_keep_no_message_box_once_it_is_answered()
