@@ -66,46 +66,46 @@ namespace ClothingSales
 
         private void frmStockProductItem_Load(object sender, EventArgs e)
         {
-            int num;
+            int sizeColumn;
             this.gridView.Rows.Clear();
             仓库信息.GetIDList(0, 1, BaseForm.conn);
             int colorGroupID = 商品信息.GetColorGroupID(this.ProductID, BaseForm.conn);
-            DataTable list = 颜色.GetList(colorGroupID, BaseForm.conn);
-            DataTable table2 = 尺码.GetList(商品信息.GetSizeGroupID(this.ProductID, BaseForm.conn), BaseForm.conn);
-            foreach (DataRow row in table2.Rows)
+            DataTable colors = 颜色.GetList(colorGroupID, BaseForm.conn);
+            DataTable sizes = 尺码.GetList(商品信息.GetSizeGroupID(this.ProductID, BaseForm.conn), BaseForm.conn);
+            foreach (DataRow sizeRow in sizes.Rows)
             {
                 // Each size becomes a column named by its size ID, placed after ColorID and Index.
                 // The quantity loop below depends on both.
-                num = this.gridView.Columns.Add(row["ID"].ToString(), row["尺码名称"].ToString());
-                this.gridView.Columns[num].Width = 50;
-                this.gridView.Columns[num].ValueType = typeof(int);
-                this.gridView.Columns[num].SortMode = DataGridViewColumnSortMode.NotSortable;
+                sizeColumn = this.gridView.Columns.Add(sizeRow["ID"].ToString(), sizeRow["尺码名称"].ToString());
+                this.gridView.Columns[sizeColumn].Width = 50;
+                this.gridView.Columns[sizeColumn].ValueType = typeof(int);
+                this.gridView.Columns[sizeColumn].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
-            foreach (DataRow row2 in list.Rows)
+            foreach (DataRow colorRow in colors.Rows)
             {
                 // The row text is the colour name followed by its code in brackets, e.g. a colour
                 // Red with code 01 shows "Red(01)".
-                this.gridView.Rows.Add(new object[] { row2["ID"], row2["颜色名称"] + "(" + row2["颜色编号"] + ")" });
+                this.gridView.Rows.Add(new object[] { colorRow["ID"], colorRow["颜色名称"] + "(" + colorRow["颜色编号"] + ")" });
             }
             if (this.StockRoomID != 0)
             {
-                int num4;
-                int num5;
-                int num6;
-                int num7;
-                for (num4 = 0; num4 < this.gridView.Rows.Count; num4++)
+                int rowIndex;
+                int columnIndex;
+                int colorId;
+                int sizeId;
+                for (rowIndex = 0; rowIndex < this.gridView.Rows.Count; rowIndex++)
                 {
                     // The loop starts at 2 to skip ColorID and Index. It makes one GetBeginNumber
                     // call per cell, so 5 colours by 8 sizes means 40 calls.
-                    for (num5 = 2; num5 < this.gridView.Columns.Count; num5++)
+                    for (columnIndex = 2; columnIndex < this.gridView.Columns.Count; columnIndex++)
                     {
-                        num6 = Convert.ToInt32(this.gridView.Rows[num4].Cells["ColorID"].Value);
-                        num7 = Convert.ToInt32(this.gridView.Columns[num5].Name);
-                        this.gridView.Rows[num4].Cells[num5].Value = 库存.GetBeginNumber(this.ProductID, this.StockRoomID, num7, num6, BaseForm.conn);
+                        colorId = Convert.ToInt32(this.gridView.Rows[rowIndex].Cells["ColorID"].Value);
+                        sizeId = Convert.ToInt32(this.gridView.Columns[columnIndex].Name);
+                        this.gridView.Rows[rowIndex].Cells[columnIndex].Value = 库存.GetBeginNumber(this.ProductID, this.StockRoomID, sizeId, colorId, BaseForm.conn);
                         // A zero quantity is shown as an empty cell rather than 0.
-                        if (this.gridView.Rows[num4].Cells[num5].Value.ToString() == "0")
+                        if (this.gridView.Rows[rowIndex].Cells[columnIndex].Value.ToString() == "0")
                         {
-                            this.gridView.Rows[num4].Cells[num5].Value = "";
+                            this.gridView.Rows[rowIndex].Cells[columnIndex].Value = "";
                         }
                     }
                 }
