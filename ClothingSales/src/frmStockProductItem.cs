@@ -131,9 +131,7 @@ namespace ClothingSales
             this.gridView.AllowUserToResizeColumns = false;
             this.gridView.AllowUserToResizeRows = false;
             this.gridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            DataGridViewColumnCollection columns = this.gridView.Columns;
-            DataGridViewColumn[] dataGridViewColumns = new DataGridViewColumn[] { this.ColorID, this.Index };
-            columns.AddRange(dataGridViewColumns);
+            this.gridView.Columns.AddRange(new DataGridViewColumn[] { this.ColorID, this.Index });
             style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style2.BackColor = SystemColors.Window;
             style2.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
