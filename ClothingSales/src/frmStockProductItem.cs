@@ -114,7 +114,7 @@ namespace ClothingSales
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
             ComponentResourceManager manager = new ComponentResourceManager(typeof(frmStockProductItem));
             this.gridView = new DataGridViewX();
             this.bar1 = new Bar();
@@ -132,14 +132,14 @@ namespace ClothingSales
             this.gridView.AllowUserToResizeRows = false;
             this.gridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridView.Columns.AddRange(new DataGridViewColumn[] { this.ColorID, this.Index });
-            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = SystemColors.Window;
-            style2.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            style2.ForeColor = SystemColors.ControlText;
-            style2.SelectionBackColor = SystemColors.Highlight;
-            style2.SelectionForeColor = SystemColors.ControlText;
-            style2.WrapMode = DataGridViewTriState.False;
-            this.gridView.DefaultCellStyle = style2;
+            cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            cellStyle.BackColor = SystemColors.Window;
+            cellStyle.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            cellStyle.ForeColor = SystemColors.ControlText;
+            cellStyle.SelectionBackColor = SystemColors.Highlight;
+            cellStyle.SelectionForeColor = SystemColors.ControlText;
+            cellStyle.WrapMode = DataGridViewTriState.False;
+            this.gridView.DefaultCellStyle = cellStyle;
             this.gridView.Dock = DockStyle.Fill;
             this.gridView.GridColor = Color.FromArgb(0xd0, 0xd7, 0xe5);
             this.gridView.Location = new Point(0, 0x1b);
