@@ -19,7 +19,7 @@ namespace ClothingSales
         {
             if (AccessComm.IsUpdate())
             {
-                DialogResult dr = (MessageBox.Show("有新版本，是否需要更新！", "更新提示", MessageBoxButtons.YesNo));
+                DialogResult dr = MessageBox.Show("有新版本，是否需要更新！", "更新提示", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.Yes)
                 {
                     patchMain p = new patchMain();
