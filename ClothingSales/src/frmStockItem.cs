@@ -36,10 +36,10 @@ namespace ClothingSales
         private void frmStockItem_Load(object sender, EventArgs e)
         {
             Bind(this.cboRoom, 仓库信息.GetAllList(BaseForm.conn), "仓库名称");
-            int mod = 仓库信息.GetModStockRoomID(BaseForm.conn);
-            if (mod != 0)
+            int defaultRoom = 仓库信息.GetModStockRoomID(BaseForm.conn);
+            if (defaultRoom != 0)
             {
-                this.cboRoom.SelectedValue = mod;
+                this.cboRoom.SelectedValue = defaultRoom;
             }
             this.cboRoom_SelectedIndexChanged(sender, e);
             this.cboRoom.SelectedIndexChanged += new EventHandler(this.cboRoom_SelectedIndexChanged);
