@@ -163,7 +163,7 @@ namespace Tests
                 p.Show();
                 Thread update = UpdateThread(p);
                 // The file list is read; its downloads start a second later, and 说明.txt is gone by then.
-                Until(() => Ui.Find<Label>(p, "lbMesaage").Text.StartsWith("一共有"));
+                Until(() => Ui.Find<Label>(p, "lbMessage").Text.StartsWith("一共有"));
                 File.Delete(Path.Combine(served, "说明.txt"));
                 Until(() => !update.IsAlive || File.ReadAllText(Path.Combine(program, "说明.txt")) != "1.0.0.0");
             }

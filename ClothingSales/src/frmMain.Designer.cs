@@ -147,7 +147,7 @@ namespace ClothingSales
             this.buttonItem13 = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
             this.Menu_Help_Help = new DevComponents.DotNetBar.ButtonItem();
-            this.statuBar = new DevComponents.DotNetBar.Bar();
+            this.statusBar = new DevComponents.DotNetBar.Bar();
             this.labelItem2 = new DevComponents.DotNetBar.LabelItem();
             this.lblVersion = new DevComponents.DotNetBar.LabelItem();
             this.lblUsers = new DevComponents.DotNetBar.LabelItem();
@@ -213,7 +213,7 @@ namespace ClothingSales
             timer = new System.Windows.Forms.Timer(this.components);
             this.ribbonControlMain.SuspendLayout();
             this.ribbonPanel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.statuBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.statusBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabMain)).BeginInit();
             this.tabMain.SuspendLayout();
             this.tabControlPanel2.SuspendLayout();
@@ -1504,28 +1504,28 @@ namespace ClothingSales
             this.Menu_Help_Help.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F1);
             this.Menu_Help_Help.Text = "帮助(&H)";
             // 
-            // statuBar
+            // statusBar
             // 
-            this.statuBar.AccessibleDescription = "DotNetBar Bar (statuBar)";
-            this.statuBar.AccessibleName = "DotNetBar Bar";
-            this.statuBar.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
-            this.statuBar.AntiAlias = true;
-            this.statuBar.BarType = DevComponents.DotNetBar.eBarType.StatusBar;
-            this.statuBar.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.statuBar.GrabHandleStyle = DevComponents.DotNetBar.eGrabHandleStyle.ResizeHandle;
-            this.statuBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.statusBar.AccessibleDescription = "DotNetBar Bar (statusBar)";
+            this.statusBar.AccessibleName = "DotNetBar Bar";
+            this.statusBar.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+            this.statusBar.AntiAlias = true;
+            this.statusBar.BarType = DevComponents.DotNetBar.eBarType.StatusBar;
+            this.statusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.statusBar.GrabHandleStyle = DevComponents.DotNetBar.eGrabHandleStyle.ResizeHandle;
+            this.statusBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.labelItem2,
             this.lblVersion,
             this.lblUsers,
             this.lblDate});
-            this.statuBar.ItemSpacing = 2;
-            this.statuBar.Location = new System.Drawing.Point(0, 713);
-            this.statuBar.Name = "statuBar";
-            this.statuBar.Size = new System.Drawing.Size(1072, 19);
-            this.statuBar.Stretch = true;
-            this.statuBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.statuBar.TabIndex = 14;
-            this.statuBar.TabStop = false;
+            this.statusBar.ItemSpacing = 2;
+            this.statusBar.Location = new System.Drawing.Point(0, 713);
+            this.statusBar.Name = "statusBar";
+            this.statusBar.Size = new System.Drawing.Size(1072, 19);
+            this.statusBar.Stretch = true;
+            this.statusBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.statusBar.TabIndex = 14;
+            this.statusBar.TabStop = false;
             // 
             // labelItem2
             // 
@@ -2393,7 +2393,7 @@ namespace ClothingSales
             this.ClientSize = new System.Drawing.Size(1072, 732);
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.ribbonControlMain);
-            this.Controls.Add(this.statuBar);
+            this.Controls.Add(this.statusBar);
             this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -2405,7 +2405,7 @@ namespace ClothingSales
             this.ribbonControlMain.ResumeLayout(false);
             this.ribbonControlMain.PerformLayout();
             this.ribbonPanel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.statuBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.statusBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tabMain)).EndInit();
             this.tabMain.ResumeLayout(false);
             this.tabControlPanel2.ResumeLayout(false);

@@ -95,7 +95,7 @@ namespace ClothingSales
         private DevComponents.DotNetBar.ButtonItem buttonItem12;
         private DevComponents.DotNetBar.ButtonItem buttonItem13;
         private DevComponents.DotNetBar.ButtonItem buttonItem1;
-        private DevComponents.DotNetBar.Bar statuBar;
+        private DevComponents.DotNetBar.Bar statusBar;
         private DevComponents.DotNetBar.ButtonX btnInvReturnBill;
         private DevComponents.DotNetBar.ButtonX btnInvStockItem;
         private DevComponents.DotNetBar.ButtonX btnInvBill;

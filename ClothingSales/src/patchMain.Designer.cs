@@ -33,7 +33,7 @@ namespace ClothingSales
             this.lbTitle = new System.Windows.Forms.Label();
             this.listboxMessage = new System.Windows.Forms.ListBox();
             this.progressbarUpdate = new System.Windows.Forms.ProgressBar();
-            this.lbMesaage = new System.Windows.Forms.Label();
+            this.lbMessage = new System.Windows.Forms.Label();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
@@ -89,14 +89,14 @@ namespace ClothingSales
             this.progressbarUpdate.Size = new System.Drawing.Size(414, 23);
             this.progressbarUpdate.TabIndex = 5;
             // 
-            // lbMesaage
+            // lbMessage
             // 
-            this.lbMesaage.AutoSize = true;
-            this.lbMesaage.Location = new System.Drawing.Point(12, 88);
-            this.lbMesaage.Name = "lbMesaage";
-            this.lbMesaage.Size = new System.Drawing.Size(131, 12);
-            this.lbMesaage.TabIndex = 4;
-            this.lbMesaage.Text = "正在检查更新请稍候...";
+            this.lbMessage.AutoSize = true;
+            this.lbMessage.Location = new System.Drawing.Point(12, 88);
+            this.lbMessage.Name = "lbMessage";
+            this.lbMessage.Size = new System.Drawing.Size(131, 12);
+            this.lbMessage.TabIndex = 4;
+            this.lbMessage.Text = "正在检查更新请稍候...";
             // 
             // patchMain
             // 
@@ -105,7 +105,7 @@ namespace ClothingSales
             this.ClientSize = new System.Drawing.Size(457, 294);
             this.Controls.Add(this.listboxMessage);
             this.Controls.Add(this.progressbarUpdate);
-            this.Controls.Add(this.lbMesaage);
+            this.Controls.Add(this.lbMessage);
             this.Controls.Add(this.groupBox1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -129,6 +129,6 @@ namespace ClothingSales
         private System.Windows.Forms.Label lbTitle;
         private System.Windows.Forms.ListBox listboxMessage;
         private System.Windows.Forms.ProgressBar progressbarUpdate;
-        private System.Windows.Forms.Label lbMesaage;
+        private System.Windows.Forms.Label lbMessage;
     }
 }

@@ -64,7 +64,7 @@ namespace ClothingSales
                 return;
             }
             lbTitle.Text = "正在获取更新文件信息...";
-            lbMesaage.Text = "当前最新版本是：" + AccessComm.lastver;
+            lbMessage.Text = "当前最新版本是：" + AccessComm.lastver;
             listboxMessage.Items.Add("正在获取文件信息...");
             updateThread = new Thread(new ThreadStart(UpdatePatch));
             updateThread.IsBackground = true;
@@ -196,8 +196,8 @@ namespace ClothingSales
         private void wc_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
         {
             SetLastMessage(string.Format("正在下载 {0}[{1}/{2}]", currentFile, AccessComm.ConvertFileSize(e.BytesReceived), AccessComm.ConvertFileSize(e.TotalBytesToReceive)));
-            long currentDowloadSize = currtotalSize + e.BytesReceived;
-            int rate = System.Convert.ToInt32((currentDowloadSize * 100) / totalSize);
+            long currentDownloadSize = currtotalSize + e.BytesReceived;
+            int rate = System.Convert.ToInt32((currentDownloadSize * 100) / totalSize);
             SetProgressValue(rate);
         }
         #endregion 文件下载的消息
@@ -226,14 +226,14 @@ namespace ClothingSales
         delegate void SetMessageHandler(string strmessage);
         private void SetMessage(string strmessage)
         {
-            if (this.lbMesaage.InvokeRequired)
+            if (this.lbMessage.InvokeRequired)
             {
                 SetMessageHandler h = new SetMessageHandler(SetMessage);
-                this.lbMesaage.Invoke(h, strmessage);
+                this.lbMessage.Invoke(h, strmessage);
             }
             else
             {
-                this.lbMesaage.Text = strmessage;
+                this.lbMessage.Text = strmessage;
             }
         }
 
@@ -293,12 +293,12 @@ namespace ClothingSales
         /// <summary>
         /// 跨线程调用UI控件的方法(设置进度条的值)
         /// </summary>
-        delegate void SetProgressVlaueHandler(int val);
+        delegate void SetProgressValueHandler(int val);
         private void SetProgressValue(int val)
         {
             if (this.progressbarUpdate.InvokeRequired)
             {
-                SetProgressVlaueHandler h = new SetProgressVlaueHandler(SetProgressValue);
+                SetProgressValueHandler h = new SetProgressValueHandler(SetProgressValue);
                 this.progressbarUpdate.Invoke(h, val);
             }
             else
