@@ -263,22 +263,22 @@ namespace ClothingSales
                             // match a declared field name exactly, case included. If no such field
                             // exists, GetField returns null and the GetValue call throws, which
                             // aborts the rest of Load.
-                            object _object = this.GetType().GetField(controlname, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+                            object _buttonObject = this.GetType().GetField(controlname, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
                             // The field can exist but hold null if the designer never assigned it;
                             // such rows are skipped.
-                            if (_object != null)
+                            if (_buttonObject != null)
                             {
                                 // The hard cast assumes a "T" row always names a ButtonItem. A row
                                 // naming any other field type throws InvalidCastException.
-                                DevComponents.DotNetBar.ButtonItem _button = (DevComponents.DotNetBar.ButtonItem)_object;
+                                DevComponents.DotNetBar.ButtonItem _button = (DevComponents.DotNetBar.ButtonItem)_buttonObject;
                                 _button.Visible = false;
                             }
                             // 控件组 must name the RibbonBar that holds the button. An empty or wrong
                             // group name throws in the same way as a wrong control name.
-                            object _object1 = this.GetType().GetField(controlgroup, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
-                            if (_object1 != null)
+                            object _ribbonObject = this.GetType().GetField(controlgroup, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+                            if (_ribbonObject != null)
                             {
-                                DevComponents.DotNetBar.RibbonBar _ribbon = (DevComponents.DotNetBar.RibbonBar)_object1;
+                                DevComponents.DotNetBar.RibbonBar _ribbon = (DevComponents.DotNetBar.RibbonBar)_ribbonObject;
                                 // Shrinks the bar by one pixel for each hidden button. Changing
                                 // Width makes the bar lay out again, so the hidden button's gap
                                 // closes. For example, three hidden buttons on one bar reduce its
@@ -289,10 +289,10 @@ namespace ClothingSales
                         case "M":
                             // Same reflection contract as "T", but no group is touched, because
                             // menu containers resize themselves when an item is hidden.
-                            object _object2 = this.GetType().GetField(controlname, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
-                            if (_object2 != null)
+                            object _menuObject = this.GetType().GetField(controlname, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+                            if (_menuObject != null)
                             {
-                                DevComponents.DotNetBar.ButtonItem _menu = (DevComponents.DotNetBar.ButtonItem)_object2;
+                                DevComponents.DotNetBar.ButtonItem _menu = (DevComponents.DotNetBar.ButtonItem)_menuObject;
                                 _menu.Visible = false;
                             }
                             break;
