@@ -122,9 +122,9 @@ namespace ClothingSales
 
                 // The value returned by Add is used below as the new dealer's id, so only a
                 // positive value counts as success.
-                int count = info.Add(BaseForm.conn);
+                int customerId = info.Add(BaseForm.conn);
 
-                if (count <= 0)
+                if (customerId <= 0)
                 {
                     MessageBoxEx.Show("系统出错0,请稍后再试!!");
                     return;
@@ -136,33 +136,33 @@ namespace ClothingSales
                 {
                     if (bc.IsShow)
                     {
-                        Core.仓库信息 info2 = new Core.仓库信息();
+                        Core.仓库信息 room = new Core.仓库信息();
                         // The warehouse name joins the dealer name and brand name, e.g. "A" and
                         // "B" give "A-B".
-                        info2.仓库名称 = info.名称 + "-" + bc.Brandname;
+                        room.仓库名称 = info.名称 + "-" + bc.Brandname;
                         // The warehouse is tied to its dealer through 仓库类型, which holds the dealer
                         // id.
-                        info2.仓库类型 = count;
-                        info2.默认仓库 = false;
-                        info2.品牌ID = bc.BrandId;
-                        if (info2.Add(BaseForm.conn) <= 0)
+                        room.仓库类型 = customerId;
+                        room.默认仓库 = false;
+                        room.品牌ID = bc.BrandId;
+                        if (room.Add(BaseForm.conn) <= 0)
                         {
                             MessageBoxEx.Show("系统出错1,请稍后再试!!");
                             return;
                         }
 
-                        Core.应收应付 info3 = new Core.应收应付();
-                        info3.单位ID = count;
-                        info3.单位类型 = "经销商";
-                        info3.品牌ID = bc.BrandId;
-                        info3.期初应付 = 0;
-                        info3.期初应收 = 0;
-                        info3.应付金额 = 0;
-                        info3.应付上限 = 0;
-                        info3.应收金额 = 0;
-                        info3.应收上限 = 0;
+                        Core.应收应付 account = new Core.应收应付();
+                        account.单位ID = customerId;
+                        account.单位类型 = "经销商";
+                        account.品牌ID = bc.BrandId;
+                        account.期初应付 = 0;
+                        account.期初应收 = 0;
+                        account.应付金额 = 0;
+                        account.应付上限 = 0;
+                        account.应收金额 = 0;
+                        account.应收上限 = 0;
 
-                        if (info3.Add(BaseForm.conn) <= 0)
+                        if (account.Add(BaseForm.conn) <= 0)
                         {
                             MessageBoxEx.Show("系统出错1,请稍后再试!!");
                             return;
@@ -203,51 +203,51 @@ namespace ClothingSales
                 // Loaded once before the loop. A brand counts as already held when this dealer has
                 // an account row with that 品牌ID.
                 DataTable dt = Core.应收应付.GetAllListByDid(cid, BaseForm.conn);
-                bool isrn;
+                bool held;
                 foreach (var bc in brandcells ?? new BrandCell[0])
                 {
-                    isrn = false;
+                    held = false;
                     if (bc.IsShow)
                     {
                         foreach (DataRow row in dt.Rows)
                         {
                             if (bc.BrandId == Convert.ToInt32(row["品牌ID"]))
                             {
-                                isrn = true;
+                                held = true;
                                 break;
                             }
                         }
 
                         // The brand is chosen and already held, so no second warehouse or account
                         // is created.
-                        if (isrn)
+                        if (held)
                         {
                             continue;
                         }
 
-                        Core.仓库信息 info2 = new Core.仓库信息();
-                        info2.仓库名称 = info.名称 + "-" + bc.Brandname;
-                        info2.仓库类型 = cid;
-                        info2.默认仓库 = false;
-                        info2.品牌ID = bc.BrandId;
-                        if (info2.Add(BaseForm.conn) <= 0)
+                        Core.仓库信息 room = new Core.仓库信息();
+                        room.仓库名称 = info.名称 + "-" + bc.Brandname;
+                        room.仓库类型 = cid;
+                        room.默认仓库 = false;
+                        room.品牌ID = bc.BrandId;
+                        if (room.Add(BaseForm.conn) <= 0)
                         {
                             MessageBoxEx.Show("系统出错1,请稍后再试!!");
                             return;
                         }
 
-                        Core.应收应付 info3 = new Core.应收应付();
-                        info3.单位ID = cid;
-                        info3.单位类型 = "经销商";
-                        info3.品牌ID = bc.BrandId;
-                        info3.期初应付 = 0;
-                        info3.期初应收 = 0;
-                        info3.应付金额 = 0;
-                        info3.应付上限 = 0;
-                        info3.应收金额 = 0;
-                        info3.应收上限 = 0;
+                        Core.应收应付 account = new Core.应收应付();
+                        account.单位ID = cid;
+                        account.单位类型 = "经销商";
+                        account.品牌ID = bc.BrandId;
+                        account.期初应付 = 0;
+                        account.期初应收 = 0;
+                        account.应付金额 = 0;
+                        account.应付上限 = 0;
+                        account.应收金额 = 0;
+                        account.应收上限 = 0;
 
-                        if (info3.Add(BaseForm.conn) <= 0)
+                        if (account.Add(BaseForm.conn) <= 0)
                         {
                             MessageBoxEx.Show("系统出错2,请稍后再试!!");
                             return;
@@ -259,11 +259,11 @@ namespace ClothingSales
                         {
                             if (bc.BrandId == Convert.ToInt32(row["品牌ID"]))
                             {
-                                isrn = true;
+                                held = true;
                                 break;
                             }
                         }
-                        if (isrn)
+                        if (held)
                         {
                             // The warehouse is looked up by dealer id and brand id, matching how
                             // 仓库类型 and 品牌ID are set on creation.
@@ -345,11 +345,11 @@ namespace ClothingSales
                     txtCustomerAddress.Text = info.联系地址;
                     txtCustomerRemark.Text = info.备注;
 
-                    DataTable dt2 = Core.应收应付.GetAllListByDid(cid, BaseForm.conn);
+                    DataTable accounts = Core.应收应付.GetAllListByDid(cid, BaseForm.conn);
 
                     // A brand is pre-marked as chosen when the dealer has an account row for it.
                     // The save logic uses the same test to decide what to add or remove.
-                    foreach (DataRow row in dt2.Rows)
+                    foreach (DataRow row in accounts.Rows)
                     {
                         // brandcells is null when no brands exist, as in BindBrandList.
                         for (i = 0; brandcells != null && i < brandcells.Length; i++)
