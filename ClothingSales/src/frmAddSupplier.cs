@@ -79,27 +79,27 @@ namespace ClothingSales
                     return;
                 }
                 //添加应收应付
-                Core.应收应付 mymodel1;
+                Core.应收应付 account;
                 // Every picked brand gets a record with all opening balances, amounts and limits
                 // at zero, tied to the new supplier ID with type "供货商".
                 foreach (BrandCell bc in brandcells)
                 {
                     if (bc.IsShow)
                     {
-                        mymodel1 = new Core.应收应付();
-                        mymodel1.单位ID = suppid1;
-                        mymodel1.单位类型 = "供货商";
-                        mymodel1.品牌ID = bc.BrandId;
-                        mymodel1.期初应付 = 0;
-                        mymodel1.期初应收 = 0;
-                        mymodel1.应付金额 = 0;
-                        mymodel1.应付上限 = 0;
-                        mymodel1.应收金额 = 0;
-                        mymodel1.应收上限 = 0;
+                        account = new Core.应收应付();
+                        account.单位ID = suppid1;
+                        account.单位类型 = "供货商";
+                        account.品牌ID = bc.BrandId;
+                        account.期初应付 = 0;
+                        account.期初应收 = 0;
+                        account.应付金额 = 0;
+                        account.应付上限 = 0;
+                        account.应收金额 = 0;
+                        account.应收上限 = 0;
 
                         // On a failed insert the supplier and any records already added stay in
                         // the database; the dialog stays open without returning OK.
-                        if (mymodel1.Add(BaseForm.conn) <= 0)
+                        if (account.Add(BaseForm.conn) <= 0)
                         {
                             MessageBoxEx.Show("系统出错1,请稍后再试!!");
                             return;
@@ -141,12 +141,12 @@ namespace ClothingSales
                 //添加应收应付
                 foreach (BrandCell bc in brandcells)
                 {
-                    bool b=false;
+                    bool held=false;
                     foreach (DataRow dr in dt.Rows)
                     {
                         if (bc.BrandId == Convert.ToInt32(dr["品牌ID"]))
                         {
-                            b = true;
+                            held = true;
                             break;
                         }
                     
@@ -157,20 +157,20 @@ namespace ClothingSales
                         // A record is added only when the brand is picked and none exists yet, so
                         // saving twice does not create duplicate zero-balance rows for the same
                         // brand.
-                        if (!b)
+                        if (!held)
                         {
-                            Core.应收应付 mymodel1 = new Core.应收应付();
-                            mymodel1.单位ID = this.suppid;
-                            mymodel1.单位类型 = "供货商";
-                            mymodel1.品牌ID = bc.BrandId;
-                            mymodel1.期初应付 = 0;
-                            mymodel1.期初应收 = 0;
-                            mymodel1.应付金额 = 0;
-                            mymodel1.应付上限 = 0;
-                            mymodel1.应收金额 = 0;
-                            mymodel1.应收上限 = 0;
+                            Core.应收应付 account = new Core.应收应付();
+                            account.单位ID = this.suppid;
+                            account.单位类型 = "供货商";
+                            account.品牌ID = bc.BrandId;
+                            account.期初应付 = 0;
+                            account.期初应收 = 0;
+                            account.应付金额 = 0;
+                            account.应付上限 = 0;
+                            account.应收金额 = 0;
+                            account.应收上限 = 0;
 
-                            if (mymodel1.Add(BaseForm.conn) <= 0)
+                            if (account.Add(BaseForm.conn) <= 0)
                             {
                                 MessageBoxEx.Show("系统出错1,请稍后再试!!");
                                 return;
@@ -181,7 +181,7 @@ namespace ClothingSales
                     {
                         // A record is deleted only when the brand was unpicked and a row for it
                         // exists; brands never linked to this supplier are left alone.
-                        if (b)
+                        if (held)
                         {
                             // Any earlier supplier update and record inserts in this save are
                             // already written when this fails, since each call is committed
