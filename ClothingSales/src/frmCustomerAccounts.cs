@@ -101,12 +101,12 @@ namespace ClothingSales
                 return;
             }
             // Document types 0 and 1 are both loaded here and split apart by 单据类型 below.
-            DataTable tempopable = Core.商品单据.GetCustomerAccountList(0, "0,1", BeginDate, EndDate, BaseForm.conn);
-            DataTable tempopable1 = Core.收款单.GetCustomerAccountList(0, BeginDate, EndDate, BaseForm.conn);
+            DataTable bills = Core.商品单据.GetCustomerAccountList(0, "0,1", BeginDate, EndDate, BaseForm.conn);
+            DataTable receipts = Core.收款单.GetCustomerAccountList(0, BeginDate, EndDate, BaseForm.conn);
             DataTable dtbrand = Core.仓库信息.GetListByCustomerID(BaseForm.conn);
-            decimal tempopabletotal3 = 0;//当前客户进货总金额
-            decimal tempopabletotal4 = 0;//当前客户退货总金额
-            decimal tempopabletotal5 = 0;//当前客户打款总金额
+            decimal inTotal = 0;//当前客户进货总金额
+            decimal outTotal = 0;//当前客户退货总金额
+            decimal bankTotal = 0;//当前客户打款总金额
             decimal yingjin = 0;//单据品牌下应进总金额
             decimal yingtui = 0;//单据品牌下应退总金额
             decimal yingshou = 0;//单据品牌下应收总金额
@@ -116,32 +116,32 @@ namespace ClothingSales
             {
                 // The customer totals are reset here, while the brand totals are reset inside the
                 // brand loop, so each grid row and each dtPrint row covers only its own scope.
-                tempopabletotal3 = 0;
-                tempopabletotal4 = 0;
-                tempopabletotal5 = 0;
+                inTotal = 0;
+                outTotal = 0;
+                bankTotal = 0;
                 // A brand belongs to this customer when its 仓库类型 equals the customer ID.
-                foreach (DataRow item2 in dtbrand.Select("仓库类型=" + item.Suppid))
+                foreach (DataRow room in dtbrand.Select("仓库类型=" + item.Suppid))
                 {
-                    brandname = Core.商品属性.GetNameByID(Convert.ToInt32(item2["品牌ID"]), BaseForm.conn);
+                    brandname = Core.商品属性.GetNameByID(Convert.ToInt32(room["品牌ID"]), BaseForm.conn);
                     yingjin = 0;
                     yingtui = 0;
                     yingshou = 0;
                     // Document type 0 adds to deliveries and type 1 adds to returns, both taken
                     // from 应收金额.
-                    foreach (DataRow item1 in tempopable.Select("单据类型=0 and 品牌ID=" + item2["品牌ID"] + " and 商家ID=" + item.Suppid))
+                    foreach (DataRow bill in bills.Select("单据类型=0 and 品牌ID=" + room["品牌ID"] + " and 商家ID=" + item.Suppid))
                     {
-                        tempopabletotal3 += Convert.ToDecimal(item1["应收金额"]);
-                        yingjin+= Convert.ToDecimal(item1["应收金额"]);
+                        inTotal += Convert.ToDecimal(bill["应收金额"]);
+                        yingjin+= Convert.ToDecimal(bill["应收金额"]);
                     }
-                    foreach (DataRow item1 in tempopable.Select("单据类型=1 and 品牌ID=" + item2["品牌ID"] + " and 商家ID=" + item.Suppid))
+                    foreach (DataRow bill in bills.Select("单据类型=1 and 品牌ID=" + room["品牌ID"] + " and 商家ID=" + item.Suppid))
                     {
-                        tempopabletotal4 += Convert.ToDecimal(item1["应收金额"]);
-                        yingtui += Convert.ToDecimal(item1["应收金额"]);
+                        outTotal += Convert.ToDecimal(bill["应收金额"]);
+                        yingtui += Convert.ToDecimal(bill["应收金额"]);
                     }
-                    foreach (DataRow item1 in tempopable1.Select("品牌ID=" + item2["品牌ID"] + " and 付款单位ID=" + item.Suppid))
+                    foreach (DataRow receipt in receipts.Select("品牌ID=" + room["品牌ID"] + " and 付款单位ID=" + item.Suppid))
                     {
-                        tempopabletotal5 += Convert.ToDecimal(item1["收款总金额"]);
-                        yingshou += Convert.ToDecimal(item1["收款总金额"]);
+                        bankTotal += Convert.ToDecimal(receipt["收款总金额"]);
+                        yingshou += Convert.ToDecimal(receipt["收款总金额"]);
                     }
                     // Each brand row stores its amounts as "0.00" strings, and its balance uses
                     // the same formula as the customer total.
@@ -149,11 +149,11 @@ namespace ClothingSales
                 }
                 // The balance is payments plus returns minus deliveries, so a negative value means
                 // the customer still owes money.
-                endtotal = tempopabletotal5 + tempopabletotal4 - tempopabletotal3;
+                endtotal = bankTotal + outTotal - inTotal;
                 // The payment ratio is payments as a percentage of net goods (delivered minus
                 // returned), shown only when the balance is negative. For 300 paid against 1000
                 // delivered and 200 returned the balance is -500 and the ratio is 37.50%.
-                gridView.Rows.Add(item.Suppid, item.Suppname, tempopabletotal3, tempopabletotal4, tempopabletotal5, endtotal, endtotal < 0 ? (tempopabletotal5 * 100 / (tempopabletotal3 - tempopabletotal4)).ToString("0.00") + "%" : "");
+                gridView.Rows.Add(item.Suppid, item.Suppname, inTotal, outTotal, bankTotal, endtotal, endtotal < 0 ? (bankTotal * 100 / (inTotal - outTotal)).ToString("0.00") + "%" : "");
             }
         }
 
@@ -210,8 +210,8 @@ namespace ClothingSales
                 foreach (DataRow row in dtPrint.Select("商家ID='" + sSupperID + "'"))
                     tbTemp.Rows.Add(row["品牌"], row["总进货金额"], row["总退货金额"], row["总打款金额"], row["总剩余金额"]);
 
-                frmCustomerAccountsList Show = new frmCustomerAccountsList(tbTemp);
-                Show.ShowDialog();
+                frmCustomerAccountsList list = new frmCustomerAccountsList(tbTemp);
+                list.ShowDialog();
             }
         }
     }
