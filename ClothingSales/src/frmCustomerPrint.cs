@@ -80,7 +80,7 @@ namespace ClothingSales
                     }
                 }
 
-                BinColumnList( columnCells );
+                BindColumnList( columnCells );
                 Bind_GridView( CacheDataTable, columnCells );
             }
         }
@@ -100,7 +100,7 @@ namespace ClothingSales
                     }
                 }
 
-                BinColumnList( columnCells );
+                BindColumnList( columnCells );
                 Bind_GridView( CacheDataTable, columnCells );
             }
         }
@@ -117,13 +117,13 @@ namespace ClothingSales
 
                     // Both names come from listNew, which is built from columnCells, so both
                     // searches find a match and the 0 defaults are not used.
-                    int Fisrtindex = 0;
+                    int Firstindex = 0;
                     int Secondindex = 0;
                     for ( int i = 0; i < columnCells.Length; i++ )
                     {
                         if ( First == columnCells[i].ColumnName )
                         {
-                            Fisrtindex = i;
+                            Firstindex = i;
                             break;
                         }
                     }
@@ -140,12 +140,12 @@ namespace ClothingSales
                     // Swaps the two neighbours' slots in the full array, including hidden cells.
                     // With [A shown, B hidden, C shown], moving C up gives [C, B, A], and B keeps
                     // its slot.
-                    ColumnCell Chache = columnCells[Fisrtindex];
-                    columnCells[Fisrtindex] = columnCells[Secondindex];
-                    columnCells[Secondindex] = Chache;
+                    ColumnCell Cache = columnCells[Firstindex];
+                    columnCells[Firstindex] = columnCells[Secondindex];
+                    columnCells[Secondindex] = Cache;
                 }
 
-                BinColumnList( columnCells );
+                BindColumnList( columnCells );
                 Bind_GridView( CacheDataTable, columnCells );
                 if ( index != 0 )
                 {
@@ -166,13 +166,13 @@ namespace ClothingSales
                     string First = listNew.Items[index].Name;
                     string Second = listNew.Items[index + 1].Name;
 
-                    int Fisrtindex = 0;
+                    int Firstindex = 0;
                     int Secondindex = 0;
                     for ( int i = 0; i < columnCells.Length; i++ )
                     {
                         if ( First == columnCells[i].ColumnName )
                         {
-                            Fisrtindex = i;
+                            Firstindex = i;
                             break;
                         }
                     }
@@ -186,12 +186,12 @@ namespace ClothingSales
                         }
                     }
 
-                    ColumnCell Chache = columnCells[Fisrtindex];
-                    columnCells[Fisrtindex] = columnCells[Secondindex];
-                    columnCells[Secondindex] = Chache;
+                    ColumnCell Cache = columnCells[Firstindex];
+                    columnCells[Firstindex] = columnCells[Secondindex];
+                    columnCells[Secondindex] = Cache;
                 }
 
-                BinColumnList( columnCells );
+                BindColumnList( columnCells );
                 Bind_GridView( CacheDataTable, columnCells );
                 // The item count is unchanged after the rebuild because a move never changes
                 // Isshow.
@@ -220,11 +220,11 @@ namespace ClothingSales
         //注意，这里是页面加载的事件
         private void frmCustomerPrint_Load( object sender, EventArgs e )
         {
-             this.BinColumnList( columnCells );
+             this.BindColumnList( columnCells );
              this.Bind_GridView( CacheDataTable, columnCells );
         }
         //加载数据列的方法,有点像MVC模型的控制层
-        private void BinColumnList( ColumnCell[] _tempList )
+        private void BindColumnList( ColumnCell[] _tempList )
         {
             listNew.Items.Clear();
             listOld.Items.Clear();
