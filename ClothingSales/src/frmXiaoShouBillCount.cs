@@ -58,18 +58,18 @@ namespace ClothingSales
             dtPrint.Rows.Clear();
             NumTotal = 0;
             string begindate = this.txtBeginDate.Text;
-            string endtdate = this.txtEndDate.Text;
+            string enddate = this.txtEndDate.Text;
             int productid = Core.商品信息.GetIDByName(this.txtProduct.Text.Trim(), BaseForm.conn);
             //获取颜色组意思
             DataTable dtColor = Core.颜色.GetList(Core.商品信息.GetColorGroupID(productid, BaseForm.conn), BaseForm.conn);
             // An end date earlier than the start date stops the search. Equal dates are accepted
             // and query a single day.
-            if (Convert.ToDateTime(endtdate) < Convert.ToDateTime(begindate))
+            if (Convert.ToDateTime(enddate) < Convert.ToDateTime(begindate))
             {
                 MessageBoxEx.Show("查询结束日期必须大于查询开始日期,请重新输入！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            DataTable dt = Core.商品单据明细.GetList(productid, begindate, endtdate, BaseForm.conn);
+            DataTable dt = Core.商品单据明细.GetList(productid, begindate, enddate, BaseForm.conn);
             foreach (DataRow dr_supper in Core.商家信息.GetList(1, BaseForm.conn).Rows)
             {
                 int NumSupper = 0;
