@@ -156,9 +156,7 @@ namespace ClothingSales
             this.gridView.AllowUserToResizeRows = false;
             this.gridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.gridView.CellBorderStyle = DataGridViewCellBorderStyle.None;
-            DataGridViewColumnCollection columns = this.gridView.Columns;
-            DataGridViewColumn[] dataGridViewColumns = new DataGridViewColumn[] { this.Check, this.ID, this.EmpName, this.Operator, this.EmpPhone, this.Address, this.Remark };
-            columns.AddRange(dataGridViewColumns);
+            this.gridView.Columns.AddRange(new DataGridViewColumn[] { this.Check, this.ID, this.EmpName, this.Operator, this.EmpPhone, this.Address, this.Remark });
             style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style2.BackColor = SystemColors.Window;
             style2.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
