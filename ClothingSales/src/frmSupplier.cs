@@ -132,7 +132,7 @@ namespace ClothingSales
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
             ComponentResourceManager manager = new ComponentResourceManager(typeof(frmSupplier));
             this.gridView = new DataGridViewX();
             this.controlContainerItem1 = new ControlContainerItem();
@@ -157,14 +157,14 @@ namespace ClothingSales
             this.gridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.gridView.CellBorderStyle = DataGridViewCellBorderStyle.None;
             this.gridView.Columns.AddRange(new DataGridViewColumn[] { this.Check, this.ID, this.EmpName, this.Operator, this.EmpPhone, this.Address, this.Remark });
-            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = SystemColors.Window;
-            style2.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-            style2.ForeColor = SystemColors.ControlText;
-            style2.SelectionBackColor = SystemColors.Highlight;
-            style2.SelectionForeColor = SystemColors.ControlText;
-            style2.WrapMode = DataGridViewTriState.False;
-            this.gridView.DefaultCellStyle = style2;
+            cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            cellStyle.BackColor = SystemColors.Window;
+            cellStyle.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            cellStyle.ForeColor = SystemColors.ControlText;
+            cellStyle.SelectionBackColor = SystemColors.Highlight;
+            cellStyle.SelectionForeColor = SystemColors.ControlText;
+            cellStyle.WrapMode = DataGridViewTriState.False;
+            this.gridView.DefaultCellStyle = cellStyle;
             this.gridView.Dock = DockStyle.Fill;
             this.gridView.GridColor = Color.FromArgb(208, 215, 229);
             this.gridView.Location = new Point(0, 25);
