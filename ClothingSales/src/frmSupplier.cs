@@ -132,7 +132,7 @@ namespace ClothingSales
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
             ComponentResourceManager manager = new ComponentResourceManager(typeof(frmSupplier));
             this.gridView = new DataGridViewX();
             this.controlContainerItem1 = new ControlContainerItem();
@@ -156,28 +156,26 @@ namespace ClothingSales
             this.gridView.AllowUserToResizeRows = false;
             this.gridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.gridView.CellBorderStyle = DataGridViewCellBorderStyle.None;
-            DataGridViewColumnCollection columns = this.gridView.Columns;
-            DataGridViewColumn[] dataGridViewColumns = new DataGridViewColumn[] { this.Check, this.ID, this.EmpName, this.Operator, this.EmpPhone, this.Address, this.Remark };
-            columns.AddRange(dataGridViewColumns);
-            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = SystemColors.Window;
-            style2.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            style2.ForeColor = SystemColors.ControlText;
-            style2.SelectionBackColor = SystemColors.Highlight;
-            style2.SelectionForeColor = SystemColors.ControlText;
-            style2.WrapMode = DataGridViewTriState.False;
-            this.gridView.DefaultCellStyle = style2;
+            this.gridView.Columns.AddRange(new DataGridViewColumn[] { this.Check, this.ID, this.EmpName, this.Operator, this.EmpPhone, this.Address, this.Remark });
+            cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            cellStyle.BackColor = SystemColors.Window;
+            cellStyle.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            cellStyle.ForeColor = SystemColors.ControlText;
+            cellStyle.SelectionBackColor = SystemColors.Highlight;
+            cellStyle.SelectionForeColor = SystemColors.ControlText;
+            cellStyle.WrapMode = DataGridViewTriState.False;
+            this.gridView.DefaultCellStyle = cellStyle;
             this.gridView.Dock = DockStyle.Fill;
-            this.gridView.GridColor = Color.FromArgb(0xd0, 0xd7, 0xe5);
-            this.gridView.Location = new Point(0, 0x19);
+            this.gridView.GridColor = Color.FromArgb(208, 215, 229);
+            this.gridView.Location = new Point(0, 25);
             this.gridView.MultiSelect = false;
             this.gridView.Name = "gridView";
             this.gridView.ReadOnly = true;
             this.gridView.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             this.gridView.RowHeadersVisible = false;
-            this.gridView.RowTemplate.Height = 0x17;
+            this.gridView.RowTemplate.Height = 23;
             this.gridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.gridView.Size = new Size(830, 0x1db);
+            this.gridView.Size = new Size(830, 475);
             this.gridView.TabIndex = 4;
             this.gridView.CellClick += new DataGridViewCellEventHandler(this.gridView_CellClick);
             this.controlContainerItem1.AllowItemResize = false;
@@ -212,7 +210,7 @@ namespace ClothingSales
             this.netBar.Items.AddRange(new BaseItem[] { this.btnAdd, this.btnUpdate, this.btnDelete, this.btnExit });
             this.netBar.Location = new Point(0, 0);
             this.netBar.Name = "netBar";
-            this.netBar.Size = new Size(830, 0x19);
+            this.netBar.Size = new Size(830, 25);
             this.netBar.Stretch = true;
             this.netBar.Style = eDotNetBarStyle.StyleManagerControlled;
             this.netBar.TabIndex = 3;
