@@ -398,7 +398,7 @@ namespace ClothingSales
             this.Name = "frmXiaoShouBillCount";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "客户销售情况";
-            this.Load += new System.EventHandler(this.frmPurchaseBillCount_Load);
+            this.Load += new System.EventHandler(this.frmXiaoShouBillCount_Load);
             ((System.ComponentModel.ISupportInitialize)(this.bar1)).EndInit();
             this.bar1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtBeginDate)).EndInit();

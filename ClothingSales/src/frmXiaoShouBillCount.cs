@@ -15,7 +15,7 @@ namespace ClothingSales
             InitializeComponent();
         }
 
-        private void frmPurchaseBillCount_Load(object sender, EventArgs e)
+        private void frmXiaoShouBillCount_Load(object sender, EventArgs e)
         {
             // Both dates default to today, so the first search covers only the current day.
             this.txtBeginDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
