@@ -17,14 +17,14 @@ namespace ValriZo
 			int hostIP = inet_addr(AppSettings.Get("hostIP", "127.0.0.1"));
 			string MacAddress = "";
 			string RemoteMac = null;
-			long lt=0;
+			long mac=0;
 			int len=6;
 			try
 			{
 				//调取api函数SendARP获得远程主机的mac
-				int ree=SendARP(remoteIP,hostIP,ref lt,ref len);
+				SendARP(remoteIP,hostIP,ref mac,ref len);
 				//将10进制MAC地址转化为16进制MAC地址
-				MacAddress = lt.ToString("X" + len * 2);
+				MacAddress = mac.ToString("X" + len * 2);
 			}
 			catch(Exception ee)
 			{
