@@ -33,11 +33,11 @@ namespace ValriZo.Web {
 		/// </summary>
 		public static string ClientIp {
 			get {
-				string ipl = GetServerString("REMOTE_ADDR");
-				if (!Validate.IsIp(ipl)) {
+				string ip = GetServerString("REMOTE_ADDR");
+				if (!Validate.IsIp(ip)) {
 					return "Unknown";
 				}
-				return ipl;
+				return ip;
 			}
 		}
 		#endregion
@@ -126,13 +126,13 @@ namespace ValriZo.Web {
 		/// </summary>
 		public static string PageName {
 			get {
-                string strNoHtml = WebClass.Request.Url.AbsolutePath;
-                string[] AryStr;
-				char[] charBy = {
+                string absolutePath = WebClass.Request.Url.AbsolutePath;
+                string[] segments;
+				char[] separators = {
 					'/'
 				};
-				AryStr = strNoHtml.Split(charBy);
-				return AryStr[AryStr.Length - 1].ToLower();
+				segments = absolutePath.Split(separators);
+				return segments[segments.Length - 1].ToLower();
 			}
 		}
 
