@@ -133,24 +133,24 @@ namespace ValriZo
 		/// </summary>
 		public static string SubString(string str,int length,string more)
 		{
-			int l=0;
-			int j=0;
-			char[] strlist=str.ToCharArray(0,str.Length);
-			foreach (char c in strlist)
+			int width=0;
+			int count=0;
+			char[] chars=str.ToCharArray(0,str.Length);
+			foreach (char c in chars)
 			{
-				int chint=Convert.ToInt32(c);
-				if( chint<=255)
+				int code=Convert.ToInt32(c);
+				if( code<=255)
 				{
-					l+=1; 
+					width+=1; 
 				}
 				else
 				{
-					l+=2; 
+					width+=2; 
 				}	
-				j+=1;
-				if (l>length || (l==length && j<str.Length))
+				count+=1;
+				if (width>length || (width==length && count<str.Length))
 				{
-					return str.Substring(0,Math.Max(0,j-more.Length))+more;
+					return str.Substring(0,Math.Max(0,count-more.Length))+more;
 				}
 			}	
 			return str;
