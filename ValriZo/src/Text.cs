@@ -178,8 +178,7 @@ namespace ValriZo
 			{
 				if (strContent.IndexOf(strSplit)<0)
 				{
-					string[] tmp={strContent};
-					return tmp;
+					return new string[]{strContent};
 				}
 				return Regex.Split(strContent,Regex.Escape(strSplit),RegexOptions.IgnoreCase);
 			}
