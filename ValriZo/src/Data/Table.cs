@@ -222,10 +222,10 @@ namespace ValriZo.Data
                     }
                 }
             }
-            PropertyInfo[] propertys = type.GetProperties();
-            if (propertys.Length > 0)
+            PropertyInfo[] properties = type.GetProperties();
+            if (properties.Length > 0)
             {
-                foreach (PropertyInfo property in propertys)
+                foreach (PropertyInfo property in properties)
                 {
                     // Attribute order on a property does not matter; each attribute sets its own
                     // flag on the same FieldInfo.
