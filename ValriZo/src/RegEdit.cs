@@ -176,9 +176,9 @@ namespace ValriZo
 			return true;
 		}
 
-		private bool ValidationValue(bool viliKey)
+		private bool ValidationValue(bool checkKey)
 		{
-			if (viliKey && string.IsNullOrEmpty(this.key))
+			if (checkKey && string.IsNullOrEmpty(this.key))
 			{
 				return false;
 			}
