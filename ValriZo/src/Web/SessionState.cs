@@ -19,13 +19,13 @@ namespace ValriZo.Web {
 		}
 
 		public static object Get(string name,object isNullValue) {
-			object ob = Session[AppSettings.Get("appPrefix",String.Empty) + name];
+			object value = Session[AppSettings.Get("appPrefix",String.Empty) + name];
 
-            if (ob == null) {
+            if (value == null) {
 				return isNullValue;			
 			}
 			else {
-				return ob;			
+				return value;			
 			}
 		}
 		#endregion
