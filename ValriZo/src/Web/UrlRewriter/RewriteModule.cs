@@ -44,8 +44,8 @@ namespace ValriZo.Web.UrlRewriter
             string currentPath = oContext.Request.RawUrl;
             //获取用户请求的文件扩展名;
             string ext = System.IO.Path.GetExtension(oContext.Request.FilePath).ToLower();
-            //再次从当前请求中获取请求的文件名称。
-            string strPath = ext.TrimStart('.');
+            //去掉扩展名前的点，得到文件类型。
+            string fileType = ext.TrimStart('.');
             //检查是否允许重写文件类型
             Allow allow = RewriterConfiguration.GetConfig().Allow;
             bool isRewrite = false;
@@ -56,7 +56,7 @@ namespace ValriZo.Web.UrlRewriter
             {
                 // Entries are compared without their leading dot, so the config lists "aspx"
                 // rather than ".aspx"; an empty extension can match an empty entry.
-                if (val.ToLower() == strPath)
+                if (val.ToLower() == fileType)
                 {
                     isRewrite = true;
                     break;
@@ -71,7 +71,7 @@ namespace ValriZo.Web.UrlRewriter
                 filter = deny.Filter.Replace("|", ",").Replace(";", ",");
                 foreach (string val in filter.Split(','))
                 {
-                    if (val.ToLower() == strPath)
+                    if (val.ToLower() == fileType)
                     {
                         isRewrite = false;
                         break;
