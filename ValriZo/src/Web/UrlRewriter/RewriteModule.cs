@@ -130,7 +130,7 @@ namespace ValriZo.Web.UrlRewriter
         }
         #endregion
 
-        #region OnReweite方法
+        #region OnRewrite方法
         protected virtual void OnRewrite(object sender, RewriteEventArgs e)
         {
             if (Rewrite != null)
