@@ -402,8 +402,7 @@ namespace ValriZo.Data {
         }
         public int Update(string tableName, string filter) {
             string updateCmd = BuildUpdateCommand(tableName, filter);
-            int result = ExecuteNoneQuery(updateCmd);
-            return result;
+            return ExecuteNoneQuery(updateCmd);
         }
         private string BuildUpdateCommand(string tableName, string filter) {
             if (parameters.Count < 1) {
@@ -451,8 +450,7 @@ namespace ValriZo.Data {
         }
         public int Delete(string tableName, string filter) {
             StringBuilder deleteCmd = new StringBuilder("DELETE FROM ").Append(tableName).Append(" WHERE ").Append(filter);
-            int result = ExecuteNoneQuery(deleteCmd.ToString());
-            return result;
+            return ExecuteNoneQuery(deleteCmd.ToString());
         }
         public int Delete(object obj) {
             TableInfo tableInfo = TableInfo.GetTableInfo(obj);
