@@ -110,8 +110,8 @@ namespace ValriZo.Data {
         /// <param name="name"></param>
         /// <param name="value"></param>
         public void AddParameter(string name, object value) {
-            OleDbParameter sqlParameter = new OleDbParameter(name, value);
-            parameters.Add(name, sqlParameter);
+            OleDbParameter parameter = new OleDbParameter(name, value);
+            parameters.Add(name, parameter);
         }
         /// <summary>
         /// 添加参数
@@ -120,9 +120,9 @@ namespace ValriZo.Data {
         /// <param name="value"></param>
         /// <param name="dbType"></param>
         public void AddParameter(string name, object value, DbType dbType) {
-            OleDbParameter sqlParameter = new OleDbParameter(name, value);
-            sqlParameter.DbType = dbType;
-            parameters.Add(name, sqlParameter);
+            OleDbParameter parameter = new OleDbParameter(name, value);
+            parameter.DbType = dbType;
+            parameters.Add(name, parameter);
         }
         /// <summary>
         /// 添加参数
@@ -132,10 +132,10 @@ namespace ValriZo.Data {
         /// <param name="dbType"></param>
         /// <param name="size"></param>
         public void AddParameter(string name, object value, DbType dbType, int size) {
-            OleDbParameter sqlParameter = new OleDbParameter(name, value);
-            sqlParameter.Size = size;
-            sqlParameter.DbType = dbType;
-            parameters.Add(name, sqlParameter);
+            OleDbParameter parameter = new OleDbParameter(name, value);
+            parameter.Size = size;
+            parameter.DbType = dbType;
+            parameters.Add(name, parameter);
         }
         /// <summary>
         /// 添加输出参数
@@ -143,11 +143,11 @@ namespace ValriZo.Data {
         /// <param name="name"></param>
         /// <param name="size"></param>
         public void AddOutParameter(string name, int size) {
-            OleDbParameter sqlParameter = new OleDbParameter();
-            sqlParameter.ParameterName = name;
-            sqlParameter.Size = size;
-            sqlParameter.Direction = ParameterDirection.Output;
-            parameters.Add(name, sqlParameter);
+            OleDbParameter parameter = new OleDbParameter();
+            parameter.ParameterName = name;
+            parameter.Size = size;
+            parameter.Direction = ParameterDirection.Output;
+            parameters.Add(name, parameter);
         }
         /// <summary>
         /// 添加输出参数
@@ -156,11 +156,11 @@ namespace ValriZo.Data {
         /// <param name="dbType"></param>
         /// <param name="size"></param>
         public void AddOutParameter(string name, DbType dbType, int size) {
-            OleDbParameter sqlParameter = new OleDbParameter(name, dbType);
-            sqlParameter.DbType = dbType;
-            sqlParameter.Size = size;
-            sqlParameter.Direction = ParameterDirection.Output;
-            parameters.Add(name, sqlParameter);
+            OleDbParameter parameter = new OleDbParameter(name, dbType);
+            parameter.DbType = dbType;
+            parameter.Size = size;
+            parameter.Direction = ParameterDirection.Output;
+            parameters.Add(name, parameter);
         }
         /// <summary>
         /// 获取输出参数的值
