@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace ValriZo.Web.UrlRewriter
 {
 	/// <summary>
-	/// Allow querystring.
+	/// File types whose requests are matched against the rewrite rules.
 	/// </summary>
 	[Serializable]
 	public class Allow
@@ -12,7 +12,7 @@ namespace ValriZo.Web.UrlRewriter
 		private string filter;
 
 		/// <summary>
-		/// Querystring filter.
+		/// File extensions without their dot, separated by '|', ';' or ','.
 		/// </summary>
 		public string Filter
 		{

@@ -39,7 +39,7 @@ namespace ValriZo.Web.UrlRewriter
 		}
 
 		/// <summary>
-		/// Filter allowed characters in the querystring.
+		/// File types whose requests are matched against the rules.
 		/// </summary>
 		public Allow Allow
 		{
@@ -48,7 +48,7 @@ namespace ValriZo.Web.UrlRewriter
 		}
 
 		/// <summary>
-		/// Filter not allowed characters in the querystring.
+		/// File types whose requests are not rewritten.
 		/// </summary>
 		public Deny Deny
 		{
