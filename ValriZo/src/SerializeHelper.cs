@@ -13,7 +13,7 @@ namespace ValriZo
         /// 将对象系列化为XML文件(格式默认是Utf8)
         /// </summary>
         /// <param name="obj">要系列化的对象</param>
-        /// <param name="filename">文件名</param>
+        /// <param name="fileName">文件名</param>
         /// <returns>文件是否保存成功</returns>
         public static bool XMLSerialize(object obj, string fileName)
         {
@@ -48,7 +48,7 @@ namespace ValriZo
         /// 将XML文件反系列化为对象
         /// </summary>
         /// <param name="type">对象类型</param>
-        /// <param name="filename">文件名</param>
+        /// <param name="fileName">文件名</param>
         /// <returns>反系列化后的对象</returns>
         public static object XMLDeserialize(Type type, string fileName)
         {
