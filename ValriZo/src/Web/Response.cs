@@ -25,8 +25,8 @@ namespace ValriZo.Web {
         public static void Alert(string str) {
             // JavaScriptStringEncode escapes quotes and line breaks so the message cannot end the
             // quoted alert string.
-            string word = string.Format("<script language='javascript'>alert('{0}');history.back();</script>", System.Web.HttpUtility.JavaScriptStringEncode(str));
-            Write(word);
+            string script = string.Format("<script language='javascript'>alert('{0}');history.back();</script>", System.Web.HttpUtility.JavaScriptStringEncode(str));
+            Write(script);
             // End stops the request, so nothing written to the response after Alert reaches the
             // client.
             End();
@@ -45,8 +45,8 @@ namespace ValriZo.Web {
             }
         }
         public static void Alert(string str, string url) {
-            string word = string.Format("<script language='javascript'>alert('{0}');location.href='{1}';</script>", System.Web.HttpUtility.JavaScriptStringEncode(str), System.Web.HttpUtility.JavaScriptStringEncode(url));
-            Write(word);
+            string script = string.Format("<script language='javascript'>alert('{0}');location.href='{1}';</script>", System.Web.HttpUtility.JavaScriptStringEncode(str), System.Web.HttpUtility.JavaScriptStringEncode(url));
+            Write(script);
             End();
         }
     }
