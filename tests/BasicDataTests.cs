@@ -122,7 +122,7 @@ namespace Tests
                 Ui.Type(l, "txtBegin", "100");
                 Ui.Click(l, "btnUpdate");
                 Assert.Equal(100m, 银行账户类型.GetBeginMoney(id, BaseForm.conn));
-                Assert.Equal(70m, 银行账户类型.GetInfoByBankID("建行", BaseForm.conn).余额);
+                Assert.Equal(70m, 银行账户类型.GetInfoByBankName("建行", BaseForm.conn).余额);
             }
         }
 

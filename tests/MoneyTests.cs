@@ -38,7 +38,7 @@ namespace Tests
 
         private static decimal Bank(string name)
         {
-            return 银行账户类型.GetInfoByBankID(name, BaseForm.conn).余额;
+            return 银行账户类型.GetInfoByBankName(name, BaseForm.conn).余额;
         }
 
         private 应收应付 Account(int unit)

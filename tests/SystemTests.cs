@@ -96,7 +96,7 @@ namespace Tests
             }
             Assert.Null(BaseForm._conn);
             BaseForm._conn = ConnectionFactory.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path, false);
-            Assert.Equal(100m, 银行账户类型.GetInfoByBankID("现金", BaseForm.conn).余额);
+            Assert.Equal(100m, 银行账户类型.GetInfoByBankName("现金", BaseForm.conn).余额);
             BaseForm.DataFile = null;
         }
 
@@ -142,7 +142,7 @@ namespace Tests
             new 银行账户类型 { 银行账户名称 = "现金", 初期余额 = 100, 余额 = 70 }.Add(conn);
             new 银行账户类型 { 银行账户名称 = "工行" }.Add(conn);
             SaveAmounts(new frmQCXJYH(), 0, "BeginMoney", "150", 1, "BeginMoney", "2000");
-            Assert.Equal(new[] { 120m, 2000m }, new[] { 银行账户类型.GetInfoByBankID("现金", conn).余额, 银行账户类型.GetInfoByBankID("工行", conn).余额 });
+            Assert.Equal(new[] { 120m, 2000m }, new[] { 银行账户类型.GetInfoByBankName("现金", conn).余额, 银行账户类型.GetInfoByBankName("工行", conn).余额 });
         }
 
         /// <summary>

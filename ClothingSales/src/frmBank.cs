@@ -38,7 +38,7 @@ namespace ClothingSales
             decimal begin;
             if (this.list.NameOK(this.txtName, "银行账户名称", n => 银行账户类型.IsExitsBankName(n, BaseForm.conn), e, "BankName") && BasicList.MoneyOK(this.txtBegin.Text, "期初余额", out begin))
             {
-                银行账户类型 info = (e.ID == 0) ? new 银行账户类型 { 初期余额 = begin, 余额 = begin } : 银行账户类型.GetInfoByBankID(Convert.ToString(e.Row.Cells["BankName"].Value), BaseForm.conn);
+                银行账户类型 info = (e.ID == 0) ? new 银行账户类型 { 初期余额 = begin, 余额 = begin } : 银行账户类型.GetInfoByBankName(Convert.ToString(e.Row.Cells["BankName"].Value), BaseForm.conn);
                 info.银行账户名称 = this.txtName.Text.Trim();
                 e.Done = (e.ID == 0) ? info.Add(BaseForm.conn) > 0 : info.Update(BaseForm.conn) > 0 && 银行账户类型.UpdateBeginMoney(info.ID, begin, BaseForm.conn) > 0;
             }

@@ -53,12 +53,12 @@ namespace Core {
         }
 
         /// <summary>
-        /// Despite the parameter name, this matches on the account name. Columns are read by
+        /// Matches on the account name. Columns are read by
         /// position 0 to 3, so the table's column order must stay ID, name, opening balance,
         /// balance. Returns null when no row matches.
         /// </summary>
-        public static 银行账户类型 GetInfoByBankID( string BankID, IConnection conn ) {
-            string sql = string.Format( "SELECT * FROM {0} WHERE 银行账户名称 = '{1}'", TABLENAME, Escape( BankID ) );
+        public static 银行账户类型 GetInfoByBankName( string BankName, IConnection conn ) {
+            string sql = string.Format( "SELECT * FROM {0} WHERE 银行账户名称 = '{1}'", TABLENAME, Escape( BankName ) );
 
             IDataReader dataReader = conn.ExecuteReader( sql );
             银行账户类型 item = null;
@@ -114,7 +114,7 @@ namespace Core {
 
         /// <summary>
         /// Returns a count. Use it before Add to keep account names unique, which GetIDByName and
-        /// GetInfoByBankID rely on.
+        /// GetInfoByBankName rely on.
         /// </summary>
         public static int IsExitsBankName( string Name, IConnection conn ) {
             string sql = string.Format( "SELECT COUNT(*) FROM {0} WHERE 银行账户名称 = '{1}'", TABLENAME, Escape( Name ) );
