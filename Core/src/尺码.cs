@@ -52,12 +52,12 @@ namespace Core
         /// 根据尺码组ID返回尺码列表
         /// </summary>
         /// <param name="conn"></param>
-        /// <param name="_type"></param>
+        /// <param name="GroupID"></param>
         /// <returns></returns>
-        public static DataTable  GetList(int _type, IConnection conn)
+        public static DataTable  GetList(int GroupID, IConnection conn)
         {
-            // _type is the size group ID; an unknown group yields an empty table.
-            string strsql = string.Format("SELECT * FROM {0} WHERE 尺码组ID={1}", TABLENAME,_type);
+            // An unknown group yields an empty table.
+            string strsql = string.Format("SELECT * FROM {0} WHERE 尺码组ID={1}", TABLENAME,GroupID);
             return conn.ExecuteTable(strsql);
         }
 
@@ -65,13 +65,13 @@ namespace Core
         /// 根据尺码组ID返回尺码ID列表
         /// </summary>
         /// <param name="conn"></param>
-        /// <param name="_type"></param>
+        /// <param name="GroupID"></param>
         /// <returns></returns>
-        public static DataTable GetAllSizeID(int _type, IConnection conn)
+        public static DataTable GetAllSizeID(int GroupID, IConnection conn)
         {
             // Sorts by name as text, so "10" comes before "9"; callers that rely on the column
             // order get text order, not numeric order.
-            string strsql = string.Format("SELECT ID FROM {0} WHERE 尺码组ID={1} ORDER BY 尺码名称 ASC", TABLENAME, _type);
+            string strsql = string.Format("SELECT ID FROM {0} WHERE 尺码组ID={1} ORDER BY 尺码名称 ASC", TABLENAME, GroupID);
             return conn.ExecuteTable(strsql);
         }
 
