@@ -56,11 +56,11 @@ namespace Core
         /// <summary>
         /// 删除商品售价
         /// </summary>
-        /// <param name="ID"></param>
+        /// <param name="ProductID"></param>
         /// <returns></returns>
-        public static int Delete(int ID, IConnection conn)
+        public static int Delete(int ProductID, IConnection conn)
         {
-            return conn.Delete(TABLENAME, "商品ID = "+ID +"");
+            return conn.Delete(TABLENAME, "商品ID = "+ProductID);
         }
 
         /// <summary>
