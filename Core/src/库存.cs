@@ -302,9 +302,9 @@ namespace Core
         /// <param name="isOnlyMatch"></param>
         /// <param name="conn"></param>
         /// <returns></returns>
-        public static int GetBeginNumber(int ProductID, string StockRoomID, int sizeid, int colorid, IConnection conn)
+        public static int GetBeginNumber(int ProductID, string StockRoomList, int sizeid, int colorid, IConnection conn)
         {
-            string sql = String.Format("SELECT SUM(库存数量) FROM {0} WHERE 商品ID = {1} AND 仓库ID IN({2})", TABLENAME, ProductID, Regex.Replace(StockRoomID ?? "", "[^0-9,-]", ""));
+            string sql = String.Format("SELECT SUM(库存数量) FROM {0} WHERE 商品ID = {1} AND 仓库ID IN({2})", TABLENAME, ProductID, Regex.Replace(StockRoomList ?? "", "[^0-9,-]", ""));
             sql += string.Format(" AND 颜色ID={0} AND 尺码ID={1}", colorid, sizeid);
             object _obj = conn.ExecuteScalar(sql);
             if (_obj != null && _obj != DBNull.Value)
