@@ -123,14 +123,14 @@ namespace Core
         /// <summary>
         /// 按名称获取ID
         /// </summary>
-        /// <param name="_temp"></param>
+        /// <param name="Name"></param>
         /// <param name="conn"></param>
         /// <returns></returns>
-        public static int GetIDByName(string _temp, IConnection conn)
+        public static int GetIDByName(string Name, IConnection conn)
         {
             // Single quotes are doubled to keep the name inside the literal. With duplicate names,
             // the first ID the database returns is used; an unknown name gives 0.
-            string safeName = _temp == null ? null : _temp.Replace("'", "''");
+            string safeName = Name == null ? null : Name.Replace("'", "''");
             string sql = string.Format("SELECT ID FROM {0} WHERE 名称='{1}'", TABLENAME, safeName);
             object obj = conn.ExecuteScalar(sql);
             if (obj != null && obj != DBNull.Value)
