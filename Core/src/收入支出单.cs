@@ -159,11 +159,11 @@ namespace Core
             // searched.
             string sql = string.Format("SELECT TOP 1 单据编号 FROM {0} WHERE 收入支出类型ID=CBool({1}) ORDER BY ID DESC", 收入支出单.TABLENAME, _type);
             string CodeStr = "";
-            string codestr = "FYD-";
+            string prefix = "FYD-";
             // Type 0 uses SRD-; every other value uses FYD-.
             if (_type == 0)
             {
-                codestr = "SRD-";
+                prefix = "SRD-";
             }
             if (conn.ExecuteScalar(sql) != null)
             {
@@ -180,28 +180,28 @@ namespace Core
                         int CodeInt = Convert.ToInt32(curCode.Split('-')[2].ToString()) + 1;
                         if (CodeInt < 10)
                         {
-                            CodeStr = codestr + DateStr + "-00" + CodeInt;
+                            CodeStr = prefix + DateStr + "-00" + CodeInt;
                         }
                         else if (CodeInt < 100)
                         {
-                            CodeStr = codestr + DateStr + "-0" + CodeInt;
+                            CodeStr = prefix + DateStr + "-0" + CodeInt;
                         }
                         else
                         {
-                            CodeStr = codestr + DateStr + "-" + CodeInt;
+                            CodeStr = prefix + DateStr + "-" + CodeInt;
                         }
                     }
                     else
                     {
                         // A new day restarts the sequence at 001.
-                        CodeStr = codestr + DateTime.Now.ToString("yyMMdd") + "-001";
+                        CodeStr = prefix + DateTime.Now.ToString("yyMMdd") + "-001";
                     }
                 }
             }
             else
             {
                 // No voucher of this type yet, so the sequence starts at 001.
-                CodeStr = codestr + DateTime.Now.ToString("yyMMdd") + "-001";
+                CodeStr = prefix + DateTime.Now.ToString("yyMMdd") + "-001";
             }
 
             return CodeStr;
