@@ -125,23 +125,23 @@ namespace Core
                 {
                     // Expects at least three dash-separated parts; a number in another shape
                     // throws here or in the parse below.
-                    string byM = BillNo.Split('-')[1].ToString();
-                    if (byM.Equals(DateTime.Now.ToString("yyMMdd")))
+                    string BillDate = BillNo.Split('-')[1].ToString();
+                    if (BillDate.Equals(DateTime.Now.ToString("yyMMdd")))
                     {
                         int Billsqn = Convert.ToInt32(BillNo.Split('-')[2].ToString()) + 1;
 
                         // Pads the counter to three digits: 5 becomes 005, 42 becomes 042.
                         if (Billsqn < 10)
                         {
-                            NewBillNo = "PDD-" + byM + "-00" + Billsqn;
+                            NewBillNo = "PDD-" + BillDate + "-00" + Billsqn;
                         }
                         else if (Billsqn < 100)
                         {
-                            NewBillNo = "PDD-" + byM + "-0" + Billsqn;
+                            NewBillNo = "PDD-" + BillDate + "-0" + Billsqn;
                         }
                         else
                         {
-                            NewBillNo = "PDD-" + byM + "-" + Billsqn;
+                            NewBillNo = "PDD-" + BillDate + "-" + Billsqn;
                         }
                     }
                     else
