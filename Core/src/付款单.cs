@@ -276,13 +276,13 @@ namespace Core
                 {
                     // Numbers are laid out as prefix-yyMMdd-sequence, for example
                     // FKD-<yyMMdd>-007. Part 1 is the date and part 2 is the sequence.
-                    string DateStr = curCode.Split('-')[1].ToString();
+                    string DateStr = curCode.Split('-')[1];
                     if (DateStr.Equals(DateTime.Now.ToString("yyMMdd")))
                     {
                         // On the same day the sequence is incremented and padded to three digits:
                         // 7 becomes 008, 9 becomes 010, and 99 becomes 100. From 999 upward the
                         // part simply grows to four digits.
-                        int CodeInt = Convert.ToInt32(curCode.Split('-')[2].ToString()) + 1;
+                        int CodeInt = Convert.ToInt32(curCode.Split('-')[2]) + 1;
                         if (CodeInt < 10)
                         {
                             CodeStr = "FKD-" + DateStr + "-00" + CodeInt;

@@ -172,12 +172,12 @@ namespace Core
                 {
                     // Part 1 of prefix-yyMMdd-sequence is the date; a number without two dashes
                     // throws here.
-                    string DateStr = curCode.Split('-')[1].ToString();
+                    string DateStr = curCode.Split('-')[1];
                     if (DateStr.Equals(DateTime.Now.ToString("yyMMdd")))
                     {
                         // Same day: the sequence is incremented and padded, so 9 becomes 010 and
                         // 99 becomes 100.
-                        int CodeInt = Convert.ToInt32(curCode.Split('-')[2].ToString()) + 1;
+                        int CodeInt = Convert.ToInt32(curCode.Split('-')[2]) + 1;
                         if (CodeInt < 10)
                         {
                             CodeStr = prefix + DateStr + "-00" + CodeInt;

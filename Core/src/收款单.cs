@@ -275,12 +275,12 @@ namespace Core
                 {
                     // The number layout is SKD-yyMMdd-sequence; part 1 is the date and part 2 is
                     // the sequence.
-                    string DateStr = curCode.Split('-')[1].ToString();
+                    string DateStr = curCode.Split('-')[1];
                     if (DateStr.Equals(DateTime.Now.ToString("yyMMdd")))
                     {
                         // Same day: the sequence is incremented and padded to three digits, so 7
                         // becomes 008 and 99 becomes 100.
-                        int CodeInt = Convert.ToInt32(curCode.Split('-')[2].ToString()) + 1;
+                        int CodeInt = Convert.ToInt32(curCode.Split('-')[2]) + 1;
                         if (CodeInt < 10)
                         {
                             CodeStr = "SKD-" + DateStr + "-00" + CodeInt;

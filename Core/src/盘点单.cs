@@ -125,10 +125,10 @@ namespace Core
                 {
                     // Expects at least three dash-separated parts; a number in another shape
                     // throws here or in the parse below.
-                    string BillDate = BillNo.Split('-')[1].ToString();
+                    string BillDate = BillNo.Split('-')[1];
                     if (BillDate.Equals(DateTime.Now.ToString("yyMMdd")))
                     {
-                        int Billsqn = Convert.ToInt32(BillNo.Split('-')[2].ToString()) + 1;
+                        int Billsqn = Convert.ToInt32(BillNo.Split('-')[2]) + 1;
 
                         // Pads the counter to three digits: 5 becomes 005, 42 becomes 042.
                         if (Billsqn < 10)
