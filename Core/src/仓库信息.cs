@@ -218,10 +218,10 @@ namespace Core
         public static int GetIDByName(string name, IConnection conn)
         {
             string sql = string.Format("SELECT ID FROM {0} WHERE 仓库名称 = '{1}'", TABLENAME, EscapeSql(name));
-            object count = conn.ExecuteScalar(sql);
+            object obj = conn.ExecuteScalar(sql);
 
-            if (count != null && count != DBNull.Value)
-                return Int32.Parse(count.ToString());
+            if (obj != null && obj != DBNull.Value)
+                return Int32.Parse(obj.ToString());
 
             return 0;
         }
@@ -232,10 +232,10 @@ namespace Core
         public static string GetNameByID(int ID, IConnection conn)
         {
             string sql = string.Format("SELECT 仓库名称 FROM {0} WHERE ID = {1}", TABLENAME, ID);
-            object count = conn.ExecuteScalar(sql);
+            object obj = conn.ExecuteScalar(sql);
 
-            if (count != null && count != DBNull.Value)
-                return count.ToString();
+            if (obj != null && obj != DBNull.Value)
+                return obj.ToString();
 
             return "";
         }
