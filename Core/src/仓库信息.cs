@@ -276,11 +276,9 @@ namespace Core
         /// </summary>
         public static int GetStockIdByTypeID(int _typeId,int _brandId,IConnection conn)
         {
-            int stockId = 0;
             string sql = string.Format("SELECT ID FROM {0} WHERE 仓库类型={1} AND 品牌ID={2}", TABLENAME,_typeId,_brandId);
             object obj = conn.ExecuteScalar(sql);
-            stockId = (obj == DBNull.Value || obj == null) ? 0 : Int32.Parse(obj.ToString());
-            return stockId;
+            return (obj == DBNull.Value || obj == null) ? 0 : Int32.Parse(obj.ToString());
         }
 
         public static DataTable GetListByBrandID(int _brandId, IConnection conn)
