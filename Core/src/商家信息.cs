@@ -283,14 +283,14 @@ namespace Core
         /// <param name="name"></param>
         /// <param name="conn"></param>
         /// <returns></returns>
-        public static int GetIDByName(string name,int _leve, IConnection conn)
+        public static int GetIDByName(string name,int _level, IConnection conn)
         {
             // Same level rule as GetList: 1 or more matches that level and above, anything lower
             // matches level 0 exactly.
             string strsql = string.Format("SELECT ID FROM {0} WHERE 名称 = '{1}'", TABLENAME, (name ?? "").Replace("'", "''"));
-            if (_leve >= 1)
+            if (_level >= 1)
             {
-                strsql += string.Format(" AND 等级ID>={0}",_leve);
+                strsql += string.Format(" AND 等级ID>={0}",_level);
             }
             else
             {
