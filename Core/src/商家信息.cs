@@ -140,8 +140,7 @@ namespace Core
             }
             else
             {
-                // The format argument is unused; the filter is always 等级ID=0.
-                strsql += string.Format(" WHERE 等级ID=0", _level);
+                strsql += " WHERE 等级ID=0";
             }
             strsql += " order by 名称";
             return conn.ExecuteTable(strsql);
