@@ -55,7 +55,7 @@ namespace ClothingSales
             string ids = "0";
             foreach (DataRow row in 颜色.GetList(e.ID, BaseForm.conn).Rows)
             {
-                if (颜色.IsOneExitsColorName(Convert.ToInt32(row["ID"]), BaseForm.conn) > 0)
+                if (颜色.IsInStock(Convert.ToInt32(row["ID"]), BaseForm.conn) > 0)
                 {
                     MessageBoxEx.Show("颜色[" + row["颜色名称"] + "]还有库存，不能删除!!");
                     return;
@@ -103,7 +103,7 @@ namespace ClothingSales
 
         protected override void items_DeleteItem(object sender, BasicListEventArgs e)
         {
-            if (颜色.IsOneExitsColorName(e.ID, BaseForm.conn) > 0)
+            if (颜色.IsInStock(e.ID, BaseForm.conn) > 0)
             {
                 MessageBoxEx.Show("该颜色还有库存，不能删除!!");
                 return;

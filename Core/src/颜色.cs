@@ -149,7 +149,7 @@ namespace Core
         /// </summary>
         /// <param name="Code"></param>
         /// <returns></returns>
-        public static int IsOneExitsColorName(int ID, IConnection conn)
+        public static int IsInStock(int ID, IConnection conn)
         {
             string sql = String.Format("SELECT COUNT(*) FROM {0} WHERE 颜色ID = {1}", 库存.TABLENAME, ID);
             object _obj = conn.ExecuteScalar(sql);
