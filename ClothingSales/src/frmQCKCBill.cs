@@ -44,7 +44,7 @@ namespace ClothingSales
         private void cboStockRoom_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.gridView.Rows.Clear();
-            foreach (DataRow dr in 库存.GetAllList09(frmStockBase.SelectedID(this.cboStockRoom), BaseForm.conn).Rows)
+            foreach (DataRow dr in 库存.GetAllListBySizeAndColor(frmStockBase.SelectedID(this.cboStockRoom), BaseForm.conn).Rows)
             {
                 this.gridView.Rows.Add(dr["商品编号"], dr["商品名称"], dr["颜色名称"], dr["尺码名称"], dr["库存数量"], dr["库存成本"], dr["库存金额"]);
             }

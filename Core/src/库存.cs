@@ -236,7 +236,7 @@ namespace Core
         /// </summary>
         /// <param name="conn"></param>
         /// <returns></returns>
-        public static DataTable GetAllList09(int StockRoomID, IConnection conn)
+        public static DataTable GetAllListBySizeAndColor(int StockRoomID, IConnection conn)
         {
             string sql = string.Format("SELECT {1}.ID AS 商品ID ,SUM({0}.库存数量) AS 库存数量,AVG({0}.库存成本) AS 库存成本,SUM({0}.库存金额) AS 库存金额,{1}.商品编号,{1}.商品名称,{3}.尺码名称,{4}.颜色名称 FROM ({0} LEFT OUTER JOIN {1} ON {0}.商品ID = {1}.ID) LEFT OUTER JOIN {3} ON {0}.尺码ID={3}.ID LEFT OUTER JOIN {4} ON {0}.颜色ID={4}.ID WHERE {0}.仓库ID = {2}  GROUP BY {1}.ID,{1}.商品编号,{1}.商品名称,{3}.尺码名称,{4}.颜色名称", TABLENAME, 商品信息.TABLENAME, StockRoomID,尺码.TABLENAME,颜色.TABLENAME);
             return conn.ExecuteTable(sql);
