@@ -79,7 +79,7 @@ namespace Core {
         {
             string sql = string.Format( "SELECT {0}.*,{1}.名称 AS 客户名称,{2}.名称 FROM (({0} LEFT OUTER JOIN {1} ON {0}.客户ID = {1}.ID) LEFT OUTER JOIN {2} ON {0}.品牌ID = {2}.ID) WHERE {0}.客户ID = {3}", TABLENAME, 商家信息.TABLENAME, 商品属性.TABLENAME, CustomerID );
 
-            return conn.ExecuteTable( sql ); ;
+            return conn.ExecuteTable( sql );
         }
 
         /// <summary>
