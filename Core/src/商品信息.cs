@@ -268,7 +268,7 @@ namespace Core {
         /// </summary>
         public static DataTable GetAllList( IConnection conn )
         {
-            string sql = string.Format( @"SELECT {0}.*,a.名称 as 商品类型,b.名称 as 单位,c.名称 as 品牌,{2}.颜色组名称,{3}.尺码组名称 FROM ((((({0} LEFT OUTER JOIN {1} a ON {0}.商品类型ID = a.ID) LEFT OUTER JOIN {1} b ON {0}.商品单位ID = b.ID) LEFT OUTER JOIN {1} c ON {0}.商品品牌ID = c.ID) LEFT OUTER JOIN {2} ON {0}.颜色组ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码组ID = {3}.ID)", TABLENAME, "服装销售_商品属性", "服装销售_颜色组", "服装销售_尺码组" );
+            string sql = string.Format( @"SELECT {0}.*,a.名称 as 商品类型,b.名称 as 单位,c.名称 as 品牌,{2}.颜色组名称,{3}.尺码组名称 FROM ((((({0} LEFT OUTER JOIN {1} a ON {0}.商品类型ID = a.ID) LEFT OUTER JOIN {1} b ON {0}.商品单位ID = b.ID) LEFT OUTER JOIN {1} c ON {0}.商品品牌ID = c.ID) LEFT OUTER JOIN {2} ON {0}.颜色组ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码组ID = {3}.ID)", TABLENAME, 商品属性.TABLENAME, 颜色组.TABLENAME, 尺码组.TABLENAME );
 
             return conn.ExecuteTable( sql );
         }
@@ -279,7 +279,7 @@ namespace Core {
         /// </summary>
         public static DataTable GetAllList( string filter, IConnection conn )
         {
-            string sql = string.Format( @"SELECT {0}.*,a.名称 as 商品类型,b.名称 as 单位,c.名称 as 品牌,{2}.颜色组名称,{3}.尺码组名称 FROM ((((({0} LEFT OUTER JOIN {1} a ON {0}.商品类型ID = a.ID) LEFT OUTER JOIN {1} b ON {0}.商品单位ID = b.ID) LEFT OUTER JOIN {1} c ON {0}.商品品牌ID = c.ID) LEFT OUTER JOIN {2} ON {0}.颜色组ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码组ID = {3}.ID)", TABLENAME, "服装销售_商品属性", "服装销售_颜色组", "服装销售_尺码组" );
+            string sql = string.Format( @"SELECT {0}.*,a.名称 as 商品类型,b.名称 as 单位,c.名称 as 品牌,{2}.颜色组名称,{3}.尺码组名称 FROM ((((({0} LEFT OUTER JOIN {1} a ON {0}.商品类型ID = a.ID) LEFT OUTER JOIN {1} b ON {0}.商品单位ID = b.ID) LEFT OUTER JOIN {1} c ON {0}.商品品牌ID = c.ID) LEFT OUTER JOIN {2} ON {0}.颜色组ID = {2}.ID) LEFT OUTER JOIN {3} ON {0}.尺码组ID = {3}.ID)", TABLENAME, 商品属性.TABLENAME, 颜色组.TABLENAME, 尺码组.TABLENAME );
 
             if ( !string.IsNullOrEmpty( filter ) )
             {
