@@ -323,22 +323,22 @@ namespace Core
         /// </summary>
         /// <param name="YingShou"></param>
         /// <param name="YingFu"></param>
-        /// <param name="SupperID"></param>
+        /// <param name="SupplierID"></param>
         /// <param name="conn"></param>
         /// <returns></returns>
-        public static int UpdateYingShouYingFu(decimal YingShou, decimal YingFu, int SupperID,string UnitType, IConnection conn)
+        public static int UpdateYingShouYingFu(decimal YingShou, decimal YingFu, int SupplierID,string UnitType, IConnection conn)
         {
             try
             {
                 string SQL;
                 if (YingShou != 0)
                 {
-                    SQL = string.Format("UPDATE {0} SET 应收上限 = {1} WHERE 单位ID = {2} AND 单位类型 ='{3}'", TABLENAME, YingShou, SupperID, Quote(UnitType));
+                    SQL = string.Format("UPDATE {0} SET 应收上限 = {1} WHERE 单位ID = {2} AND 单位类型 ='{3}'", TABLENAME, YingShou, SupplierID, Quote(UnitType));
                     conn.ExecuteNoneQuery(SQL);
                 }
                 if (YingFu != 0)
                 {
-                    SQL = string.Format("UPDATE {0} SET 应付上限 = {1} WHERE 单位ID = {2} AND 单位类型 ='{3}'", TABLENAME, YingFu, SupperID, Quote(UnitType));
+                    SQL = string.Format("UPDATE {0} SET 应付上限 = {1} WHERE 单位ID = {2} AND 单位类型 ='{3}'", TABLENAME, YingFu, SupplierID, Quote(UnitType));
                     conn.ExecuteNoneQuery(SQL);
                 }
                 return 1;
