@@ -310,10 +310,10 @@ namespace Core
             {
                 sql = string.Format("SELECT 应付上限 FROM {0} WHERE 单位ID = {1} AND 单位类型 = '{2}'", TABLENAME, SupplierID, Quote(UnitType));
             }
-            object fcount = conn.ExecuteScalar(sql);
-            if (fcount != null && fcount != DBNull.Value)
+            object limit = conn.ExecuteScalar(sql);
+            if (limit != null && limit != DBNull.Value)
             {
-                return decimal.Parse(fcount.ToString());
+                return decimal.Parse(limit.ToString());
             }
             return 0;
         }
