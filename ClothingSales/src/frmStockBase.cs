@@ -48,7 +48,7 @@ namespace ClothingSales
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.MultiSelect = false;
             grid.BackgroundColor = Color.White;
-            grid.GridColor = Color.FromArgb(0xd0, 0xd7, 0xe5);
+            grid.GridColor = Color.FromArgb(208, 215, 229);
             grid.Dock = dock;
             foreach (string c in columns)
             {
